@@ -1,0 +1,1482 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ModelosWord.CapaModelos {
+    /// <summary>
+    /// Notary-office form that lists the templates for the case's legal act, loads the case's
+    /// parties with their civil status, works out plural and gender forms per party type and writes
+    /// edited template data back to the database.
+    /// </summary>
+    public class frmEscritosWord_Inicio : Form {
+        private string Campo;
+        private int NumeroAsunto = 0;
+        private int WC_Notario = 0;
+        private int W_Jurisdiccion = 0;
+        private int W_Registro = 0;
+        /// <summary>
+        /// Cargo_Lista fills these three arrays by row position, so a list query must return at
+        /// most 100 rows.
+        /// </summary>
+        private int[] WC_Dato = new int[100];
+        private string[] WDescri = new string[100];
+        private string[] WValor = new string[100];
+        private int CantItems = 0;
+        private int RowActual = 0;
+        public static frmEscritosWord_Inicio f1;
+        private ToolStrip toolStrip1;
+        private ToolStripButton Salir;
+        private Button Agregar;
+        private Label label1;
+        private ComboBox cboEscrito;
+        private DataGridViewImageColumn dataGridViewImageColumn1;
+        public DataGridView dgPartesPlural;
+        private DataGridViewTextBoxColumn TipoParte;
+        private DataGridViewTextBoxColumn Apellido;
+        private DataGridViewTextBoxColumn Nombres;
+        private DataGridViewTextBoxColumn Cliente;
+        private DataGridViewTextBoxColumn Sexo;
+        private DataGridViewTextBoxColumn NroParte;
+        private DataGridViewTextBoxColumn ParteTipoP;
+        private DataGridViewImageColumn Agendar;
+        private DataGridViewTextBoxColumn ESTADOCIVIL;
+        private DataGridViewComboBoxColumn CasadoCon;
+        private DataGridViewButtonColumn VerComp;
+        private DataGridViewTextBoxColumn ID_Parte;
+        private DataGridViewTextBoxColumn Comp;
+        private DataGridViewTextBoxColumn Tipo;
+        private DataGridViewComboBoxColumn PParte;
+        private DataGridViewComboBoxColumn PCantidad;
+        private DataGridViewTextBoxColumn PIndice;
+        private DataGridViewTextBoxColumn PTipoParte;
+        private bool CargaCombo = false;
+        public DataGridView dgT;
+        public DataGridView dgPartes;
+        private DataGridViewTextBoxColumn PersonaFisica;
+        private DataGridViewTextBoxColumn c_cod_parte;
+        private DataGridViewTextBoxColumn c_asintiente;
+        private DataGridViewTextBoxColumn CompaPath;
+        private DataGridViewTextBoxColumn RegimenMatrimonial;
+        /// <summary>
+        /// Partes, PartesF and PartesM are parallel arrays with one slot per distinct party type. A
+        /// slot holds the type code, the count of female parties and the count of male parties of
+        /// that type.
+        /// </summary>
+        private int[] Parte = new int[5];
+        private string[] PDescri = new string[5];
+        private DataSet DataSetPartes = new DataSet();
+        private DataTable DataTPartes = new DataTable();
+        private DataSet DataSetPlurales = new DataSet();
+        private DataTable DataTPlurales = new DataTable();
+        private SplitContainer splitContainer3;
+        private bool bError = false;
+        private bool Primera = true;
+        private int WC_Inmueble = 0;
+        private SplitContainer splitContainer1;
+        private DataGridViewTextBoxColumn TipoDato;
+        private DataGridViewTextBoxColumn Concepto;
+        private DataGridViewTextBoxColumn Dato;
+        private DataGridViewTextBoxColumn DatoClave;
+        private DataGridViewComboBoxColumn ComboDato;
+        private DataGridViewTextBoxColumn Indice;
+        private DataGridViewTextBoxColumn Texto_True;
+        private DataGridViewTextBoxColumn Texto_False;
+        private DataGridViewTextBoxColumn Select;
+        private DataGridViewTextBoxColumn Update;
+        private int CantPartes = 0;
+        /// <summary>
+        /// Indexed by party row in Genero_Partes, so a case can hold at most 20 parties.
+        /// </summary>
+        private string[] rtfTextComp = new string[20];
+        private int W_ERROR = 0;
+        /// <summary>
+        /// CamposT and PartesT are cleared and refilled on each Tomar_CamposComparecencia call.
+        /// Slot 0 is never written because the field counter starts at 1.
+        /// </summary>
+        private string[] CamposC = new string[1000];
+        private string[] CamposT = new string[1000];
+        private string[] PartesT = new string[1000];
+        private int CantCampos = 0;
+        private int[] Partes = new int[5];
+        private int[] PartesF = new int[5];
+        private int[] PartesM = new int[5];
+        private string WActo = "";
+        private string WActoTexto = "";
+        private string LNotario = "";
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// The case, jurisdiction and registry numbers arrive here. The template list is filtered
+        /// by the legal act of the case, and only templates linked to that act appear.
+        /// </summary>
+        public frmEscritosWord_Inicio(int WC_Asunto, int WC_Jurisdiccion, int WC_Registro) {
+            this.InitializeComponent();
+            this.NumeroAsunto = WC_Asunto;
+            this.W_Jurisdiccion = WC_Jurisdiccion;
+            this.W_Registro = WC_Registro;
+            ModelosWord.Clases.Varias.Cargo_Combo(this.cboEscrito, "select T_ESCRITOS.C_ESCRITO AS C_ID, LTRIM(RTRIM(T_ESCRITOS.nombremoa)) AS DESCRIPCION from T_ESCRITOS,T_ESCRITOS_ACTOS,ACTOS,ASUNTOS where ACTOS.C_ACTO= T_ESCRITOS_actos.C_ACTO AND T_ESCRITOS.C_ESCRITO=T_ESCRITOS_ACTOS.C_ESCRITO and ASUNTOS.c_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto, "Escritos");
+            // With no templates for the act, the combo is left with no selection. Load then hides
+            // the data grid and the save button.
+            if (this.cboEscrito.Items.Count <= 0)
+                return;
+            // Setting the index here raises SelectedIndexChanged. The handler skips this first
+            // call through Primera, because the party table in Load is not built yet.
+            this.cboEscrito.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Saves the grid values. Errors are reported per row inside Guardo_Datos_Bases, and bError
+        /// stays set if any row failed.
+        /// </summary>
+        private void Agregar_Click(object sender, EventArgs e) {
+            this.Guardo_Datos_Bases();
+            if (!this.bError)
+                return;
+        }
+
+        private void Salir_Click(object sender, EventArgs e) {
+            this.Close();
+        }
+
+        private void Cancelar_Click(object sender, EventArgs e) {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Load order matters. Cargo_Partes creates the five rows of dgPartesPlural that
+        /// Genero_Partes then fills. Cargo_Datos rebuilds DataTPartes, which Genero_Partes reads.
+        /// </summary>
+        private void frmEscritosWord_Inicio_Load(object sender, EventArgs e) {
+            // The per-type counters must start at zero, because Genero_Partes only adds to them.
+            Array.Clear((Array)this.Partes, 0, 5);
+            Array.Clear((Array)this.PartesF, 0, 5);
+            Array.Clear((Array)this.PartesM, 0, 5);
+            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
+            string selectCommandText1 = "select notarios.c_notario AS C_ID, LTRIM(RTRIM(NOTARIOS.APELLIDO))+','+LTRIM(RTRIM(NOTARIOS.NOMBRES))  AS DESCRIPCION from NOTARIOS,ASUNTOS where  ASUNTOS.C_NOTARIO=NOTARIOS.C_NOTARIO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto;
+            SqlCommand selectCommand1 = new SqlCommand(selectCommandText1, selectConnection1);
+            selectConnection1.Open();
+            SqlDataReader sqlDataReader2 = selectCommand1.ExecuteReader();
+            // A case with no notary leaves WC_Notario at 0 and LNotario empty, and the window
+            // title shows an empty notary name.
+            if (sqlDataReader2.HasRows) {
+                sqlDataReader2.Read();
+                this.WC_Notario = Convert.ToInt32(sqlDataReader2["C_ID"]);
+                this.LNotario = sqlDataReader2["DESCRIPCION"].ToString();
+            }
+            selectConnection1.Close();
+            string selectCommandText2 = "select ACTOS.C_ACTO AS C_ID, LTRIM(RTRIM(ACTOS.ACTO)) + ' ' + LTRIM(RTRIM(ACTOS.RESUMIDO)) AS DESCRIPCION from ACTOS,ASUNTOS where  ASUNTOS.C_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto;
+            SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+            DataTable dataTable1 = new DataTable();
+            sqlDataAdapter1.Fill(dataTable1);
+            if (dataTable1.Rows.Count > 0) {
+                DataRow dataRow = dataTable1.Rows[0];
+                // This sets the text of whichever form is active when Load runs, not necessarily
+                // this one.
+                Form.ActiveForm.Text = "Escritos Automáticos - Notario Actuante: " + this.LNotario + " ACTO: " + dataRow["DESCRIPCION"].ToString().Trim();
+                this.WActo = dataRow["C_ID"].ToString().Trim();
+                this.WActoTexto = dataRow["DESCRIPCION"].ToString().Trim();
+            }
+            selectConnection2.Close();
+            // The party table columns are added only when templates exist. Cargo_Datos later
+            // detaches the table from DataSetPartes and empties its rows, but the columns stay.
+            if (this.cboEscrito.Items.Count > 0) {
+                this.dgT.Visible = true;
+                this.dgPartes.Visible = false;
+                this.DataSetPartes.Tables.Add(this.DataTPartes);
+                this.DataTPartes.Columns.Add("PDetalle", typeof(int));
+                this.DataTPartes.Columns.Add("PParte", typeof(int));
+                this.DataTPartes.Columns.Add("PCod_Parte", typeof(int));
+                this.DataTPartes.Columns.Add("PDato", typeof(string));
+                this.cboEscrito.SelectedIndex = 0;
+                // On this first pass DataTPartes has no rows yet. Genero_Partes therefore falls
+                // back to each client's own civil status and to the defaults 14 and 0.
+                this.Cargo_Partes();
+                this.Genero_Partes();
+                this.Cargo_Datos();
+            } else {
+                this.dgT.Visible = false;
+                this.Agregar.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Binds a list box to a query that must return C_ID and DESCRIPCION. It also records every
+        /// C_ID in WC_Dato and resets the matching WValor, so CantItems equals the row count.
+        /// </summary>
+        private void Cargo_Lista(ListBox Listbox, string SQL, string DescTabla) {
+            Listbox.DataSource = (object)null;
+            Listbox.Items.Clear();
+            AutoCompleteStringCollection completeStringCollection = new AutoCompleteStringCollection();
+            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(SQL, selectConnection);
+            DataTable dataTable = new DataTable();
+            sqlDataAdapter.Fill(dataTable);
+            this.CantItems = 0;
+            for (int index = 0; index < dataTable.Rows.Count; ++index) {
+                DataRow dataRow = dataTable.Rows[index];
+                completeStringCollection.Add(dataRow["DESCRIPCION"].ToString());
+                // The binding is repeated on each pass, so an empty result leaves the list unbound
+                // and CantItems at 0.
+                Listbox.DataSource = (object)dataTable;
+                Listbox.DisplayMember = "DESCRIPCION";
+                Listbox.ValueMember = "C_ID";
+                this.WC_Dato[index] = Convert.ToInt32(dataRow["C_ID"]);
+                this.WValor[index] = "";
+                ++this.CantItems;
+            }
+            selectConnection.Close();
+        }
+
+        /// <summary>
+        /// Rebuilds dgPartesPlural as exactly five rows, one per possible party slot of a template.
+        /// FormateoPartes then maps the template's TParte1..TParte5 onto these rows by position.
+        /// </summary>
+        private void Cargo_Partes() {
+            this.dgPartesPlural.Rows.Clear();
+            DataGridViewComboBoxColumn column1 = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PParte"];
+            column1.Items.Clear();
+            AutoCompleteStringCollection completeStringCollection1 = new AutoCompleteStringCollection();
+            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select c_parte AS C_ID, LTRIM(RTRIM(DESCRIPCION)) AS DESCRIPCION from T_partes ORDER BY DESCRIPCION", selectConnection);
+            DataTable dataTable1 = new DataTable();
+            sqlDataAdapter.Fill(dataTable1);
+            // A blank entry with code 0 lets hidden or unused rows hold PParte = 0 without failing
+            // combo validation.
+            dataTable1.Rows.Add((object)0, (object)"");
+            for (int index = 0; index < dataTable1.Rows.Count; ++index) {
+                DataRow dataRow = dataTable1.Rows[index];
+                completeStringCollection1.Add(dataRow["DESCRIPCION"].ToString());
+                column1.DataSource = (object)dataTable1;
+                column1.DisplayMember = "DESCRIPCION";
+                column1.ValueMember = "C_ID";
+            }
+            selectConnection.Close();
+            DataGridViewComboBoxColumn column2 = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PCantidad"];
+            AutoCompleteStringCollection completeStringCollection2 = new AutoCompleteStringCollection();
+            column2.Items.Clear();
+            DataTable dataTable2 = new DataTable();
+            dataTable2.Columns.Add("Item");
+            // Value is the PCantidad code that Genero_Partes writes: 0 one male, 1 several (at
+            // least one male), 2 one female, 3 several females.
+            dataTable2.Columns.Add("Value");
+            dataTable2.Rows.Add((object)"Uno", (object)"0");
+            dataTable2.Rows.Add((object)"Varios", (object)"1");
+            dataTable2.Rows.Add((object)"Una", (object)"2");
+            dataTable2.Rows.Add((object)"Varias", (object)"3");
+            for (int index = 0; index < dataTable2.Rows.Count; ++index) {
+                DataRow dataRow = dataTable2.Rows[index];
+                completeStringCollection2.Add(dataRow["Item"].ToString());
+                column2.DataSource = (object)dataTable2;
+                column2.DisplayMember = "Item";
+                column2.ValueMember = "Value";
+            }
+            for (int index1 = 0; index1 < 5; ++index1) {
+                int index2 = this.dgPartesPlural.Rows.Add();
+                this.dgPartesPlural.Rows[index2].Cells["PParte"].Value = (object)0;
+                this.dgPartesPlural.Rows[index2].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[index2].Cells["PIndice"].Value = (object)0;
+                // PTipoParte defaults to the row position (1 to 5). FormateoPartes replaces it
+                // with the T_PARTES code for each slot the template uses.
+                this.dgPartesPlural.Rows[index2].Cells["PTipoParte"].Value = (object)(index1 + 1);
+            }
+            this.FormateoPartes();
+        }
+
+        private void dgT_CellClick(object sender, DataGridViewCellEventArgs e) {
+            this.Control_Celda();
+        }
+
+        /// <summary>
+        /// Acts on the clicked row of dgT by its TipoDato. "T" rows look up their source table
+        /// definition. "V" rows toggle between the true and false texts.
+        /// </summary>
+        private void Control_Celda() {
+            this.RowActual = this.dgT.CurrentCell.RowIndex;
+            // TipoDato, DatoClave and the true and false texts are set for every row by
+            // Cargo_Datos. Rows built elsewhere must set them too, or ToString on a null value
+            // throws.
+            if (this.dgT.Rows[this.RowActual].Cells["TipoDato"].Value.ToString() == "T") {
+                this.CargaCombo = true;
+                SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO= @dato";
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection);
+                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[this.RowActual].Cells["DatoClave"].Value.ToString());
+                DataTable dataTable = new DataTable();
+                sqlDataAdapter.Fill(dataTable);
+                if (dataTable.Rows.Count > 0) {
+                    DataRow dataRow = dataTable.Rows[0];
+                    // The query text assembled here is only built. It is never run or bound to a
+                    // control in this method.
+                    string str1 = "select " + dataRow["CLAVE_TABLA"].ToString().Trim() + " as C_ID,";
+                    string str2 = str1 + dataRow["CAMPO_TABLA"].ToString().Trim() + " AS DESCRIPCION from ";
+                    string str3 = str2 + dataRow["TABLA"].ToString().Trim() + " GROUP BY ";
+                    string str4 = str3 + dataRow["CLAVE_TABLA"].ToString().Trim() + "," + dataRow["CAMPO_TABLA"].ToString().Trim();
+                }
+                selectConnection.Close();
+                this.CargaCombo = false;
+            }
+            // Toggle rule: if Dato shows the true text it switches to the false text with Indice
+            // "F", otherwise to the true text with Indice "T". If both texts are equal, every
+            // click lands on "F".
+            if (this.dgT.Rows[this.RowActual].Cells["TipoDato"].Value.ToString() == "V") {
+                if (this.dgT.Rows[this.RowActual].Cells["texto_true"].Value.ToString() == this.dgT.Rows[this.RowActual].Cells["dato"].Value.ToString()) {
+                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = (object)this.dgT.Rows[this.RowActual].Cells["texto_false"].Value.ToString();
+                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = (object)"F";
+                } else {
+                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = (object)this.dgT.Rows[this.RowActual].Cells["texto_true"].Value.ToString();
+                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = (object)"T";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds one dgT row per data item the chosen template requests, in ORDEN order. Rows are
+        /// filled by type: "T" lookup, "C" direct value, "V" yes/no text, and "Y" one row per party
+        /// type of the case.
+        /// </summary>
+        private void Cargo_Datos() {
+            this.dgT.Rows.Clear();
+            // Detaches DataTPartes from its DataSet and empties its rows. Selecting another
+            // template therefore rebuilds the party details from scratch.
+            this.DataSetPartes.Tables.Clear();
+            this.DataTPartes.Clear();
+            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
+            string selectCommandText1 = "SELECT * FROM T_SOLICITAR_DATOS,SOLICITAR_DATOS_ESCRITOS WHERE   T_SOLICITAR_DATOS.C_DATO=SOLICITAR_DATOS_ESCRITOS.C_DATO  AND SOLICITAR_DATOS_ESCRITOS.C_ESCRITO = " + Convert.ToInt32(this.cboEscrito.SelectedValue) + " ORDER BY ORDEN";
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText1, selectConnection1);
+            DataTable dataTable = new DataTable();
+            sqlDataAdapter.Fill(dataTable);
+            if (dataTable.Rows.Count > 0) {
+                this.dgT.Visible = true;
+                for (int index1 = 0; index1 < dataTable.Rows.Count; ++index1) {
+                    DataRow dataRow1 = dataTable.Rows[index1];
+                    int index2 = this.dgT.Rows.Add();
+                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
+                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
+                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
+                    if (Convert.ToString(dataRow1["TipoDato"]) == "T") {
+                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                        string str1 = string.Empty;
+                        string empty2 = string.Empty;
+                        int num = 0;
+                        string empty3 = string.Empty;
+                        // SELECT_DATO uses placeholders. "#" becomes the case number, while "$"
+                        // and "%" are always replaced with an empty string here. Example: "...
+                        // WHERE C_ASUNTO=#" with case 125 becomes "... WHERE C_ASUNTO=125".
+                        string str2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
+                        SqlCommand selectCommand = new SqlCommand(str2, selectConnection2);
+                        selectConnection2.Open();
+                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
+                        if (sqlDataReader1.HasRows) {
+                            sqlDataReader1.Read();
+                            // Item 4 has a text key. It is kept as a string and later passed as a
+                            // parameter. Every other "T" item expects CAMPO to be an integer, or
+                            // Convert.ToInt32 throws.
+                            if (dataRow1["C_DATO"].ToString() == "4") {
+                                empty3 = sqlDataReader1["CAMPO"].ToString();
+                                this.dgT.Rows[index2].Cells["indice"].Value = (object)empty3;
+                            } else {
+                                num = Convert.ToInt32(sqlDataReader1["CAMPO"]);
+                                this.dgT.Rows[index2].Cells["indice"].Value = (object)num;
+                            }
+                            selectConnection2.Close();
+                            if (dataRow1["C_DATO"].ToString() == "4") {
+                                // The second query turns the stored key into its display text from
+                                // TABLA, using CAMPO_TABLA for the text and CLAVE_TABLA for the
+                                // key.
+                                str2 = "select " + dataRow1["CAMPO_TABLA"].ToString().Trim() + " from " + dataRow1["TABLA"].ToString().Trim() + " WHERE " + dataRow1["CLAVE_TABLA"].ToString().Trim() + "=@valor";
+                            } else {
+                                object[] objArray = new object[8];
+                                objArray[0] = (object)"select ";
+                                objArray[1] = (object)dataRow1["CAMPO_TABLA"].ToString().Trim();
+                                objArray[2] = (object)" from ";
+                                objArray[3] = (object)dataRow1["TABLA"].ToString().Trim();
+                                objArray[4] = (object)" WHERE ";
+                                objArray[5] = (object)dataRow1["CLAVE_TABLA"].ToString().Trim();
+                                objArray[6] = (object)"=";
+                                objArray[7] = (object)num;
+                                str2 = string.Concat(objArray);
+                            }
+                            selectCommand = new SqlCommand(str2, selectConnection2);
+                            if (dataRow1["C_DATO"].ToString() == "4")
+                                selectCommand.Parameters.AddWithValue("@valor", empty3);
+                            selectConnection2.Open();
+                            SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
+                            if (sqlDataReader2.HasRows) {
+                                sqlDataReader2.Read();
+                                this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader2[0].ToString();
+                            }
+                            selectConnection2.Close();
+                        } else
+                            this.dgT.Rows[index2].Cells["indice"].Value = (object)dataRow1["VALOR_C_DEFAULT"].ToString().Trim();
+                    }
+                    if (Convert.ToString(dataRow1["TipoDato"]) == "C") {
+                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                        string str1 = string.Empty;
+                        string empty2 = string.Empty;
+                        string selectCommandText2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
+                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
+                        selectConnection2.Open();
+                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
+                        if (sqlDataReader1.HasRows) {
+                            sqlDataReader1.Read();
+                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["CAMPO"].ToString();
+                        } else
+                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["VALOR_C_DEFAULT"].ToString().Trim();
+                        // The resolved select and the raw UPDATE_DATO are kept in hidden cells
+                        // next to the value.
+                        this.dgT.Rows[index2].Cells["select"].Value = (object)selectCommandText2;
+                        this.dgT.Rows[index2].Cells["update"].Value = (object)dataRow1["UPDATE_DATO"].ToString().Trim();
+                        selectConnection2.Close();
+                    }
+                    if (Convert.ToString(dataRow1["TipoDato"]) == "V") {
+                        // The default is compared with the text "True", which is how a bit column
+                        // converts to string.
+                        if (Convert.ToString(dataRow1["VALOR_V_DEFAULT"]) == "True") {
+                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_TRUE"].ToString();
+                            this.dgT.Rows[index2].Cells["Indice"].Value = (object)"T";
+                        } else {
+                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
+                            this.dgT.Rows[index2].Cells["Indice"].Value = (object)"F";
+                        }
+                        this.dgT.Rows[index2].Cells["Texto_true"].Value = (object)dataRow1["TEXTO_V_TRUE"].ToString();
+                        this.dgT.Rows[index2].Cells["Texto_false"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
+                        // When a check query is set and returns any row, the item is forced to its
+                        // false text whatever the default said.
+                        if (dataRow1["SELECT_DATO"] != null && dataRow1["SELECT_DATO"].ToString().Trim() != "") {
+                            SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                            string str1 = string.Empty;
+                            string empty2 = string.Empty;
+                            string selectCommandText2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
+                            SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
+                            selectConnection2.Open();
+                            SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
+                            if (sqlDataReader1.HasRows) {
+                                this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
+                                this.dgT.Rows[index2].Cells["Indice"].Value = (object)"F";
+                            }
+                        }
+                    }
+                    // Item 1 lists every party of the case. Rows come ordered by C_PARTE, so a
+                    // change in C_PARTE means a new party type and gets its own dgT row.
+                    if (Convert.ToString(dataRow1["TipoDato"]) == "Y" && Convert.ToInt32(dataRow1["C_DATO"]) == 1) {
+                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                        string selectCommandText2 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE AND C_ASUNTO = " + (object)this.NumeroAsunto + "order by c_parte,c_cod_parte";
+                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
+                        selectConnection2.Open();
+                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
+                        if (sqlDataReader1.HasRows) {
+                            int num2 = 0;
+                            while (sqlDataReader1.Read()) {
+                                // num2 = 0 marks the first party. It fills the row already added
+                                // for this item instead of adding a new one. This relies on no
+                                // party type having code 0.
+                                if (num2 == 0) {
+                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                }
+                                if (num2 != Convert.ToInt32(sqlDataReader1["C_PARTE"])) {
+                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                    index2 = this.dgT.Rows.Add();
+                                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
+                                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
+                                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
+                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
+                                    // The first row stores Indice as an int and later rows store
+                                    // it as a string. Readers convert with ToString, so both forms
+                                    // work.
+                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)sqlDataReader1["C_PARTE"].ToString();
+                                }
+                                int num3 = Convert.ToInt32(sqlDataReader1["c_cod_parte"]);
+                                int num4 = 1;
+                                int num5 = 0;
+                                string str1 = "";
+                                // Detail 5 defaults to 14 and detail 6 to 0. Genero_Partes uses
+                                // them to pick the appearance template, which makes party type 14
+                                // the one that gets the C1/C2 variant by default.
+                                int num6 = 14;
+                                int num7 = 0;
+                                int num8 = 0;
+                                SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
+                                string selectCommandText3 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + sqlDataReader1["C_CLIENTE"].ToString();
+                                SqlCommand selectCommand1 = new SqlCommand(selectCommandText3, selectConnection3);
+                                selectConnection3.Open();
+                                SqlDataReader sqlDataReader3 = selectCommand1.ExecuteReader();
+                                // A party with no client row keeps the defaults: civil status 1,
+                                // nupcias 0, empty spouse name, regime 0.
+                                if (sqlDataReader3.HasRows) {
+                                    sqlDataReader3.Read();
+                                    num4 = Convert.ToInt32(sqlDataReader3["C_ESTADO_CIVIL"]);
+                                    num5 = Convert.ToInt32(sqlDataReader3["C_NUPCIAS"]);
+                                    str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
+                                    num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
+                                }
+                                // Each party gets eight detail rows keyed by (PParte, PCod_Parte).
+                                // 1 name, 2 civil status, 3 nupcias, 4 spouse name, 5 and 6 the
+                                // comparecencia selectors, 7 marital regime, 8 always 0.
+                                this.DataTPartes.Rows.Add((object)1, (object)num2, (object)num3, (object)(sqlDataReader1["APELLIDO"].ToString() + ", " + sqlDataReader1["NOMBRES"].ToString()));
+                                this.DataTPartes.Rows.Add((object)2, (object)num2, (object)num3, (object)num4);
+                                this.DataTPartes.Rows.Add((object)3, (object)num2, (object)num3, (object)num5);
+                                this.DataTPartes.Rows.Add((object)4, (object)num2, (object)num3, (object)str1);
+                                this.DataTPartes.Rows.Add((object)5, (object)num2, (object)num3, (object)num6);
+                                this.DataTPartes.Rows.Add((object)6, (object)num2, (object)num3, (object)num7);
+                                this.DataTPartes.Rows.Add((object)7, (object)num2, (object)num3, (object)num8);
+                                this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
+                            }
+                        }
+                    }
+                    // Item 20 is the same as item 1 but only for parties whose type has CODIGO =
+                    // 1.
+                    if (Convert.ToString(dataRow1["TipoDato"]) == "Y" && Convert.ToInt32(dataRow1["C_DATO"]) == 20) {
+                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                        string selectCommandText2 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE  AND C_ASUNTO = " + (object)this.NumeroAsunto + " and codigo=1  order by c_parte,c_cod_parte";
+                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
+                        selectConnection2.Open();
+                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
+                        if (sqlDataReader1.HasRows) {
+                            int num2 = 0;
+                            while (sqlDataReader1.Read()) {
+                                if (num2 == 0) {
+                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                }
+                                if (num2 != Convert.ToInt32(sqlDataReader1["C_PARTE"])) {
+                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                    index2 = this.dgT.Rows.Add();
+                                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
+                                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
+                                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
+                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)sqlDataReader1["C_PARTE"].ToString();
+                                }
+                                int num3 = Convert.ToInt32(sqlDataReader1["c_cod_parte"]);
+                                int num4 = 1;
+                                int num5 = 0;
+                                string str1 = "";
+                                int num6 = 14;
+                                int num7 = 0;
+                                int num8 = 0;
+                                SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
+                                string selectCommandText3 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + sqlDataReader1["C_CLIENTE"].ToString();
+                                SqlCommand selectCommand1 = new SqlCommand(selectCommandText3, selectConnection3);
+                                selectConnection3.Open();
+                                SqlDataReader sqlDataReader3 = selectCommand1.ExecuteReader();
+                                if (sqlDataReader3.HasRows) {
+                                    sqlDataReader3.Read();
+                                    num4 = Convert.ToInt32(sqlDataReader3["C_ESTADO_CIVIL"]);
+                                    num5 = Convert.ToInt32(sqlDataReader3["C_NUPCIAS"]);
+                                    str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
+                                    num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
+                                }
+                                this.DataTPartes.Rows.Add((object)1, (object)num2, (object)num3, (object)(sqlDataReader1["APELLIDO"].ToString() + ", " + sqlDataReader1["NOMBRES"].ToString()));
+                                this.DataTPartes.Rows.Add((object)2, (object)num2, (object)num3, (object)num4);
+                                this.DataTPartes.Rows.Add((object)3, (object)num2, (object)num3, (object)num5);
+                                this.DataTPartes.Rows.Add((object)4, (object)num2, (object)num3, (object)str1);
+                                this.DataTPartes.Rows.Add((object)5, (object)num2, (object)num3, (object)num6);
+                                this.DataTPartes.Rows.Add((object)6, (object)num2, (object)num3, (object)num7);
+                                this.DataTPartes.Rows.Add((object)7, (object)num2, (object)num3, (object)num8);
+                                this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
+                            }
+                        }
+                    }
+                }
+            } else
+                this.dgT.Visible = false;
+        }
+
+        /// <summary>
+        /// Writes each editable dgT row back through its UPDATE_DATO. Item 11 and rows of type "V"
+        /// or "X" are never written. A failing row shows a message, sets bError and the loop goes
+        /// on with the next row.
+        /// </summary>
+        private void Guardo_Datos_Bases() {
+            this.bError = false;
+            for (int rowIndex = 0; rowIndex < this.dgT.RowCount; ++rowIndex) {
+                SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO=@dato";
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection1);
+                // Loads the item definition once per grid row, so the update text always comes
+                // from the database and not from the hidden Update cell.
+                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[rowIndex].Cells["DatoClave"].Value.ToString());
+                DataTable dataTable = new DataTable();
+                sqlDataAdapter.Fill(dataTable);
+                if (dataTable.Rows.Count > 0) {
+                    DataRow dataRow = dataTable.Rows[0];
+                    if (dataRow["C_DATO"].ToString() != "11" && (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() != "V" && this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() != "X")) {
+                        string empty2 = string.Empty;
+                        string empty3 = string.Empty;
+                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                        string expression = string.Empty;
+                        string valor = string.Empty;
+                        if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "T" && this.dgT.Rows[rowIndex].Cells["Indice"].Value != null) {
+                            valor = this.dgT.Rows[rowIndex].Cells["Indice"].Value.ToString();
+                            // Only item 4 is quoted, since its key is text. This quoted form is
+                            // used just in the error message, because the update takes the
+                            // unquoted value as a parameter.
+                            expression = dataRow["C_DATO"].ToString() != "4" ? valor : "'" + valor + "'";
+                        } else if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "C" && this.dgT.Rows[rowIndex].Cells["Dato"].Value != null)
+                            expression = valor = this.dgT.Rows[rowIndex].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".");
+                        try {
+                            string cmdText;
+                            // Rows with an empty value or no UPDATE_DATO are skipped silently.
+                            if (expression != "" && dataRow["UPDATE_DATO"] != null && dataRow["UPDATE_DATO"].ToString() != "") {
+                                selectConnection2.Open();
+                                // "'XXXX'" must be replaced before "XXXX". Otherwise the quotes
+                                // would stay around @valor and the parameter would become a
+                                // literal string.
+                                cmdText = dataRow["UPDATE_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("'XXXX'", "@valor").Replace("XXXX", "@valor").Replace("$", empty2).Replace("%", empty3);
+                                SqlCommand updateCommand = new SqlCommand(cmdText, selectConnection2);
+                                decimal numero;
+                                // Values that parse as invariant decimals are sent as numbers and
+                                // the rest as text. Item 4 is always text, so keys such as "007"
+                                // keep their leading zeros.
+                                if (dataRow["C_DATO"].ToString() != "4" && decimal.TryParse(valor, NumberStyles.Number, CultureInfo.InvariantCulture, out numero))
+                                    updateCommand.Parameters.AddWithValue("@valor", numero);
+                                else
+                                    updateCommand.Parameters.AddWithValue("@valor", valor);
+                                updateCommand.ExecuteNonQuery();
+                                selectConnection2.Close();
+                            }
+                        } catch {
+                            MessageBox.Show("El dato " + expression + " es inválido.");
+                            this.bError = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void dgT_Click(object sender, EventArgs e) {
+        }
+
+        /// <summary>
+        /// The first change comes from the constructor, before Load builds the party table, and is
+        /// skipped. Every later change reloads the template data.
+        /// </summary>
+        private void cboEscrito_SelectedIndexChanged(object sender, EventArgs e) {
+            if (!this.Primera)
+                this.Cargo_Datos();
+            this.Primera = false;
+        }
+
+        /// <summary>
+        /// Clears this user's rows from the four PDF working tables. The same connection object is
+        /// opened and closed around each delete.
+        /// </summary>
+        private void Borrar_Archivos() {
+            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlCommand selectCommand1 = new SqlCommand("DELETE FROM NOTARIOS_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
+            selectConnection.Open();
+            selectCommand1.ExecuteNonQuery();
+            selectConnection.Close();
+            SqlCommand selectCommand2 = new SqlCommand("DELETE FROM PARTES_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
+            selectConnection.Open();
+            selectCommand2.ExecuteNonQuery();
+            selectConnection.Close();
+            SqlCommand selectCommand3 = new SqlCommand("DELETE FROM INMPBA_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
+            selectConnection.Open();
+            selectCommand3.ExecuteNonQuery();
+            selectConnection.Close();
+            SqlCommand selectCommand4 = new SqlCommand("DELETE FROM GESTOR_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
+            selectConnection.Open();
+            selectCommand4.ExecuteNonQuery();
+            selectConnection.Close();
+        }
+
+        /// <summary>
+        /// Builds the hidden party grid from the case's parties ordered by type code. For each
+        /// party it picks the appearance text, fills in the civil-status phrase and gender endings,
+        /// then counts males and females per type to set the plural/gender code of each slot.
+        /// </summary>
+        private void Genero_Partes() {
+            this.CantPartes = 0;
+            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
+            string selectCommandText = "SELECT * FROM PARTES, T_PARTES WHERE PARTES.C_PARTE = T_PARTES.C_PARTE AND C_ASUNTO= " + (object)this.NumeroAsunto + " order by t_partes.codigo,PARTES.C_COD_PARTE";
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection1);
+            DataTable dataTable1 = new DataTable();
+            sqlDataAdapter.Fill(dataTable1);
+            // A case with no parties leaves CantPartes at 0 and the slot codes as FormateoPartes
+            // left them.
+            if (dataTable1.Rows.Count <= 0)
+                return;
+            this.CantPartes = dataTable1.Rows.Count;
+            for (int index1 = 0; index1 < dataTable1.Rows.Count; ++index1) {
+                DataRow dataRow = dataTable1.Rows[index1];
+                int index2 = this.dgPartes.Rows.Add();
+                this.dgPartes.Rows[index2].Cells["Tipo"].Value = (object)Convert.ToString(dataRow["Codigo"]);
+                this.dgPartes.Rows[index2].Cells["TipoParte"].Value = (object)Convert.ToString(dataRow["Descripcion"]);
+                this.dgPartes.Rows[index2].Cells["Apellido"].Value = (object)Convert.ToString(dataRow["Apellido"]);
+                this.dgPartes.Rows[index2].Cells["Nombres"].Value = (object)Convert.ToString(dataRow["Nombres"]);
+                this.dgPartes.Rows[index2].Cells["Cliente"].Value = (object)Convert.ToString(dataRow["C_Cliente"]);
+                this.dgPartes.Rows[index2].Cells["ID_Parte"].Value = (object)Convert.ToString(dataRow["ID_Parte"]);
+                this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value = (object)Convert.ToString(dataRow["C_Parte"]);
+                this.dgPartes.Rows[index2].Cells["Sexo"].Value = (object)Convert.ToString(dataRow["Sexo"]);
+                this.dgPartes.Rows[index2].Cells["c_cod_parte"].Value = (object)Convert.ToString(dataRow["c_cod_parte"]);
+                this.dgPartes.Rows[index2].Cells["c_asintiente"].Value = (object)Convert.ToString(dataRow["c_asintiente"]);
+                if (Convert.ToString(dataRow["persona_fisica"]) == "True")
+                    this.dgPartes.Rows[index2].Cells["PersonaFisica"].Value = (object)"1";
+                else
+                    this.dgPartes.Rows[index2].Cells["PersonaFisica"].Value = (object)"0";
+                this.dgPartes.Rows[index2].Cells["VerComp"].Value = (object)"Ver Comparecencia";
+                this.dgPartes.Rows[index2].Cells["ESTADOCIVIL"].Value = (object)"";
+                this.dgPartes.Rows[index2].Cells["RegimenMatrimonial"].Value = (object)"";
+                // Records each distinct type code once, in the order first seen. After five
+                // distinct types, further types are not recorded or counted.
+                for (int index3 = 0; index3 < 5; ++index3) {
+                    if (this.Partes[index3] == 0) {
+                        this.Partes[index3] = Convert.ToInt32(dataRow["Codigo"]);
+                        break;
+                    }
+                    if (this.Partes[index3] == Convert.ToInt32(dataRow["Codigo"]))
+                        break;
+                }
+                int num1 = 0;
+                int num2 = 0;
+                int num3 = 14;
+                int num4 = 0;
+                string str1 = "";
+                // Detail values come from DataTPartes when Cargo_Datos has run for a party item.
+                // Otherwise the defaults above stay: civil status 0, nupcias 0, selectors 14 and
+                // 0, empty spouse.
+                if (this.DataTPartes.Rows.Count > 0) {
+                    for (int index3 = 0; index3 < this.DataTPartes.Rows.Count; ++index3) {
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "2" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"])) {
+                            num1 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
+                            this.dgPartes.Rows[index2].Cells["ESTADOCIVIL"].Value = (object)this.DataTPartes.Rows[index3]["PDato"].ToString();
+                        }
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "3" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
+                            num2 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "6" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
+                            num4 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "5" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
+                            num3 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "4" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
+                            str1 = Convert.ToString(this.DataTPartes.Rows[index3]["PDato"]).Trim();
+                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "7" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
+                            this.dgPartes.Rows[index2].Cells["RegimenMatrimonial"].Value = (object)this.DataTPartes.Rows[index3]["PDato"].ToString().Trim();
+                    }
+                }
+                string empty1 = string.Empty;
+                // Chooses the appearance template from files under DocMG next to the executable. A
+                // party whose C_Parte equals detail 5 gets ComparecenciaC1.txt when detail 6 is
+                // greater than its c_cod_parte, else ComparecenciaC2.txt. Any other party gets
+                // Comparecencia.txt. With defaults 14 and 0, a type 14 party with cod 1 gets C2.
+                this.dgPartes.Rows[index2].Cells["CompaPath"].Value = (object)(!(num3.ToString().Trim() == Convert.ToString(dataRow["C_Parte"].ToString()).Trim()) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\Comparecencia.txt") : (num4 > Convert.ToInt32(dataRow["c_cod_parte"]) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC1.txt") : Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC2.txt")));
+                string empty2 = string.Empty;
+                string empty3 = string.Empty;
+                // Parties linked to a client take any missing civil status, nupcias and spouse
+                // name from the client row. Parties without a client use only the detail values
+                // and get {PADRE}/{MADRE} placeholders instead of client fields.
+                if (this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString() != "" && this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString() != "0") {
+                    SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                    string selectCommandText1 = "SELECT clientes.* FROM CLIENTES WHERE C_CLIENTE= @cliente";
+                    SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText1, selectConnection2);
+                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@cliente", this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString().Trim());
+                    DataTable dataTable2 = new DataTable();
+                    sqlDataAdapter1.Fill(dataTable2);
+                    if (dataTable2.Rows.Count > 0) {
+                        DataRow dataRow1 = dataTable2.Rows[0];
+                        empty3 = Convert.ToString(dataRow1["c_estado_civil"]);
+                        // The client's civil status is used only when no detail value was found.
+                        if (num1 == 0 && empty3 != Convert.ToString(num1))
+                            num1 = Convert.ToInt32(empty3);
+                        if (str1 == "")
+                            str1 = dataRow1["nombres_conyuge"].ToString().Trim() + " " + dataRow1["apellido_conyuge"].ToString().Trim();
+                        string selectCommandText2 = "";
+                        SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
+                        if (num2 != 0)
+                            selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + (object)num2;
+                        else
+                            selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + Convert.ToString(dataRow1["c_nupcias"]);
+                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection3);
+                        selectConnection3.Open();
+                        SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
+                        if (sqlDataReader2.HasRows) {
+                            sqlDataReader2.Read();
+                            empty2 = sqlDataReader2["descripcion"].ToString().Trim();
+                        }
+                        selectConnection3.Close();
+                        // Civil status codes: 1 single (with parents), 2 widowed, 3 no phrase, 4
+                        // divorced, 5 married. Any other code leaves the phrase empty. PARTESX
+                        // inside the phrase is later replaced by the gender ending.
+                        switch (Convert.ToString(num1)) {
+                            case "1":
+                                empty1 = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de [CAMPOS0163] [CAMPOS0164] y [CAMPOS0161] [CAMPOS0162]";
+                                break;
+                            case "2":
+                                empty1 = ", viudPARTESX de sus " + empty2 + " nupcias de " + str1;
+                                break;
+                            case "3":
+                                empty1 = "";
+                                break;
+                            case "4":
+                                empty1 = "divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                break;
+                            case "5":
+                                empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;
+                                break;
+                        }
+                    }
+                } else {
+                    SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                    string selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + (object)num2;
+                    SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
+                    selectConnection2.Open();
+                    SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
+                    if (sqlDataReader2.HasRows) {
+                        sqlDataReader2.Read();
+                        empty2 = sqlDataReader2["descripcion"].ToString().Trim();
+                    }
+                    selectConnection2.Close();
+                    switch (Convert.ToString(num1)) {
+                        case "1":
+                            empty1 = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de {PADRE} y {MADRE}";
+                            break;
+                        case "2":
+                            empty1 = ", viudPARTESX de sus " + empty2 + " nupcias de " + str1;
+                            break;
+                        case "3":
+                            empty1 = "";
+                            break;
+                        case "4":
+                            empty1 = "divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                            break;
+                        case "5":
+                            empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;
+                            break;
+                    }
+                }
+                // If the template file is missing, the text left in this slot by an earlier case
+                // is reused. If the slot was never filled, the Replace below throws.
+                if (File.Exists(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString()))
+                    this.rtfTextComp[index1] = File.ReadAllText(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString());
+                string str3 = this.rtfTextComp[index1].Replace("TEXTOESTADOCIVIL", empty1);
+                // Only the C1 template gets its [CAMPOS0023] marker filled with the nupcias text.
+                // The check uses the last six characters of the path.
+                if (this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString().Substring(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString().Length - 6, 6) == "C1.txt")
+                    str3 = str3.Replace("[CAMPOS0023]", empty2);
+                this.Tomar_CamposComparecencia(str3);
+                // Replaces every "PARTESX" (7 characters) with "a" for a party with Sexo "F" and
+                // "o" for anyone else. Example: "solterPARTESX, hijPARTESX" becomes "soltera,
+                // hija" for a woman.
+                int searchIndex = 0;
+                string str6 = "";
+                string str7 = str3;
+                int num7 = str7.IndexOf("PARTESX", 0);
+                int startIndex = 0;
+                int length = str7.Length;
+                while (searchIndex != -1 && num7 != -1) {
+                    num7 = str7.IndexOf("PARTESX", searchIndex);
+                    if (num7 != -1) {
+                        str6 += str7.Substring(startIndex, num7 - startIndex);
+                        // Sexo is read by the party's position in the query, which matches the
+                        // grid row only while dgPartes starts empty.
+                        if (Convert.ToString(this.dgPartes.Rows[index1].Cells["Sexo"].Value) == "F")
+                            str6 += "a";
+                        else
+                            str6 += "o";
+                        startIndex = num7 + 7;
+                        searchIndex = num7 + 1;
+                    }
+                }
+                string str8 = str6 + str7.Substring(startIndex, length - startIndex);
+            }
+            // Counts females and males for each recorded type. Any Sexo other than "F", including
+            // empty, counts as male. Each slot's PParte is set to the C_Parte of the last matching
+            // party.
+            for (int index1 = 0; index1 <= 4; ++index1) {
+                if (this.Partes[index1] != 0) {
+                    for (int index2 = 0; index2 < this.dgPartes.RowCount; ++index2) {
+                        if (Convert.ToInt32(this.dgPartes.Rows[index2].Cells["Tipo"].Value) == this.Partes[index1]) {
+                            if (this.dgPartes.Rows[index2].Cells["Sexo"].Value.ToString() == "F")
+                                this.PartesF[index1] += 1;
+                            else
+                                this.PartesM[index1] += 1;
+                            this.dgPartesPlural.Rows[index1].Cells["PParte"].Value = (object)Convert.ToInt32(this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value);
+                        }
+                    }
+                }
+            }
+            // Maps the counts to the PCantidad codes. Example: 1 male and 2 females gives 2,
+            // stored as "1" (Varios). 2 females and no males gives 4, stored as "3" (Varias). With
+            // no parties of that type, the default 1 is stored as "0" (Uno).
+            for (int index1 = 0; index1 < 4; ++index1) {
+                if (Convert.ToString(this.Partes[index1]) != "0") {
+                    for (int index2 = 0; index2 < 5; ++index2) {
+                        // A slot matches when its PTipoParte equals the type code, so
+                        // FormateoPartes must have set PTipoParte to the T_PARTES code first.
+                        if (Convert.ToString(this.Partes[index1]) == this.dgPartesPlural.Rows[index2].Cells["PTipoParte"].Value.ToString()) {
+                            int num1 = 1;
+                            if (this.PartesM[index1] == 1 && this.PartesF[index1] == 0)
+                                num1 = 1;
+                            if (this.PartesM[index1] == 0 && this.PartesF[index1] == 1)
+                                num1 = 3;
+                            if (this.PartesM[index1] > 1 || this.PartesM[index1] >= 1 && this.PartesF[index1] >= 1)
+                                num1 = 2;
+                            if (this.PartesM[index1] == 0 && this.PartesF[index1] > 1)
+                                num1 = 4;
+                            int num2 = num1 - 1;
+                            this.dgPartesPlural.Rows[index2].Cells["PCantidad"].Value = (object)Convert.ToString(num2);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Scans text for [name] markers from left to right and stores names starting with CAMPOS
+        /// in CamposT, at a position that advances by one per marker. Every marker name must be at
+        /// least six characters long, or Substring throws. A "[" without a closing "]" after it
+        /// makes the length negative and also throws.
+        /// </summary>
+        private void Tomar_CamposComparecencia(string DocRtf) {
+            int num1 = 0;
+            int num2 = 0;
+            int num3 = DocRtf.IndexOf("[", 0);
+            int num4 = DocRtf.Length;
+            int num5 = 1;
+            Array.Clear((Array)this.PartesT, 0, 999);
+            Array.Clear((Array)this.CamposT, 0, 999);
+            while (num1 != -1 && num3 != -1) {
+                num3 = DocRtf.IndexOf("[", num1);
+                // num1 starts at 0 and moves past each "]". When no "]" remains, num1 becomes 0
+                // again while num3 stays valid.
+                num2 = DocRtf.IndexOf("]", num1);
+                if (num3 != -1) {
+                    this.Campo = DocRtf.Substring(num3 + 1, num2 - num3 - 1);
+                    if (this.Campo.Substring(0, 6) == "CAMPOS")
+                        this.CamposT[num5] = this.Campo;
+                    // CantCampos is never reset here, so it keeps growing across calls.
+                    this.CantCampos++;
+                }
+                num1 = num2 + 1;
+                num5++;
+            }
+        }
+
+        /// <summary>
+        /// Shows only the party slots the chosen template uses. TParteN non-zero sets row N-1 to
+        /// that party type with count "0" and its T_PARTES code. TParteN equal to 0 hides the row.
+        /// Must run after the five rows exist.
+        /// </summary>
+        private void FormateoPartes() {
+            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
+            string selectCommandText1 = "SELECT * FROM T_ESCRITOS WHERE C_ESCRITO= " + Convert.ToInt32(this.cboEscrito.SelectedValue);
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText1, selectConnection1);
+            DataTable dataTable = new DataTable();
+            sqlDataAdapter.Fill(dataTable);
+            if (dataTable.Rows.Count <= 0)
+                return;
+            DataRow dataRow1 = dataTable.Rows[0];
+            if (dataRow1["TParte1"].ToString() != "0") {
+                // PParte must be one of the codes loaded into the combo in Cargo_Partes, or the
+                // grid raises a data error when the cell is shown.
+                this.dgPartesPlural.Rows[0].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte1"]);
+                this.dgPartesPlural.Rows[0].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[0].Cells["PIndice"].Value = (object)0;
+                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte1"]);
+                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+                DataTable dataTable2 = new DataTable();
+                sqlDataAdapter1.Fill(dataTable2);
+                if (dataTable2.Rows.Count > 0) {
+                    DataRow dataRow2 = dataTable2.Rows[0];
+                    this.dgPartesPlural.Rows[0].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                }
+                selectConnection2.Close();
+            } else
+                this.dgPartesPlural.Rows[0].Visible = false;
+            if (dataRow1["TParte2"].ToString() != "0") {
+                this.dgPartesPlural.Rows[1].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte2"]);
+                this.dgPartesPlural.Rows[1].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[1].Cells["PIndice"].Value = (object)0;
+                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte2"]);
+                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+                DataTable dataTable2 = new DataTable();
+                sqlDataAdapter1.Fill(dataTable2);
+                if (dataTable2.Rows.Count > 0) {
+                    DataRow dataRow2 = dataTable2.Rows[0];
+                    this.dgPartesPlural.Rows[1].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                }
+                selectConnection2.Close();
+            } else
+                this.dgPartesPlural.Rows[1].Visible = false;
+            if (dataRow1["TParte3"].ToString() != "0") {
+                this.dgPartesPlural.Rows[2].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte3"]);
+                this.dgPartesPlural.Rows[2].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[2].Cells["PIndice"].Value = (object)0;
+                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte3"]);
+                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+                DataTable dataTable2 = new DataTable();
+                sqlDataAdapter1.Fill(dataTable2);
+                if (dataTable2.Rows.Count > 0) {
+                    DataRow dataRow2 = dataTable2.Rows[0];
+                    this.dgPartesPlural.Rows[2].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                }
+                selectConnection2.Close();
+            } else
+                this.dgPartesPlural.Rows[2].Visible = false;
+            if (dataRow1["TParte4"].ToString() != "0") {
+                this.dgPartesPlural.Rows[3].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte4"]);
+                this.dgPartesPlural.Rows[3].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[3].Cells["PIndice"].Value = (object)0;
+                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte4"]);
+                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+                DataTable dataTable2 = new DataTable();
+                sqlDataAdapter1.Fill(dataTable2);
+                if (dataTable2.Rows.Count > 0) {
+                    DataRow dataRow2 = dataTable2.Rows[0];
+                    this.dgPartesPlural.Rows[3].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                }
+                selectConnection2.Close();
+            } else
+                this.dgPartesPlural.Rows[3].Visible = false;
+            if (dataRow1["TParte5"].ToString() != "0") {
+                this.dgPartesPlural.Rows[4].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte5"]);
+                this.dgPartesPlural.Rows[4].Cells["PCantidad"].Value = (object)"0";
+                this.dgPartesPlural.Rows[4].Cells["PIndice"].Value = (object)0;
+                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
+                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte5"]);
+                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
+                DataTable dataTable2 = new DataTable();
+                sqlDataAdapter1.Fill(dataTable2);
+                if (dataTable2.Rows.Count > 0) {
+                    DataRow dataRow2 = dataTable2.Rows[0];
+                    this.dgPartesPlural.Rows[4].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                }
+                selectConnection2.Close();
+            } else
+                this.dgPartesPlural.Rows[4].Visible = false;
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModelosWord.CapaModelos.frmEscritosWord_Inicio));
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
+            this.toolStrip1 = new ToolStrip();
+            this.Salir = new ToolStripButton();
+            this.Salir.Click += new System.EventHandler(Salir_Click);
+            this.label1 = new Label();
+            this.cboEscrito = new System.Windows.Forms.ComboBox();
+            this.cboEscrito.SelectedIndexChanged += new EventHandler(cboEscrito_SelectedIndexChanged);
+            this.dataGridViewImageColumn1 = new DataGridViewImageColumn();
+            this.Agregar = new System.Windows.Forms.Button();
+            this.Agregar.Click += new System.EventHandler(Agregar_Click);
+            this.dgPartes = new DataGridView();
+            this.TipoParte = new DataGridViewTextBoxColumn();
+            this.Apellido = new DataGridViewTextBoxColumn();
+            this.Nombres = new DataGridViewTextBoxColumn();
+            this.Cliente = new DataGridViewTextBoxColumn();
+            this.Sexo = new DataGridViewTextBoxColumn();
+            this.NroParte = new DataGridViewTextBoxColumn();
+            this.ParteTipoP = new DataGridViewTextBoxColumn();
+            this.Agendar = new DataGridViewImageColumn();
+            this.ESTADOCIVIL = new DataGridViewTextBoxColumn();
+            this.CasadoCon = new DataGridViewComboBoxColumn();
+            this.VerComp = new DataGridViewButtonColumn();
+            this.ID_Parte = new DataGridViewTextBoxColumn();
+            this.Comp = new DataGridViewTextBoxColumn();
+            this.Tipo = new DataGridViewTextBoxColumn();
+            this.PersonaFisica = new DataGridViewTextBoxColumn();
+            this.c_cod_parte = new DataGridViewTextBoxColumn();
+            this.c_asintiente = new DataGridViewTextBoxColumn();
+            this.CompaPath = new DataGridViewTextBoxColumn();
+            this.RegimenMatrimonial = new DataGridViewTextBoxColumn();
+            this.dgPartesPlural = new DataGridView();
+            this.PParte = new DataGridViewComboBoxColumn();
+            this.PCantidad = new DataGridViewComboBoxColumn();
+            this.PIndice = new DataGridViewTextBoxColumn();
+            this.PTipoParte = new DataGridViewTextBoxColumn();
+            this.dgT = new DataGridView();
+            this.TipoDato = new DataGridViewTextBoxColumn();
+            this.Concepto = new DataGridViewTextBoxColumn();
+            this.Dato = new DataGridViewTextBoxColumn();
+            this.DatoClave = new DataGridViewTextBoxColumn();
+            this.ComboDato = new DataGridViewComboBoxColumn();
+            this.Indice = new DataGridViewTextBoxColumn();
+            this.Texto_True = new DataGridViewTextBoxColumn();
+            this.Texto_False = new DataGridViewTextBoxColumn();
+            this.Select = new DataGridViewTextBoxColumn();
+            this.Update = new DataGridViewTextBoxColumn();
+            this.splitContainer3 = new SplitContainer();
+            this.splitContainer1 = new SplitContainer();
+            this.toolStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgPartes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgPartesPlural).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgT).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.splitContainer3).BeginInit();
+            this.splitContainer3.Panel1.SuspendLayout();
+            this.splitContainer3.Panel2.SuspendLayout();
+            this.splitContainer3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.splitContainer1).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.SuspendLayout();
+            this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
+            this.toolStrip1.Items.AddRange(new ToolStripItem[1]
+            {
+        (ToolStripItem) this.Salir
+            });
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(949, 39);
+            this.toolStrip1.TabIndex = 98;
+            this.toolStrip1.Text = "toolStrip1";
+            this.Salir.Image = (System.Drawing.Image)resources.GetObject("Salir.Image");
+            this.Salir.ImageScaling = ToolStripItemImageScaling.None;
+            this.Salir.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.Salir.Name = "Salir";
+            this.Salir.Size = new System.Drawing.Size(65, 36);
+            this.Salir.Text = "&Salir";
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.label1.Location = new System.Drawing.Point(24, 77);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(49, 16);
+            this.label1.TabIndex = 103;
+            this.label1.Text = "Escrito";
+            this.cboEscrito.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboEscrito.Font = new System.Drawing.Font("MS Reference Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.cboEscrito.FormattingEnabled = true;
+            this.cboEscrito.Location = new System.Drawing.Point(115, 77);
+            this.cboEscrito.Name = "cboEscrito";
+            this.cboEscrito.Size = new System.Drawing.Size(420, 23);
+            this.cboEscrito.TabIndex = 102;
+            this.dataGridViewImageColumn1.HeaderText = "Agendar";
+            this.dataGridViewImageColumn1.ImageLayout = DataGridViewImageCellLayout.Stretch;
+            this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
+            this.dataGridViewImageColumn1.Resizable = DataGridViewTriState.True;
+            this.dataGridViewImageColumn1.Visible = false;
+            this.Agregar.Anchor = AnchorStyles.None;
+            this.Agregar.BackColor = System.Drawing.Color.Transparent;
+            this.Agregar.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.Agregar.Image = (System.Drawing.Image)resources.GetObject("Agregar.Image");
+            this.Agregar.Location = new System.Drawing.Point(752, 25);
+            this.Agregar.Name = "Agregar";
+            this.Agregar.Size = new System.Drawing.Size(150, 68);
+            this.Agregar.TabIndex = 94;
+            this.Agregar.Text = "Escrito";
+            this.Agregar.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.Agregar.UseVisualStyleBackColor = false;
+            this.dgPartes.AllowUserToAddRows = false;
+            dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.ControlDark;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
+            this.dgPartes.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgPartes.Columns.AddRange(new DataGridViewColumn[19]
+            {
+        (DataGridViewColumn) this.TipoParte,
+        (DataGridViewColumn) this.Apellido,
+        (DataGridViewColumn) this.Nombres,
+        (DataGridViewColumn) this.Cliente,
+        (DataGridViewColumn) this.Sexo,
+        (DataGridViewColumn) this.NroParte,
+        (DataGridViewColumn) this.ParteTipoP,
+        (DataGridViewColumn) this.Agendar,
+        (DataGridViewColumn) this.ESTADOCIVIL,
+        (DataGridViewColumn) this.CasadoCon,
+        (DataGridViewColumn) this.VerComp,
+        (DataGridViewColumn) this.ID_Parte,
+        (DataGridViewColumn) this.Comp,
+        (DataGridViewColumn) this.Tipo,
+        (DataGridViewColumn) this.PersonaFisica,
+        (DataGridViewColumn) this.c_cod_parte,
+        (DataGridViewColumn) this.c_asintiente,
+        (DataGridViewColumn) this.CompaPath,
+        (DataGridViewColumn) this.RegimenMatrimonial
+            });
+            this.dgPartes.Location = new System.Drawing.Point(62, 200);
+            this.dgPartes.Margin = new Padding(3, 4, 3, 4);
+            this.dgPartes.Name = "dgPartes";
+            this.dgPartes.RowHeadersVisible = false;
+            this.dgPartes.Size = new System.Drawing.Size(197, 76);
+            this.dgPartes.TabIndex = 26;
+            this.dgPartes.Visible = false;
+            dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(0, 192, 192);
+            this.TipoParte.DefaultCellStyle = dataGridViewCellStyle2;
+            this.TipoParte.HeaderText = "TipoParte";
+            this.TipoParte.Name = "TipoParte";
+            this.TipoParte.Width = 150;
+            this.Apellido.HeaderText = "Apellido";
+            this.Apellido.Name = "Apellido";
+            this.Apellido.Width = 180;
+            this.Nombres.HeaderText = "Nombres";
+            this.Nombres.Name = "Nombres";
+            this.Nombres.Width = 180;
+            this.Cliente.HeaderText = "Cliente";
+            this.Cliente.Name = "Cliente";
+            this.Cliente.Width = 80;
+            this.Sexo.HeaderText = "Sexo";
+            this.Sexo.Name = "Sexo";
+            this.Sexo.Width = 50;
+            this.NroParte.HeaderText = "NroParte";
+            this.NroParte.Name = "NroParte";
+            this.NroParte.Visible = false;
+            this.ParteTipoP.HeaderText = "ParteTipoP";
+            this.ParteTipoP.Name = "ParteTipoP";
+            this.ParteTipoP.Visible = false;
+            this.Agendar.HeaderText = "Agendar";
+            this.Agendar.ImageLayout = DataGridViewImageCellLayout.Stretch;
+            this.Agendar.Name = "Agendar";
+            this.Agendar.Resizable = DataGridViewTriState.True;
+            this.Agendar.Visible = false;
+            this.ESTADOCIVIL.HeaderText = "Estado Civil";
+            this.ESTADOCIVIL.Name = "ESTADOCIVIL";
+            this.ESTADOCIVIL.Resizable = DataGridViewTriState.True;
+            this.ESTADOCIVIL.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.ESTADOCIVIL.Visible = false;
+            this.ESTADOCIVIL.Width = 70;
+            this.CasadoCon.HeaderText = "CasadoCon";
+            this.CasadoCon.Name = "CasadoCon";
+            this.CasadoCon.Visible = false;
+            this.VerComp.HeaderText = "";
+            this.VerComp.Name = "VerComp";
+            this.VerComp.Resizable = DataGridViewTriState.True;
+            this.VerComp.SortMode = DataGridViewColumnSortMode.Automatic;
+            this.VerComp.Width = 130;
+            this.ID_Parte.HeaderText = "ID_Parte";
+            this.ID_Parte.Name = "ID_Parte";
+            this.ID_Parte.Visible = false;
+            this.Comp.HeaderText = "Comp";
+            this.Comp.Name = "Comp";
+            this.Comp.Visible = false;
+            this.Tipo.HeaderText = "Tipo";
+            this.Tipo.Name = "Tipo";
+            this.Tipo.Visible = false;
+            this.PersonaFisica.HeaderText = "PersonaFisica";
+            this.PersonaFisica.Name = "PersonaFisica";
+            this.PersonaFisica.Visible = false;
+            this.c_cod_parte.HeaderText = "c_cod_parte";
+            this.c_cod_parte.Name = "c_cod_parte";
+            this.c_cod_parte.Visible = false;
+            this.c_asintiente.HeaderText = "c_asintiente";
+            this.c_asintiente.Name = "c_asintiente";
+            this.c_asintiente.Visible = false;
+            this.CompaPath.HeaderText = "CompaPath";
+            this.CompaPath.Name = "CompaPath";
+            this.CompaPath.Visible = false;
+            this.RegimenMatrimonial.HeaderText = "RegimenMatrimonial";
+            this.RegimenMatrimonial.Name = "RegimenMatrimonial";
+            this.RegimenMatrimonial.Visible = false;
+            this.dgPartesPlural.AllowUserToAddRows = false;
+            this.dgPartesPlural.AllowUserToResizeColumns = false;
+            this.dgPartesPlural.AllowUserToResizeRows = false;
+            this.dgPartesPlural.BackgroundColor = System.Drawing.SystemColors.Control;
+            this.dgPartesPlural.BorderStyle = BorderStyle.Fixed3D;
+            dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.ControlDark;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = DataGridViewTriState.True;
+            this.dgPartesPlural.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgPartesPlural.Columns.AddRange(new DataGridViewColumn[4]
+            {
+        (DataGridViewColumn) this.PParte,
+        (DataGridViewColumn) this.PCantidad,
+        (DataGridViewColumn) this.PIndice,
+        (DataGridViewColumn) this.PTipoParte
+            });
+            this.dgPartesPlural.GridColor = System.Drawing.SystemColors.Control;
+            this.dgPartesPlural.Location = new System.Drawing.Point(3, 4);
+            this.dgPartesPlural.Margin = new Padding(3, 4, 3, 4);
+            this.dgPartesPlural.Name = "dgPartesPlural";
+            this.dgPartesPlural.RowHeadersVisible = false;
+            this.dgPartesPlural.Size = new System.Drawing.Size(362, 283);
+            this.dgPartesPlural.TabIndex = 25;
+            this.PParte.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle4.ForeColor = System.Drawing.Color.FromArgb(0, 192, 192);
+            this.PParte.DefaultCellStyle = dataGridViewCellStyle4;
+            this.PParte.FlatStyle = FlatStyle.Flat;
+            this.PParte.HeaderText = "Partes Escrito";
+            this.PParte.Name = "PParte";
+            this.PParte.Resizable = DataGridViewTriState.True;
+            this.PParte.SortMode = DataGridViewColumnSortMode.Automatic;
+            this.PCantidad.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            this.PCantidad.FlatStyle = FlatStyle.Flat;
+            this.PCantidad.HeaderText = "Plural/Género de Parte";
+            this.PCantidad.Name = "PCantidad";
+            this.PCantidad.Width = 150;
+            this.PIndice.HeaderText = "PIndice";
+            this.PIndice.Name = "PIndice";
+            this.PIndice.Visible = false;
+            this.PTipoParte.HeaderText = "PTipoParte";
+            this.PTipoParte.Name = "PTipoParte";
+            this.PTipoParte.Visible = false;
+            this.dgT.AllowUserToAddRows = false;
+            this.dgT.AllowUserToDeleteRows = false;
+            this.dgT.AllowUserToResizeColumns = false;
+            this.dgT.AllowUserToResizeRows = false;
+            this.dgT.BackgroundColor = System.Drawing.SystemColors.Control;
+            this.dgT.BorderStyle = BorderStyle.None;
+            dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle5.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle5.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.SystemColors.ControlDark;
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle5.WrapMode = DataGridViewTriState.True;
+            this.dgT.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
+            this.dgT.Columns.AddRange(new DataGridViewColumn[10]
+            {
+        (DataGridViewColumn) this.TipoDato,
+        (DataGridViewColumn) this.Concepto,
+        (DataGridViewColumn) this.Dato,
+        (DataGridViewColumn) this.DatoClave,
+        (DataGridViewColumn) this.ComboDato,
+        (DataGridViewColumn) this.Indice,
+        (DataGridViewColumn) this.Texto_True,
+        (DataGridViewColumn) this.Texto_False,
+        (DataGridViewColumn) this.Select,
+        (DataGridViewColumn) this.Update
+            });
+            this.dgT.GridColor = System.Drawing.SystemColors.Control;
+            this.dgT.Location = new System.Drawing.Point(3, 36);
+            this.dgT.Margin = new Padding(3, 4, 3, 4);
+            this.dgT.Name = "dgT";
+            this.dgT.RowHeadersVisible = false;
+            this.dgT.Size = new System.Drawing.Size(393, 50);
+            this.dgT.TabIndex = 24;
+            this.dgT.CellClick += new DataGridViewCellEventHandler(this.dgT_CellClick);
+            this.TipoDato.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            this.TipoDato.HeaderText = "TipoDato";
+            this.TipoDato.Name = "TipoDato";
+            this.TipoDato.Visible = false;
+            this.Concepto.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle6.ForeColor = System.Drawing.Color.FromArgb(0, 192, 192);
+            this.Concepto.DefaultCellStyle = dataGridViewCellStyle6;
+            this.Concepto.HeaderText = "Concepto";
+            this.Concepto.Name = "Concepto";
+            this.Dato.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.Dato.HeaderText = "Contenido";
+            this.Dato.Name = "Dato";
+            this.Dato.ReadOnly = true;
+            this.Dato.ToolTipText = "Hacer Click para cambiar el valor de la celda";
+            this.DatoClave.HeaderText = "DatoClave";
+            this.DatoClave.Name = "DatoClave";
+            this.DatoClave.Visible = false;
+            this.DatoClave.Width = 180;
+            this.ComboDato.HeaderText = "ComboDato";
+            this.ComboDato.Name = "ComboDato";
+            this.ComboDato.Visible = false;
+            this.Indice.HeaderText = "Indice";
+            this.Indice.Name = "Indice";
+            this.Indice.Visible = false;
+            this.Texto_True.HeaderText = "Texto_True";
+            this.Texto_True.Name = "Texto_True";
+            this.Texto_True.Visible = false;
+            this.Texto_False.HeaderText = "Texto_False";
+            this.Texto_False.Name = "Texto_False";
+            this.Texto_False.Visible = false;
+            this.Select.HeaderText = "Select";
+            this.Select.Name = "Select";
+            this.Select.Visible = false;
+            this.Update.HeaderText = "Update";
+            this.Update.Name = "Update";
+            this.Update.Visible = false;
+            this.splitContainer3.Dock = DockStyle.Fill;
+            this.splitContainer3.Location = new System.Drawing.Point(0, 39);
+            this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Orientation = Orientation.Horizontal;
+            this.splitContainer3.Panel1.Controls.Add((Control)this.Agregar);
+            this.splitContainer3.Panel1.Controls.Add((Control)this.label1);
+            this.splitContainer3.Panel1.Controls.Add((Control)this.cboEscrito);
+            this.splitContainer3.Panel2.Controls.Add((Control)this.splitContainer1);
+            this.splitContainer3.Size = new System.Drawing.Size(949, 509);
+            this.splitContainer3.SplitterDistance = 113;
+            this.splitContainer3.TabIndex = 121;
+            this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Panel1.Controls.Add((Control)this.dgPartes);
+            this.splitContainer1.Panel1.Controls.Add((Control)this.dgPartesPlural);
+            this.splitContainer1.Panel2.Controls.Add((Control)this.dgT);
+            this.splitContainer1.Size = new System.Drawing.Size(949, 392);
+            this.splitContainer1.SplitterDistance = 398;
+            this.splitContainer1.TabIndex = 0;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(949, 548);
+            this.Controls.Add((Control)this.splitContainer3);
+            this.Controls.Add((Control)this.toolStrip1);
+            this.Name = "frmEscritosWord_Inicio";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Escritos Automáticos";
+            this.Load += new EventHandler(this.frmEscritosWord_Inicio_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgPartes).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgPartesPlural).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgT).EndInit();
+            this.splitContainer3.Panel1.ResumeLayout(false);
+            this.splitContainer3.Panel1.PerformLayout();
+            this.splitContainer3.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)this.splitContainer3).EndInit();
+            this.splitContainer3.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)this.splitContainer1).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        /// <summary>
+        /// Text and value pair for combo boxes. ToString returns Text so the combo shows it
+        /// directly.
+        /// </summary>
+        public class ComboboxItem {
+            private string g;
+            private object h;
+
+            public string Text {
+                get {
+                    return this.g;
+                }
+                set {
+                    this.g = value;
+                }
+            }
+
+            public object Value {
+                get {
+                    return this.h;
+                }
+                set {
+                    this.h = value;
+                }
+            }
+
+            public override string ToString() {
+                return this.Text;
+            }
+        }
+    }
+}
