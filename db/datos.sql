@@ -1,0 +1,76 @@
+-- ModelosWord: example data. Case 125 is in Buenos Aires province (jurisdiction 1), case 126 in
+-- the City (jurisdiction 2).
+
+INSERT INTO NOTARIOS VALUES (1, 'Fernández', 'Ricardo Martín');
+INSERT INTO ACTOS VALUES (10, 'COMPRAVENTA', 'Inmueble');
+INSERT INTO ACTOS VALUES (87, 'CONCUERDA', 'Testimonio');
+INSERT INTO T_FORMAS_PAGO VALUES (1, 'en dinero efectivo');
+INSERT INTO T_FORMAS_PAGO VALUES (2, 'mediante transferencia bancaria');
+INSERT INTO T_FORMAS_PAGO VALUES (3, 'mediante cheque certificado');
+INSERT INTO ASUNTOS VALUES (125, 10, 1, 1, '2026-12-15', 150000.00, 2, '', '300 metros cuadrados');
+INSERT INTO ASUNTOS VALUES (126, 10, 1, 2, '2026-12-18', 98500.50, 1, '', '85 metros cuadrados');
+
+INSERT INTO T_PARTES VALUES (1, 1, 'VENDEDOR');
+INSERT INTO T_PARTES VALUES (2, 2, 'COMPRADOR');
+INSERT INTO T_PARTES VALUES (14, 3, 'CÓNYUGE ASINTIENTE');
+INSERT INTO T_ESTADO_CIVIL VALUES (1, 'Soltero', 'Soltera');
+INSERT INTO T_ESTADO_CIVIL VALUES (2, 'Viudo', 'Viuda');
+INSERT INTO T_ESTADO_CIVIL VALUES (3, 'Sin datos', 'Sin datos');
+INSERT INTO T_ESTADO_CIVIL VALUES (4, 'Divorciado', 'Divorciada');
+INSERT INTO T_ESTADO_CIVIL VALUES (5, 'Casado', 'Casada');
+INSERT INTO T_NUPCIAS VALUES (0, '');
+INSERT INTO T_NUPCIAS VALUES (1, 'primeras');
+INSERT INTO T_NUPCIAS VALUES (2, 'segundas');
+INSERT INTO T_MATRIMONIAL VALUES (0, 'Sin régimen');
+INSERT INTO T_MATRIMONIAL VALUES (1, 'Comunidad de ganancias');
+INSERT INTO T_MATRIMONIAL VALUES (2, 'Separación de bienes');
+
+INSERT INTO CLIENTES VALUES (501, 5, 1, 1, 'María Elena', 'Muñoz', 'argentina', '1970-03-15', '21.456.789', '20-21456789-3', 'Calle 7 número 1234, La Plata', 'Pedro Pérez', 'Rosa García');
+INSERT INTO CLIENTES VALUES (502, 5, 1, 1, 'Juan Carlos', 'Pérez', 'argentina', '1972-07-02', '22.987.654', '27-22987654-1', 'Calle 7 número 1234, La Plata', 'Luis Muñoz', 'Elena Ríos');
+INSERT INTO CLIENTES VALUES (503, 1, 0, 0, '', '', 'argentina', '1990-11-20', '35.111.222', '27-35111222-5', 'Avenida 13 número 850, La Plata', 'Jorge Gómez', 'Lucía Sánchez');
+INSERT INTO CLIENTES VALUES (504, 1, 0, 0, '', '', 'uruguaya', '1985-05-08', '94.333.444', '20-94333444-7', 'Avenida Corrientes 1500, Ciudad Autónoma de Buenos Aires', 'Mario Díaz', 'Carmen López');
+INSERT INTO CLIENTES VALUES (505, 1, 0, 0, '', '', 'argentina', '1988-01-30', '33.555.666', '27-33555666-2', 'Avenida Santa Fe 2100, Ciudad Autónoma de Buenos Aires', 'Raúl Torres', 'Inés Vega');
+INSERT INTO CLIENTES VALUES (506, 1, 0, 0, '', '', 'argentina', '1992-09-12', '36.777.888', '27-36777888-4', 'Avenida Santa Fe 2100, Ciudad Autónoma de Buenos Aires', 'Raúl Torres', 'Inés Vega');
+-- ID_PARTE, C_ASUNTO, C_PARTE, C_COD_PARTE, C_CLIENTE, APELLIDO, NOMBRES, SEXO, C_ASINTIENTE, PERSONA_FISICA
+INSERT INTO PARTES VALUES (1, 125, 1, 1, 502, 'Pérez', 'Juan Carlos', 'M', 0, '1');
+INSERT INTO PARTES VALUES (2, 125, 2, 1, 503, 'Gómez', 'Ana Laura', 'F', 0, '1');
+INSERT INTO PARTES VALUES (3, 125, 14, 1, 501, 'Muñoz', 'María Elena', 'F', 1, '1');
+INSERT INTO PARTES VALUES (4, 126, 1, 1, 504, 'Díaz', 'Martín', 'M', 0, '1');
+INSERT INTO PARTES VALUES (5, 126, 2, 1, 505, 'Torres', 'Lucía', 'F', 0, '1');
+INSERT INTO PARTES VALUES (6, 126, 2, 2, 506, 'Torres', 'Sofía', 'F', 0, '1');
+
+INSERT INTO T_ESCRITOS VALUES (1, 'Compraventa', 1, 2, 14, 0, 0);
+INSERT INTO T_ESCRITOS_ACTOS VALUES (1, 10);
+
+INSERT INTO T_SOLICITAR_DATOS VALUES (1, 'Partes', 'Y', '', '', '', '', '', '', '0', '', '');
+INSERT INTO T_SOLICITAR_DATOS VALUES (2, 'Precio', 'C', 'SELECT PRECIO AS CAMPO FROM ASUNTOS WHERE C_ASUNTO = #',
+  'UPDATE ASUNTOS SET PRECIO = ''XXXX'' WHERE C_ASUNTO = #', '', '', '', '0', '0', '', '');
+INSERT INTO T_SOLICITAR_DATOS VALUES (3, 'Forma de pago', 'T', 'SELECT C_FORMA_PAGO AS CAMPO FROM ASUNTOS WHERE C_ASUNTO = #',
+  'UPDATE ASUNTOS SET C_FORMA_PAGO = XXXX WHERE C_ASUNTO = #', 'T_FORMAS_PAGO', 'C_FORMA_PAGO', 'DESCRIPCION', '1', '0', '', '');
+INSERT INTO T_SOLICITAR_DATOS VALUES (5, 'Gravámenes', 'V', '', '', '', '', '', '', '1',
+  'libre de gravámenes, embargos e inhibiciones', 'con las restricciones que constan en el certificado registral');
+INSERT INTO T_SOLICITAR_DATOS VALUES (7, 'Observaciones', 'C', 'SELECT OBSERVACIONES AS CAMPO FROM ASUNTOS WHERE C_ASUNTO = #',
+  'UPDATE ASUNTOS SET OBSERVACIONES = ''XXXX'' WHERE C_ASUNTO = #', '', '', '', '', '0', '', '');
+INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 1, 1);
+INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 2, 2);
+INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 3, 3);
+INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 5, 4);
+INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 7, 5);
+
+INSERT INTO T_PARTIDAS VALUES (1, 'ARBA');
+INSERT INTO T_PARTIDAS VALUES (2, 'Municipal');
+INSERT INTO T_PARTIDAS VALUES (4, 'AYSA');
+INSERT INTO T_PARTIDAS VALUES (7, 'ABL');
+INSERT INTO T_INSCRIPCION VALUES (1, 'Matrícula');
+INSERT INTO T_INSCRIPCION VALUES (2, 'Folio');
+INSERT INTO INMPBA VALUES (301, 125, 'Calle 7', '1234', '', 'La Plata', 'La Plata', '055', 'I', 'A', '12', '5', '',
+  'Calle 56', 'Calle 57', 'Urbana', '5', '12', '300 m2', '12345', 1, 'Vivienda', '', '', '',
+  'Calle 7 entre 56 y 57', '10 m de frente por 30 m de fondo', 'según título', 'título', '', '55-123-1980', '5', 1);
+INSERT INTO INMPBA_UF_UC VALUES (1, 301, 1, '', '', '300 m2', '', '100', '1500000');
+INSERT INTO INMPBA_PARTIDAS VALUES (301, 1, '055-123456', 1);
+INSERT INTO INMPBA_PARTIDAS VALUES (301, 2, '98765', 1);
+INSERT INTO INMCABA VALUES (401, 126, 'Avenida Santa Fe', '2100', '3 B', '19', '15', '24', '10',
+  'Ayacucho', 'Junín', '', '', '', '85 m2', '19-4521/7', 'PH-123-2001');
+INSERT INTO INMCABA_UF_UC VALUES (1, 401, '7', '03-02', '85 m2', 'PH-123-2001', '4,5', '850000');
+INSERT INTO INMCABA_PARTIDAS VALUES (401, 7, '3456789', 1);
+INSERT INTO INMCABA_PARTIDAS VALUES (401, 4, '123-456-7', 1);

@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+
+namespace ModelosWord.CapaModelos
+{
+    /// <summary>
+    /// The case's window. Once shown it opens over itself, modally, the step that the start names:
+    /// "inicio" frmEscritosW_Inicio, "word" frmEscritosWord_Inicio, and by default the deed flow.
+    /// The deed flow's steps hand their grids on through f1.
+    /// </summary>
+    public class frmEscritosW : Form
+    {
+        public static frmEscritosW f1;
+        public DataGridView dgT;
+        public DataGridView dgPartes;
+        public DataGridView dgPartesPlural;
+        public DataGridView dgCompa;
+
+        public frmEscritosW(int WC_Asunto, int WC_Jurisdiccion, int WC_Registro, string Paso)
+        {
+            f1 = this;
+            Text = "Escritos Automáticos";
+            WindowState = FormWindowState.Maximized;
+            Shown += delegate
+            {
+                if (Paso == "inicio") new frmEscritosW_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
+                else if (Paso == "word") new frmEscritosWord_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
+                Close();
+            };
+        }
+    }
+}

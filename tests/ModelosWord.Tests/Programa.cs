@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using ModelosWord.CapaModelos;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ModelosWord.Tests
+{
+    /// <summary>
+    /// Starts the program as a user does (its own Main, with the start's arguments) on one UI
+    /// thread, and runs each step of a test on a WinForms timer tick while the program runs.
+    /// A step that opens a modal dialog is still running when the next tick runs the next step,
+    /// which answers it. After the last step every open form is closed.
+    /// </summary>
+    public static class Programa
+    {
+        static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
+
+        static Programa()
+        {
+            var hilo = new Thread(() => { foreach (var a in cola.GetConsumingEnumerable()) a(); });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+        }
+
+        public static void Correr(string argumentos, params Action[] pasos)
+        {
+            Exception error = null;
+            var hecho = new ManualResetEventSlim();
+            cola.Add(() =>
+            {
+                ThreadExceptionEventHandler capturar = (s, e) => { if (error == null) error = e.Exception; };
+                Application.ThreadException += capturar;
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                int i = 0;
+                timer.Tick += (s, e) =>
+                {
+                    if (error == null && i < pasos.Length)
+                    {
+                        var paso = pasos[i++];
+                        try { paso(); } catch (Exception ex) { if (error == null) error = ex; }
+                        return;
+                    }
+                    var abierto = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (abierto == null) return;
+                    if (abierto.Modal) abierto.DialogResult = DialogResult.Cancel;
+                    else abierto.Close();
+                };
+                timer.Start();
+                try { typeof(frmEscritosW).Assembly.EntryPoint.Invoke(null, new object[] { argumentos.Split(' ') }); }
+                catch (TargetInvocationException ex) { if (error == null) error = ex.InnerException; }
+                timer.Dispose();
+                Application.ThreadException -= capturar;
+                hecho.Set();
+            });
+            if (!hecho.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("El programa no terminó");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        public static T Form<T>() where T : Form
+        {
+            var f = Application.OpenForms.OfType<T>().LastOrDefault();
+            Assert.True(f != null, typeof(T).Name + " no está abierto");
+            return f;
+        }
+
+        /// <summary>Answers the open message box and returns its text.</summary>
+        public static string Responder(DialogResult respuesta)
+        {
+            var caja = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            Assert.True(caja != null, "No hay mensaje abierto");
+            var texto = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+            caja.DialogResult = respuesta;
+            return texto;
+        }
+
+        public static DataGridViewRow Fila(DataGridView grilla, string columna, string valor)
+        {
+            var fila = grilla.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[columna].Value) == valor);
+            Assert.True(fila != null, "No hay fila con " + columna + " = " + valor);
+            return fila;
+        }
+    }
+}
