@@ -223,7 +223,7 @@ namespace ModelosWord.CapaModelos
             // 
             this.gbDatosV.Controls.Add(this.rbFalse);
             this.gbDatosV.Controls.Add(this.rbTrue);
-            this.gbDatosV.Controls.Add(this.gbDatosT);
+            this.Controls.Add(this.gbDatosT);
             this.gbDatosV.Location = new System.Drawing.Point(786, 402);
             this.gbDatosV.Name = "gbDatosV";
             this.gbDatosV.Size = new System.Drawing.Size(347, 64);
@@ -619,7 +619,6 @@ namespace ModelosWord.CapaModelos
             this.SEL_INMUEBLE.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.SEL_INMUEBLE.HeaderText = "";
             this.SEL_INMUEBLE.Name = "SEL_INMUEBLE";
-            this.SEL_INMUEBLE.Visible = false;
             // 
             // CALLE_N_DEP
             // 

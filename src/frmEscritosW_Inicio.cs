@@ -109,8 +109,8 @@ namespace ModelosWord.CapaModelos
 
         /// <summary>
         /// Reads the case notary into WC_Notario and the label. If the case has templates, it
-        /// builds the party detail table and loads the data items; otherwise it hides the grids,
-        /// the edit panels and the save button.
+        /// builds the party detail table and loads the data items and the properties; otherwise it
+        /// hides the grids, the edit panels and the save button.
         /// </summary>
         private void frmEscritosW_Inicio_Load(object sender, EventArgs e)
         {
@@ -148,6 +148,7 @@ namespace ModelosWord.CapaModelos
                 // change event. The data are loaded by the explicit call below.
                 cboEscrito.SelectedIndex = 0;
                 Cargo_Datos();
+                Cargo_Inmueble_Asunto();
             }
             else
             {
@@ -1226,7 +1227,7 @@ namespace ModelosWord.CapaModelos
         }
 
         /// <summary>
-        /// Stages every property whose hidden checkbox is ticked as one row of INMPBA_PDF for the
+        /// Stages every property whose checkbox is ticked as one row of INMPBA_PDF for the
         /// current user. CABA properties go to the same table.
         /// </summary>
         private void Cargo_Inmuebles()
@@ -1372,6 +1373,7 @@ namespace ModelosWord.CapaModelos
                                 cmdDB.Parameters["@UBICACION_SUPERFICIE"].Value = "";
                                 cmdDB.Parameters["@UNIDAD_FUNCIONAL"].Value = "";
                                 cmdDB.Parameters["@ANTECEDENTE_NOMINIAL"].Value = "";
+                                cmdDB.Parameters["@TITULO_PLANO"].Value = "";
                                 cmdDB.Parameters["@DESIGNACION_A"].Value = "";
 
                                 switch (W_Jurisdiccion)

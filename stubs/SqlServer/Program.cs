@@ -246,7 +246,9 @@ class Sesion
     // and @Name parameters, which go as $n with no type so that PostgreSQL takes the column's.
     static readonly Regex Lexico = new Regex(@"'(?:[^']|'')*'|""[^""]*""|(?<![\w@])@\w+|(?<![\w.])\d+(?=[A-Za-z_])", RegexOptions.Compiled);
 
-    static string Traducir(string sql, List<string> nombres)
+    // The parameters that the statement names, in the order of their $n; PostgreSQL refuses a
+    // value that nothing reads, as sp_executesql's callers may send.
+    static string Traducir(string sql, List<string> nombres, List<int> usados)
     {
         return Lexico.Replace(sql, m =>
         {
@@ -255,7 +257,9 @@ class Sesion
             if (s[0] == '@')
             {
                 int i = nombres.FindIndex(n => string.Equals(n, s, StringComparison.OrdinalIgnoreCase));
-                return i < 0 ? s : "$" + (i + 1);
+                if (i < 0) return s;
+                if (!usados.Contains(i)) usados.Add(i);
+                return "$" + (usados.IndexOf(i) + 1);
             }
             return s + " ";
         });
@@ -268,9 +272,10 @@ class Sesion
         try
         {
             var resultados = new Tokens();
-            using var cmd = new NpgsqlCommand(Traducir(sql, nombres), pg);
-            foreach (var v in valores)
-                cmd.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Unknown, Value = Texto(v) });
+            var usados = new List<int>();
+            using var cmd = new NpgsqlCommand(Traducir(sql, nombres, usados), pg);
+            foreach (var i in usados)
+                cmd.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Unknown, Value = Texto(valores[i]) });
             int afectadas;
             using (var r = cmd.ExecuteReader())
             {

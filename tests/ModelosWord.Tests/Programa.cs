@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Configuration;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -15,8 +17,8 @@ namespace ModelosWord.Tests
     /// <summary>
     /// Starts the program as a user does (its own Main, with the start's arguments) on one UI
     /// thread, and runs each step of a test on a WinForms timer tick while the program runs.
-    /// A step that opens a modal dialog is still running when the next tick runs the next step,
-    /// which answers it. After the last step every open form is closed.
+    /// A step that opens a modal dialog is still running when the next step runs, which answers
+    /// it. After the last step every open form is closed.
     /// </summary>
     public static class Programa
     {
@@ -38,25 +40,34 @@ namespace ModelosWord.Tests
             {
                 ThreadExceptionEventHandler capturar = (s, e) => { if (error == null) error = e.Exception; };
                 Application.ThreadException += capturar;
-                var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                int i = 0;
-                timer.Tick += (s, e) =>
+                var timers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
+                Action<int> programar = null;
+                programar = i =>
                 {
-                    if (error == null && i < pasos.Length)
+                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timers.Add(timer);
+                    timer.Tick += (s, e) =>
                     {
-                        var paso = pasos[i++];
-                        try { paso(); } catch (Exception ex) { if (error == null) error = ex; }
-                        return;
-                    }
-                    var abierto = Application.OpenForms.Cast<Form>().LastOrDefault();
-                    if (abierto == null) return;
-                    if (abierto.Modal) abierto.DialogResult = DialogResult.Cancel;
-                    else abierto.Close();
+                        if (error == null && i < pasos.Length)
+                        {
+                            // The next step gets its own timer, which ticks even while this step
+                            // waits in a modal dialog.
+                            timer.Stop();
+                            programar(i + 1);
+                            try { pasos[i](); } catch (Exception ex) { if (error == null) error = ex; }
+                            return;
+                        }
+                        var abierto = Application.OpenForms.Cast<Form>().LastOrDefault();
+                        if (abierto == null) return;
+                        if (abierto.Modal) abierto.DialogResult = DialogResult.Cancel;
+                        else abierto.Close();
+                    };
+                    timer.Start();
                 };
-                timer.Start();
+                programar(0);
                 try { typeof(frmEscritosW).Assembly.EntryPoint.Invoke(null, new object[] { argumentos.Split(' ') }); }
                 catch (TargetInvocationException ex) { if (error == null) error = ex.InnerException; }
-                timer.Dispose();
+                timers.ForEach(t => t.Dispose());
                 Application.ThreadException -= capturar;
                 hecho.Set();
             });
@@ -79,6 +90,30 @@ namespace ModelosWord.Tests
             var texto = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
             caja.DialogResult = respuesta;
             return texto;
+        }
+
+        /// <summary>A control or field of the form, by its name in the Designer.</summary>
+        public static T Ctl<T>(Form f, string nombre)
+        {
+            return (T)f.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>What a click on a grid cell does: the cell becomes current and CellClick runs.</summary>
+        public static void Clic(DataGridView grilla, int fila, string columna)
+        {
+            grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grilla, new object[] { new DataGridViewCellEventArgs(grilla.Columns[columna].Index, fila) });
+        }
+
+        /// <summary>The first column of the first row of SQL, read from the program's database.</summary>
+        public static object Valor(string sql)
+        {
+            using (var conn = new SqlConnection(ConfigurationManager.AppSettings["WBaseMG"]))
+            {
+                conn.Open();
+                return new SqlCommand(sql, conn).ExecuteScalar();
+            }
         }
 
         public static DataGridViewRow Fila(DataGridView grilla, string columna, string valor)
