@@ -6,7 +6,6 @@ using System.IO;
 using System.Data.SqlTypes;
 using System.Drawing;
 using ModelosWord.Clases;
-using ModelosWord.CapaTablas;
 namespace ModelosWord.CapaModelos
 {
     public partial class frmEscritosPreguntas : Form
@@ -102,7 +101,6 @@ namespace ModelosWord.CapaModelos
             else
             {
                 MessageBox.Show("No existen modelos para el ACTO al que pertenece el ASUNTO", "Modelo no programado");
-                return;
             }
 
             // Busco el Notario para tomar el modelo
@@ -206,6 +204,7 @@ namespace ModelosWord.CapaModelos
 
         private void dgT_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             Control_Celda_dgT();
         }
 
@@ -310,7 +309,7 @@ namespace ModelosWord.CapaModelos
                                 if (LCampo != "" && row["UPDATE_DATO"] != null && row["UPDATE_DATO"].ToString() != "")
                                 {
                                     conn2.Open();
-                                    LQuery = row["UPDATE_DATO"].ToString().Trim().Replace("#", NumeroAsunto.ToString()).Replace("XXXX", LCampo).Replace("$", MModeloEscritura).Replace("%", MNumeroEscritura);
+                                    LQuery = row["UPDATE_DATO"].ToString().Trim().Replace("#", NumeroAsunto.ToString()).Replace("$", MModeloEscritura).Replace("%", MNumeroEscritura).Replace("XXXX", LCampo);
                                     SqlCommand myCommand = new SqlCommand(LQuery, conn2);
                                     myCommand.ExecuteNonQuery();
                                     conn2.Close();
@@ -602,14 +601,16 @@ namespace ModelosWord.CapaModelos
                                     PartesF[k] = PartesF[k] + 1;
                                 else
                                     PartesM[k] = PartesM[k] + 1;
-                               dgPartesPlural.Rows[k].Cells["PParte"].Value = Convert.ToInt32(dgPartes.Rows[i].Cells["ParteTipoP"].Value);
+                                foreach (DataGridViewRow Slot in dgPartesPlural.Rows)
+                                    if (Slot.Cells["PTipoParte"].Value.ToString() == Partes[k].ToString())
+                                        Slot.Cells["PParte"].Value = Convert.ToInt32(dgPartes.Rows[i].Cells["ParteTipoP"].Value);
                             }
                         }
                     }
                 }
                 // Pongo en cada registro la cantidad por defecto
                 // El índice de cada CB: 0=Uno;1=Varios;2=Una;3=Varias
-                for(int i =0; i < 4; i++)
+                for(int i =0; i < 5; i++)
                 {
                     if(Convert.ToString(Partes[i]) != "0")
                     {

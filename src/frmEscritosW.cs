@@ -25,6 +25,7 @@ namespace ModelosWord.CapaModelos
             {
                 if (Paso == "inicio") new frmEscritosW_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
                 else if (Paso == "word") new frmEscritosWord_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
+                else new frmEscritosPreguntas(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
                 Close();
             };
         }
