@@ -36,14 +36,14 @@ namespace ModelosWord.CapaModelos
         private string rtfText = "";
         string DocRtfPath = "";
         string[] rtfTextComp = new string[20];
-        int[] Partes = new int[5];
-        int[] PartesF = new int[5];
-        int[] PartesM = new int[5];
+        internal int[] Partes = new int[5];
+        internal int[] PartesF = new int[5];
+        internal int[] PartesM = new int[5];
         string[] txtCom = new string[5];
         string[] txtCom1 = new string[5];
         DataGridView[] dgComp = new DataGridView[5];
         string IDParte = "";
-        string ResultadoParcial = "";
+        internal string ResultadoParcial = "";
         int renglon = 0;
         int renglon1 = 0;
         int renglon2 = 0;
@@ -724,15 +724,16 @@ namespace ModelosWord.CapaModelos
                     if (dgRTF.Rows[r].Cells["ContenidoCampoDepende"].Value == null) dgRTF.Rows[r].Cells["ContenidoCampoDepende"].Value = "";
 
                     // Codes 03x2..03x5 switch on only when the matching Hay30n flag is set for
-                    // part x, where x is 1 or 2. The next block forces SiNo to false otherwise, so
-                    // these two blocks must stay together.
+                    // part x, where x is 1 or 2. The next block forces those codes' SiNo to false
+                    // otherwise, so these two blocks must stay together.
                     if ((dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0312" && Hay302[1]) ||
                         (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0313" && Hay303[1]) ||
                         (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0314" && Hay304[1]) ||
                         (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0315" && Hay305[1]))
                         dgRTF.Rows[r].Cells["SiNo"].Value = true;
 
-                    if (!(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0312" && Hay302[1]) &&
+                    if (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 3) == "031" &&
+                        !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0312" && Hay302[1]) &&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0313" && Hay303[1]) &&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0314" && Hay304[1])&&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0315" && Hay305[1]))
@@ -744,7 +745,8 @@ namespace ModelosWord.CapaModelos
                         (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0325" && Hay305[2]))
                         dgRTF.Rows[r].Cells["SiNo"].Value = true;
 
-                    if (!(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0322" && Hay302[2]) &&
+                    if (dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 3) == "032" &&
+                        !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0322" && Hay302[2]) &&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0323" && Hay303[2]) &&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0324" && Hay304[2])&&
                         !(dgRTF.Rows[r].Cells["CampoCondicional"].Value.ToString().Substring(6, 4) == "0325" && Hay305[2]))
@@ -825,7 +827,7 @@ namespace ModelosWord.CapaModelos
         /// the result in ResultadoParcial, not in a return value. It is recursive, and each nested
         /// call resets that field, so read it right after the call.
         /// </summary>
-        private void Interprete_Parcial(string DocParcial, DataGridView dgRTF, int Tipo)
+        internal void Interprete_Parcial(string DocParcial, DataGridView dgRTF, int Tipo)
         {
             ResultadoParcial = "";
             string TextoRet = "";
@@ -1158,13 +1160,13 @@ namespace ModelosWord.CapaModelos
                             switch (CampoY)
                             {
                                 case "0018":
-                                    if (Convert.ToString(drTabla["Mayuscula"]) == "1")
+                                    if (Convert.ToString(drTabla["Mayuscula"]) == "True")
                                         dgRTF.Rows[renglon].Cells["Contenido"].Value = dgPartes.Rows[renglon2].Cells["Nombres"].Value.ToString().ToUpper();
                                     else
                                         dgRTF.Rows[renglon].Cells["Contenido"].Value = dgPartes.Rows[renglon2].Cells["Nombres"].Value.ToString();
                                     break;
                                 case "0017":
-                                    if (Convert.ToString(drTabla["Mayuscula"]) == "1")
+                                    if (Convert.ToString(drTabla["Mayuscula"]) == "True")
                                         dgRTF.Rows[renglon].Cells["Contenido"].Value = dgPartes.Rows[renglon2].Cells["Apellido"].Value.ToString().ToUpper();
                                     else
                                         dgRTF.Rows[renglon].Cells["Contenido"].Value = dgPartes.Rows[renglon2].Cells["Apellido"].Value.ToString();
@@ -1943,10 +1945,50 @@ namespace ModelosWord.CapaModelos
         }
 
         /// <summary>
+        /// Collects the markers of the template file into CamposT and PartesT from slot 1, as
+        /// Tomar_CamposComparecencia does for a comparecencia, with the count started again:
+        /// CAMPOS and PARTES markers alike, each with its part code (the fifth item of
+        /// "[CAMPOS0017,,,,1]", "0" when there is none). A missing template sets W_ERROR.
+        /// </summary>
+        private void Tomar_Marcadores(String DocRtfPath)
+        {
+            CantCampos = 0;
+            Array.Clear(PartesT, 0, 999);
+            Array.Clear(CamposT, 0, 999);
+            if (!File.Exists(DocRtfPath))
+            {
+                MessageBox.Show("El Modelo automático no se encuentra disponible", "No existe el Modelo");
+                W_ERROR = 1;
+                return;
+            }
+            string DocRtf = File.ReadAllText(DocRtfPath);
+            int a = DocRtf.IndexOf("[", 0);
+            while (a != -1)
+            {
+                int o = DocRtf.IndexOf("]", a);
+                string[] Items = DocRtf.Substring(a + 1, o - a - 1).Split(',');
+                CantCampos++;
+                CamposT[CantCampos] = Items[0];
+                PartesT[CantCampos] = Items.Length > 4 && Items[4] != "" ? Items[4] : "0";
+                a = DocRtf.IndexOf("[", o);
+            }
+        }
+
+        /// <summary>
+        /// Writes the deed: the markers of the template copy at DocRtfPath are expanded with the
+        /// grid, and Interprete_Compa writes the result as file number nroFile, opens it in Word
+        /// and records it.
+        /// </summary>
+        private void Interprete_DOC(String DocRtfPath, DataGridView dgRTF, int Tipo)
+        {
+            Interprete_Compa(File.ReadAllText(DocRtfPath), dgRTF, Tipo, nroFile);
+        }
+
+        /// <summary>
         /// Expands a comparecencia or deed text. Each token is a comma-separated list: a[1] is the
         /// code, a[3] "M" means uppercase, a[4] or a[2] a "T" ending, a[5] the part. The 8th item
-        /// may contain commas and runs up to "&gt;',". With Tipo 9999 it writes the deed file;
-        /// otherwise it appends to dgCompa row TipoCompa, separated by " *** ".
+        /// may contain commas and runs up to "&gt;',". With Tipo 9999 it writes the deed file
+        /// number TipoCompa; otherwise it appends to dgCompa row TipoCompa, separated by " *** ".
         /// </summary>
         private void Interprete_Compa(String DocRtf, DataGridView dgRTF, int Tipo, int TipoCompa)
         {
@@ -1974,6 +2016,7 @@ namespace ModelosWord.CapaModelos
                 if (o != -1)
                 {
                     string W = DocRtf.Substring(o + 1, y - o - 1);
+                    Array.Clear(a, 0, a.Length);
                     inicio = 0;
                     int ii = 1;
                     int Final = W.IndexOf(",", inicio);
@@ -2005,7 +2048,9 @@ namespace ModelosWord.CapaModelos
                     {
                         for (int r = 0; r < dgRTF.RowCount; r++)
                         {
-                            if (!string.IsNullOrEmpty(dgRTF.Rows[r].Cells["Campos"].FormattedValue.ToString()) && dgRTF.Rows[r].Cells["Campos"].Value.ToString() == a[1])
+                            // A row holds its code in Campos, CampoPropio or CampoCondicional, and the
+                            // other two are empty.
+                            if (Convert.ToString(dgRTF.Rows[r].Cells["Campos"].Value) + Convert.ToString(dgRTF.Rows[r].Cells["CampoPropio"].Value) + Convert.ToString(dgRTF.Rows[r].Cells["CampoCondicional"].Value) == a[1])
                             {
                                 if ((a[5] != null && a[5] == dgRTF.Rows[r].Cells["ParteTipo"].Value.ToString()) || a[5] == null)
                                 {
@@ -2014,18 +2059,19 @@ namespace ModelosWord.CapaModelos
                                         if (a[1] == "CAMPOS0022")
                                         {
                                             // Dots are removed and the amount is regrouped. For
-                                            // example, "1.500.000" becomes 1500000 and prints as
-                                            // "1,500,000", or with dots under a locale that groups
+                                            // example, "150.000" becomes 150000 and prints as
+                                            // "150,000", or with dots under a locale that groups
                                             // with dots.
                                             string Mont = dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Replace(".", "");
                                             if (Clases.Varias.EsNumero(Mont))
                                             {
                                                 Double Monto = Convert.ToDouble(Mont);
-                                                dgRTF.Rows[r].Cells["Contenido"].Value = Monto.ToString("#0,000,000");
+                                                dgRTF.Rows[r].Cells["Contenido"].Value = Monto.ToString("#,##0.##");
                                             }
 
 
                                         }
+                                        int Largo = TextoRet.Length;
                                         switch (dgRTF.Rows[r].Cells["NumericoLetra"].Value.ToString())
                                         {
                                             case "NL":
@@ -2098,9 +2144,9 @@ namespace ModelosWord.CapaModelos
                                                     TextoRet = TextoRet + nro.Substring(0, nro.Length - 12) + " METROS";
                                                     for (int n = 1; n < 3; n++)
                                                     {
-                                                        if (dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Length - i > 0)
+                                                        if (dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Length - i > 1)
                                                         {
-                                                            if (dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Substring(i - 1, 1) != "0")
+                                                            if (dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Substring(i + 1, 1) != "0")
                                                             {
                                                                 nro = Clases.Numalet.ToCardinal(dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Substring(i + 1, 1)).ToUpper();
                                                                 TextoRet = TextoRet + nro.Substring(0, nro.Length - 12);
@@ -2140,6 +2186,8 @@ namespace ModelosWord.CapaModelos
                                                 else TextoRet = TextoRet + dgRTF.Rows[r].Cells["Contenido"].Value.ToString();
                                                 break;
                                         }
+                                        if (Convert.ToString(dgRTF.Rows[r].Cells["Mayuscula"].Value) == "True")
+                                            TextoRet = TextoRet.Substring(0, Largo) + TextoRet.Substring(Largo).ToUpper();
                                     }
                                     else
                                     {
@@ -2363,30 +2411,13 @@ namespace ModelosWord.CapaModelos
 
             if (Tipo == 9999)
             {
-                int i = 1;
-                TextoRet += DocRtf.Substring(RetornoactoDerecha, DocRtf.Length - RetornoactoDerecha);
+                int i = TipoCompa;
                 string W_FileEscritoRich = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
 
-                // Finds the first free A<case:5><nnn>.doc slot from 001 to 099, or the first
-                // existing one the user agrees to overwrite. If all 99 are taken and declined, i
-                // ends at 100 and that name is used.
-                for (i = 1; i < 100; i++)
-                {
-                    if (System.IO.File.Exists(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DocAsuntos\A" + NumeroAsunto.ToString("00000") + i.ToString("000") + ".doc"))
-                    {
-                        if (MessageBox.Show("El Modelo " + System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DocAsuntos\A" + NumeroAsunto.ToString("00000") + i.ToString("000") + ".doc" + " EXISTE. Sobreescribe?", "Documento existente", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        {
-                            break;
-                        }
-                    }
-                    else
-                    {
-                        break;
-                    }
-                }
-
                 W_FileEscritoRich = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DocAsuntos\A" + NumeroAsunto.ToString("00000") + i.ToString("000") + ".doc";
-                File.WriteAllText(W_FileEscritoRich, TextoRet);
+                // Text from the database or the user goes into the RTF as \uN escapes, as the
+                // template's own accents are.
+                File.WriteAllText(W_FileEscritoRich, System.Text.RegularExpressions.Regex.Replace(TextoRet, "[^\\x00-\\x7F]", m => "\\u" + (int)m.Value[0] + "?"));
                 MessageBox.Show("Se ha generado con éxito el Escrito: " + W_FileEscritoRich, "Generación realizada");
                 WindowState = FormWindowState.Minimized;
                 Clases.Documentos.Abrir_Word(W_FileEscritoRich);

@@ -5,8 +5,8 @@ namespace ModelosWord.CapaModelos
 {
     /// <summary>
     /// The case's window. Once shown it opens over itself, modally, the step that the start names:
-    /// "inicio" frmEscritosW_Inicio, "word" frmEscritosWord_Inicio, and by default the deed flow.
-    /// The deed flow's steps hand their grids on through f1.
+    /// "inicio" frmEscritosW_Inicio, "word" frmEscritosWord_Inicio, and by default the deed flow:
+    /// frmEscritosPreguntas, then, once it has handed its grids on through f1, frmEscritosGrilla.
     /// </summary>
     public class frmEscritosW : Form
     {
@@ -25,7 +25,11 @@ namespace ModelosWord.CapaModelos
             {
                 if (Paso == "inicio") new frmEscritosW_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
                 else if (Paso == "word") new frmEscritosWord_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
-                else new frmEscritosPreguntas(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
+                else
+                {
+                    new frmEscritosPreguntas(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
+                    if (dgT != null) new frmEscritosGrilla(WC_Asunto, WC_Jurisdiccion, WC_Registro, false).ShowDialog(this);
+                }
                 Close();
             };
         }

@@ -365,6 +365,7 @@ class Sesion
             for (int i = 0; i < r.FieldCount; i++)
             {
                 tipos[i] = r.GetFieldType(i);
+                if (tipos[i] == typeof(DateOnly)) tipos[i] = typeof(DateTime);
                 Int(0); UShort(0x0001);
                 if (tipos[i] == typeof(int) || tipos[i] == typeof(short) || tipos[i] == typeof(long))
                 { Byte(0x26); Byte((byte)(tipos[i] == typeof(int) ? 4 : tipos[i] == typeof(short) ? 2 : 8)); }
@@ -405,7 +406,7 @@ class Sesion
             else if (tipo == typeof(double) || tipo == typeof(float)) { Byte(8); m.Write(BitConverter.GetBytes(Convert.ToDouble(v))); }
             else if (tipo == typeof(DateTime))
             {
-                var f = (DateTime)v;
+                var f = v is DateOnly d ? d.ToDateTime(TimeOnly.MinValue) : (DateTime)v;
                 Byte(8); Int((f.Date - new DateTime(1900, 1, 1)).Days); Int((int)Math.Round(f.TimeOfDay.TotalMilliseconds * 0.3));
             }
             else
