@@ -853,10 +853,10 @@ namespace ModelosWord.CapaModelos
                     // Assumes every "[" has a later "]". The search starts from the same position,
                     // so a stray "]" before the "[" gives a negative length and throws.
                     Campo = DocParcial.Substring(o + 1, y - o - 1);
+                    TextoRet += DocParcial.Substring(RetornoactoDerecha, o - RetornoactoDerecha);
                     if (Campo.Substring(0, 6) == "CAMPOS")
                     {
                         sigue = false;
-                        TextoRet += DocParcial.Substring(RetornoactoDerecha, o - RetornoactoDerecha);
                         for (int r = 0; r < dgRTF.RowCount; r++)
                         {
                             if ((!string.IsNullOrEmpty(dgRTF.Rows[r].Cells["Campos"].FormattedValue.ToString()) && dgRTF.Rows[r].Cells["Campos"].Value.ToString().Trim() == Campo) ||
@@ -907,7 +907,7 @@ namespace ModelosWord.CapaModelos
                                                 for (i1 = 0; i1 < dgRTF.RowCount; i1++)
                                                 {
                                                     if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["Campos"].FormattedValue.ToString()) &&
-                                                        dgRTF.Rows[i1].Cells["Campos"].Value.ToString().Substring(6, dgRTF.Rows[i1].Cells["Campos"].Value.ToString().Length - 6).Trim() == dgRTF.Rows[i].Cells["CondCampo"].Value.ToString().Trim())
+                                                        dgRTF.Rows[i1].Cells["Campos"].Value.ToString().Trim() == dgRTF.Rows[i].Cells["CondCampo"].Value.ToString().Trim())
                                                     {
                                                         if (dgRTF.Rows[i1].Cells["Contenido"].Value.ToString().Trim() != "") Contenido = true; ;
                                                         break;
@@ -924,7 +924,7 @@ namespace ModelosWord.CapaModelos
                                                     for (i1 = 0; i1 < dgRTF.RowCount; i1++)
                                                     {
                                                         if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["CampoPropio"].FormattedValue.ToString()) &&
-                                                            dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString().Substring(6, dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString().Length - 6).Trim() == dgRTF.Rows[i].Cells["CondPropio"].Value.ToString().Trim())
+                                                            dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString().Trim() == dgRTF.Rows[i].Cells["CondPropio"].Value.ToString().Trim())
                                                         {
                                                             if (dgRTF.Rows[i1].Cells["Contenido"].Value.ToString().Trim() != "") Contenido = true; ;
                                                             break;
@@ -953,6 +953,8 @@ namespace ModelosWord.CapaModelos
                         // taken from the last grid row, which assumes the handler just appended
                         // exactly one row.
                         if (!sigue){ 
+                            // The handlers read the field Campo, which this method's local hides.
+                            this.Campo = Campo;
                             string W_CampoP = Campo.Substring(6, 4);
                             TextoSQL = "SELECT * FROM ESCRITOS_CAMPOS WHERE C_CAMPO= @CCampo";
                             SqlDataAdapter da2 = new SqlDataAdapter(TextoSQL, cnn);
@@ -977,7 +979,6 @@ namespace ModelosWord.CapaModelos
                     }
                     if (Campo.Substring(0, 6) == "PARTES")
                     {
-                        TextoRet += DocParcial.Substring(RetornoactoDerecha, o - RetornoactoDerecha);
                         // A PARTES token of the form PARTES<d>T<nnnn> picks an ending by the
                         // gender and number of part d. The codes are 1 = one male (MS), 2 = male
                         // or mixed plural (MP), 3 = one female (FS), 4 = female plural (FP). For
@@ -2360,7 +2361,7 @@ namespace ModelosWord.CapaModelos
                                     for (i1 = 0; i1 < dgRTF.RowCount; i1++)
                                     {
                                         if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["Campos"].FormattedValue.ToString()) &&
-                                            dgRTF.Rows[i1].Cells["Campos"].Value.ToString().Substring(6, dgRTF.Rows[i1].Cells["Campos"].Value.ToString().Length - 6) == dgRTF.Rows[r].Cells["CondCampo"].Value.ToString())
+                                            dgRTF.Rows[i1].Cells["Campos"].Value.ToString() == dgRTF.Rows[r].Cells["CondCampo"].Value.ToString())
                                         {
                                             if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["Contenido"].FormattedValue.ToString()) && dgRTF.Rows[i1].Cells["Contenido"].Value.ToString().Trim() != "") Contenido = true; ;
                                             break;
@@ -2374,7 +2375,7 @@ namespace ModelosWord.CapaModelos
                                         for (i1 = 0; i1 < dgRTF.RowCount; i1++)
                                         {
                                             if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["CampoPropio"].FormattedValue.ToString()) &&
-                                                dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString().Substring(6, dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString().Length - 6) == dgRTF.Rows[r].Cells["CondPropio"].Value.ToString())
+                                                dgRTF.Rows[i1].Cells["CampoPropio"].Value.ToString() == dgRTF.Rows[r].Cells["CondPropio"].Value.ToString())
                                             {
                                                 if (!string.IsNullOrEmpty(dgRTF.Rows[i1].Cells["Contenido"].FormattedValue.ToString()) && dgRTF.Rows[i1].Cells["Contenido"].Value.ToString().Trim() != "") Contenido = true; ;
                                                 break;

@@ -27,9 +27,9 @@ namespace ModelosWord.CapaModelos
 
         int WR = 0;
         string ResultadoParcial = "";
-        int[] Partes = new int[5];
-        int[] PartesF = new int[5];
-        int[] PartesM = new int[5];
+        int[] Partes = frmEscritosGrilla.f3.Partes;
+        int[] PartesF = frmEscritosGrilla.f3.PartesF;
+        int[] PartesM = frmEscritosGrilla.f3.PartesM;
         string txtAux = "";
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ModelosWord.CapaModelos
                 {
                     if (!string.IsNullOrEmpty(frmEscritosGrilla.f3.dgRTFE.Rows[j].Cells["CampoCondicional"].FormattedValue.ToString()))
                     {
-                        if (frmEscritosGrilla.f3.dgRTFE.Rows[j].Cells["Campos"].Value.ToString() == Convert.ToString(frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["EsCondicion"].Value))
+                        if (frmEscritosGrilla.f3.dgRTFE.Rows[j].Cells["CampoCondicional"].Value.ToString() == Convert.ToString(frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["EsCondicion"].Value))
                         {
                             if (Convert.ToString(frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Contenido"].Value) != "")
                             {
@@ -235,12 +235,9 @@ namespace ModelosWord.CapaModelos
                                                     {
                                                         if (!string.IsNullOrEmpty(dgRTF.Rows[l].Cells["Campos"].FormattedValue.ToString()))
                                                         {
-                                                            // The first six characters of the other row's name
-                                                            // are removed before comparing, so CondCampo holds
-                                                            // the name without its six-character prefix. For
-                                                            // example, "CAMPOSNombre" is compared against
-                                                            // "Nombre".
-                                                            if (dgRTF.Rows[l].Cells["Campos"].Value.ToString().Substring(6, dgRTF.Rows[l].Cells["Campos"].Value.ToString().Length - 6).Trim() == dgRTF.Rows[k].Cells["CondCampo"].Value.ToString().Trim())
+                                                            // CondCampo holds the other row's whole name, for
+                                                            // example "CAMPOS0022".
+                                                            if (dgRTF.Rows[l].Cells["Campos"].Value.ToString().Trim() == dgRTF.Rows[k].Cells["CondCampo"].Value.ToString().Trim())
                                                             {
                                                                 if (dgRTF.Rows[l].Cells["Contenido"].Value.ToString().Trim() != "") HayValor = true;
                                                                 break;
@@ -256,7 +253,7 @@ namespace ModelosWord.CapaModelos
                                                         {
                                                             if (!string.IsNullOrEmpty(dgRTF.Rows[l].Cells["CampoPropio"].FormattedValue.ToString()))
                                                             {
-                                                                if (dgRTF.Rows[l].Cells["CampoPropio"].Value.ToString().Substring(6, dgRTF.Rows[l].Cells["CampoPropio"].Value.ToString().Length - 6).Trim() == dgRTF.Rows[k].Cells["CondPropio"].Value.ToString().Trim())
+                                                                if (dgRTF.Rows[l].Cells["CampoPropio"].Value.ToString().Trim() == dgRTF.Rows[k].Cells["CondPropio"].Value.ToString().Trim())
                                                                 {
                                                                     if (dgRTF.Rows[l].Cells["Contenido"].Value.ToString().Trim() != "") HayValor = true;
                                                                     break;

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 namespace ModelosWord.CapaModelos {
     public partial class frmEscritosWP2 : Form {
         private int WR = 0;
-        private int[] Partes = new int[5];
-        private int[] PartesF = new int[5];
-        private int[] PartesM = new int[5];
+        private int[] Partes = frmEscritosGrilla.f3.Partes;
+        private int[] PartesF = frmEscritosGrilla.f3.PartesF;
+        private int[] PartesM = frmEscritosGrilla.f3.PartesM;
         private string ResultadoParcial = "";
         private string txtAux = "";
         /// <summary>
@@ -54,7 +54,7 @@ namespace ModelosWord.CapaModelos {
             string CampoDependencia = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString().Trim();
             lblDepende.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString().Trim();
             string PropioDependencia = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString().Trim();
-            lblDepende.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString().Trim();
+            if (PropioDependencia != "") lblDepende.Text = PropioDependencia;
             string ContenidoCampoDepende =
                 frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["ContenidoCampoDepende"].Value.ToString().Trim();
             txtCampoDepende.Text =
@@ -74,6 +74,7 @@ namespace ModelosWord.CapaModelos {
         /// </summary>
         private void Guardar_Click(object sender, EventArgs e) {
             frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Contenido"].Value = txtContenido.Text;
+            txtAux = txtContenido.Text;
             string sDependencia = "";
             if (Convert.ToString(frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value) != "")
                 sDependencia = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString();
@@ -109,7 +110,7 @@ namespace ModelosWord.CapaModelos {
                     if (
                         !string.IsNullOrEmpty(
                             frmEscritosGrilla.f3.dgRTFE.Rows[i].Cells["CampoCondicional"].FormattedValue.ToString()) &&
-                        frmEscritosGrilla.f3.dgRTFE.Rows[i].Cells["Campos"].Value.ToString() ==
+                        frmEscritosGrilla.f3.dgRTFE.Rows[i].Cells["CampoCondicional"].Value.ToString() ==
                         Convert.ToString(frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["EsCondicion"].Value)) {
                         // Exactly one of the two X columns is filled. The other is cleared so an
                         // earlier expansion cannot stay behind.
@@ -221,15 +222,12 @@ namespace ModelosWord.CapaModelos {
                                                 {
                                                     for (int r = 0; r < dgRTF.RowCount; r++)
                                                     {
-                                                        // Campos is compared from its seventh character on,
-                                                        // so CondCampo holds the field name without its
-                                                        // six-character prefix. Example: a Campos value of
-                                                        // "CAMPOS12" is compared as "12".
+                                                        // CondCampo holds the field's whole name, for
+                                                        // example "CAMPOS0022".
                                                         if ((!string.IsNullOrEmpty(
                                                             dgRTF.Rows[r].Cells["Campos"].FormattedValue.ToString()))
                                                             &&
-                                                            (dgRTF.Rows[r].Cells["Campos"].Value.ToString().Substring(6,
-                                                                dgRTF.Rows[r].Cells["Campos"].Value.ToString().Length - 6).Trim() ==
+                                                            (dgRTF.Rows[r].Cells["Campos"].Value.ToString().Trim() ==
                                                              dgRTF.Rows[q].Cells["CondCampo"].Value.ToString().Trim()))
                                                         {
                                                             // The dependency counts as having a value only when
@@ -252,10 +250,7 @@ namespace ModelosWord.CapaModelos {
                                                             if ((!string.IsNullOrEmpty(
                                                                 dgRTF.Rows[r].Cells["CampoPropio"].FormattedValue.ToString()))
                                                                 &&
-                                                                (dgRTF.Rows[r].Cells["CampoPropio"].Value.ToString()
-                                                                     .Substring(6,
-                                                                         dgRTF.Rows[r].Cells["CampoPropio"].Value.ToString()
-                                                                             .Length - 6).Trim() ==
+                                                                (dgRTF.Rows[r].Cells["CampoPropio"].Value.ToString().Trim() ==
                                                                  dgRTF.Rows[q].Cells["CondPropio"].Value.ToString().Trim()))
                                                             {
                                                                 if (dgRTF.Rows[r].Cells["Contenido"].Value.ToString().Trim() != "")
@@ -448,13 +443,15 @@ namespace ModelosWord.CapaModelos {
                                     // Matches the dependency by either CondCampo or CondPropio,
                                     // and only when a value has been typed.
                                     if (txtCampoDepende.Text != "" &&
-                                        (frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString() ==
+                                        (frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString() != "" &&
+                                         frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString() ==
                                          frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["Campos"].Value.ToString() ||
+                                         frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString() != "" &&
                                          frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString() ==
                                          frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["CampoPropio"].Value.ToString())) {
-                                        if (frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["NumericoLetra"].Value.ToString() == "NL" && Clases.Varias.EsNumero(frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["NumericoLetra"].Value.ToString()))
+                                        if (frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["NumericoLetra"].Value.ToString() == "NL" && Clases.Varias.EsNumero(txtCampoDepende.Text))
                                         {
-                                            string NumerosConvertidos = Clases.Numalet.ToCardinal(frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["Contenido"].Value.ToString());
+                                            string NumerosConvertidos = Clases.Numalet.ToCardinal(txtCampoDepende.Text);
                                             if (frmEscritosGrilla.f3.dgRTFE.Rows[p].Cells["Mayuscula"].Value.ToString() == "True")
                                                 sCompleto = sCompleto + NumerosConvertidos.Substring(0, NumerosConvertidos.Length - 12).ToUpper();
                                             else sCompleto = sCompleto + NumerosConvertidos.Substring(0, NumerosConvertidos.Length - 12);
@@ -488,9 +485,7 @@ namespace ModelosWord.CapaModelos {
                                                          string.IsNullOrEmpty(
                                                              frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["Campos"].FormattedValue.ToString
                                                                  ())) &&
-                                                        (frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["Campos"].Value.ToString().Substring(6,
-                                                                                                                                     frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells
-                                                                                                                                         ["Campos"].Value.ToString().Length - 6).
+                                                        (frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["Campos"].Value.ToString().
                                                              Trim() == frmEscritosGrilla.f3.dgRTFE.Rows[q].Cells["CondCampo"].Value.
                                                                            ToString().Trim())) {
                                                         if (frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["Contenido"].Value.ToString().
@@ -510,11 +505,7 @@ namespace ModelosWord.CapaModelos {
                                                                  frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["CampoPropio"].
                                                                      FormattedValue.ToString())) &&
                                                             (frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["CampoPropio"].Value.
-                                                                                       ToString().Substring(6,
-                                                                                                            frmEscritosGrilla.f3.dgRTFE.Rows
-                                                                                                                [r].Cells["CampoPropio"].
-                                                                                                                Value.ToString().Length -
-                                                                                                            6).Trim() ==
+                                                                                       ToString().Trim() ==
                                                              frmEscritosGrilla.f3.dgRTFE.Rows[q].Cells["CondPropio"].Value.ToString().
                                                                  Trim())) {
                                                             if (frmEscritosGrilla.f3.dgRTFE.Rows[r].Cells["Contenido"].Value.ToString().
