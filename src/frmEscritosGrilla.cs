@@ -2520,7 +2520,9 @@ namespace ModelosWord.CapaModelos
 
                 Cursor.Current = Cursors.Default;
                 Saliendo = true;
-                this.Close();
+                // The grid closes once the name dialog that raised this event has closed: under
+                // Mono a Close inside that dialog's FormClosed leaves the grid open.
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
             else
             {

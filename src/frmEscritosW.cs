@@ -23,12 +23,13 @@ namespace ModelosWord.CapaModelos
             WindowState = FormWindowState.Maximized;
             Shown += delegate
             {
-                if (Paso == "inicio") new frmEscritosW_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
-                else if (Paso == "word") new frmEscritosWord_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
-                else
+                if (Paso == "inicio") using (Form Inicio = new frmEscritosW_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro)) Inicio.ShowDialog(this);
+                else if (Paso == "word") using (Form Word = new frmEscritosWord_Inicio(WC_Asunto, WC_Jurisdiccion, WC_Registro)) Word.ShowDialog(this);
+                else using (Form Preguntas = new frmEscritosPreguntas(WC_Asunto, WC_Jurisdiccion, WC_Registro))
                 {
-                    new frmEscritosPreguntas(WC_Asunto, WC_Jurisdiccion, WC_Registro).ShowDialog(this);
-                    if (dgT != null) new frmEscritosGrilla(WC_Asunto, WC_Jurisdiccion, WC_Registro, false).ShowDialog(this);
+                    // Its grids, handed on through f1, must live until the grid step has closed.
+                    Preguntas.ShowDialog(this);
+                    if (dgT != null) using (Form Grilla = new frmEscritosGrilla(WC_Asunto, WC_Jurisdiccion, WC_Registro, false)) Grilla.ShowDialog(this);
                 }
                 Close();
             };

@@ -99,6 +99,8 @@ namespace ModelosWord.Tests
         public void AgregarGuardaLosDatosYLosInmueblesMarcados()
         {
             int antes = Convert.ToInt32(Valor("SELECT COUNT(*) FROM INMPBA_PDF WHERE C_USUARIO = 1 AND PARTIDO = 'La Plata'"));
+            try
+            {
             Correr("125 1 1 inicio", () =>
             {
                 var inmuebles = Ctl<DataGridView>(F, "dgInmueble");
@@ -114,6 +116,8 @@ namespace ModelosWord.Tests
             Assert.Equal(175000.50m, Valor("SELECT PRECIO FROM ASUNTOS WHERE C_ASUNTO = 125"));
             Assert.Equal(1, Valor("SELECT C_FORMA_PAGO FROM ASUNTOS WHERE C_ASUNTO = 125"));
             Assert.Equal(antes + 1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM INMPBA_PDF WHERE C_USUARIO = 1 AND PARTIDO = 'La Plata'")));
+            }
+            finally { Valor("UPDATE ASUNTOS SET PRECIO = 150000, C_FORMA_PAGO = 2 WHERE C_ASUNTO = 125"); }
         }
 
         [Fact]

@@ -90,6 +90,8 @@ namespace ModelosWord.Tests
         public void AgregarGuardaYEntregaLasGrillas()
         {
             DataGridView dgT = null;
+            try
+            {
             Correr("126 2 1", () =>
             {
                 Clic(F.dgT, Renglon("Forma de pago"), "Dato");
@@ -102,6 +104,8 @@ namespace ModelosWord.Tests
             });
             Assert.Equal(3, Valor("SELECT C_FORMA_PAGO FROM ASUNTOS WHERE C_ASUNTO = 126"));
             Assert.Equal("U$S 100 al 50%", Valor("SELECT OBSERVACIONES FROM ASUNTOS WHERE C_ASUNTO = 126"));
+            }
+            finally { Valor("UPDATE ASUNTOS SET C_FORMA_PAGO = 1, OBSERVACIONES = '' WHERE C_ASUNTO = 126"); }
         }
 
         [Fact]
