@@ -887,8 +887,8 @@ namespace ModelosWord.CapaModelos {
                 string str8 = str6 + str7.Substring(startIndex, length - startIndex);
             }
             // Counts females and males for each recorded type. Any Sexo other than "F", including
-            // empty, counts as male. Each slot's PParte is set to the C_Parte of the last matching
-            // party.
+            // empty, counts as male. The slot of that type gets the C_Parte of the last matching
+            // party as its PParte.
             for (int index1 = 0; index1 <= 4; ++index1) {
                 if (this.Partes[index1] != 0) {
                     for (int index2 = 0; index2 < this.dgPartes.RowCount; ++index2) {
@@ -897,7 +897,9 @@ namespace ModelosWord.CapaModelos {
                                 this.PartesF[index1] += 1;
                             else
                                 this.PartesM[index1] += 1;
-                            this.dgPartesPlural.Rows[index1].Cells["PParte"].Value = (object)Convert.ToInt32(this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value);
+                            foreach (DataGridViewRow Slot in this.dgPartesPlural.Rows)
+                                if (Slot.Cells["PTipoParte"].Value.ToString() == this.Partes[index1].ToString())
+                                    Slot.Cells["PParte"].Value = (object)Convert.ToInt32(this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value);
                         }
                     }
                 }
@@ -905,7 +907,7 @@ namespace ModelosWord.CapaModelos {
             // Maps the counts to the PCantidad codes. Example: 1 male and 2 females gives 2,
             // stored as "1" (Varios). 2 females and no males gives 4, stored as "3" (Varias). With
             // no parties of that type, the default 1 is stored as "0" (Uno).
-            for (int index1 = 0; index1 < 4; ++index1) {
+            for (int index1 = 0; index1 < 5; ++index1) {
                 if (Convert.ToString(this.Partes[index1]) != "0") {
                     for (int index2 = 0; index2 < 5; ++index2) {
                         // A slot matches when its PTipoParte equals the type code, so

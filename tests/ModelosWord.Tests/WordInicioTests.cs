@@ -24,6 +24,17 @@ namespace ModelosWord.Tests
         }
 
         [Fact]
+        public void CincoPartesCadaUnaEnSuRenglon()
+        {
+            Correr("128 1 1 word", () =>
+            {
+                var plural = F.dgPartesPlural.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToArray();
+                Assert.Equal(new object[] { 5, 4, 14, 2, 1 }, plural.Select(r => r.Cells["PParte"].Value));
+                Assert.Equal(new object[] { "2", "0", "2", "3", "0" }, plural.Select(r => r.Cells["PCantidad"].Value));
+            });
+        }
+
+        [Fact]
         public void UnSiNoCambiaConUnClicYElEscritoRecargaLosDatos()
         {
             Correr("125 1 1 word", () =>
