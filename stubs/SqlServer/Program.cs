@@ -51,7 +51,7 @@ class Sesion
                         pg.Open();
                         Enviar(Login());
                         break;
-                    case 0x01: Ejecutar(Encoding.Unicode.GetString(datos, SaltarEncabezados(datos), datos.Length - SaltarEncabezados(datos)), new List<object>(), new List<string>(), false); break;
+                    case 0x01: Ejecutar(Encoding.Unicode.GetString(datos.AsSpan(SaltarEncabezados(datos))), new List<object>(), new List<string>(), false); break;
                     case 0x03: Rpc(datos); break;
                     case 0x06: { var t = new Tokens(); t.Done(0xFD, 0x20, 0, 0); Enviar(t); break; }
                     default: { var t = new Tokens(); t.Done(0xFD, 0, 0, 0); Enviar(t); break; }
