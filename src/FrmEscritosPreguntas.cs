@@ -692,6 +692,11 @@ namespace ModelosWord.CapaModelos
             }
             if (dgT.Rows[RowActual].Cells["TipoDato"].Value.ToString() == "C")
             {
+                if (Dato.ReadOnly) // como en .NET: la columna editable y sus otras celdas bloqueadas
+                {
+                    Dato.ReadOnly = false;
+                    foreach (DataGridViewRow Fila in dgT.Rows) Fila.Cells["dato"].ReadOnly = true;
+                }
                 dgT.Rows[RowActual].Cells["dato"].ReadOnly = false;
                 dgT.Rows[RowActual].Cells["dato"].Selected= true;
             }

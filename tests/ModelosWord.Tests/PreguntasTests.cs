@@ -96,7 +96,13 @@ namespace ModelosWord.Tests
             {
                 Clic(F.dgT, Renglon("Forma de pago"), "Dato");
                 Ctl<ComboBox>(F, "cboT").SelectedValue = 3;
-                F.dgT.Rows[Renglon("Observaciones")].Cells["Dato"].Value = "U$S 100 al 50%";
+                Clic(F.dgT, Renglon("Observaciones"), "Dato");
+                Assert.True(F.dgT.BeginEdit(true));
+                F.dgT.EditingControl.Text = "U$S 100 al 50%";
+                Assert.True(F.dgT.EndEdit());
+                Assert.Equal("U$S 100 al 50%", F.dgT.Rows[Renglon("Observaciones")].Cells["Dato"].Value);
+                Clic(F.dgT, Renglon("Gravámenes"), "Dato");
+                Assert.False(F.dgT.BeginEdit(true));
                 dgT = F.dgT;
                 Ctl<Button>(F, "Agregar").PerformClick();
                 Assert.Empty(Application.OpenForms.OfType<frmEscritosPreguntas>());
