@@ -29,12 +29,8 @@ namespace ModelosWord.CapaModelos
             this.toolSalir = new System.Windows.Forms.ToolStrip();
             this.Guardar = new System.Windows.Forms.ToolStripButton();
             this.Salir = new System.Windows.Forms.ToolStripButton();
-            this.gbDetalles = new System.Windows.Forms.GroupBox();
-            this.lblNumero = new System.Windows.Forms.Label();
-            this.lblMayusculas = new System.Windows.Forms.Label();
             this.txtContenido = new System.Windows.Forms.TextBox();
             this.toolSalir.SuspendLayout();
-            this.gbDetalles.SuspendLayout();
             this.SuspendLayout();
             // 
             // lblCampo
@@ -81,38 +77,6 @@ namespace ModelosWord.CapaModelos
             this.Salir.Text = "&Salir";
             this.Salir.Click += new System.EventHandler(this.Salir_Click);
             // 
-            // gbDetalles
-            // 
-            this.gbDetalles.Controls.Add(this.lblNumero);
-            this.gbDetalles.Controls.Add(this.lblMayusculas);
-            this.gbDetalles.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.gbDetalles.Location = new System.Drawing.Point(12, 242);
-            this.gbDetalles.Name = "gbDetalles";
-            this.gbDetalles.Size = new System.Drawing.Size(509, 80);
-            this.gbDetalles.TabIndex = 95;
-            this.gbDetalles.TabStop = false;
-            this.gbDetalles.Text = "Detalles del Campo";
-            // 
-            // lblNumero
-            // 
-            this.lblNumero.AutoSize = true;
-            this.lblNumero.Location = new System.Drawing.Point(6, 50);
-            this.lblNumero.MaximumSize = new System.Drawing.Size(490, 0);
-            this.lblNumero.Name = "lblNumero";
-            this.lblNumero.Size = new System.Drawing.Size(56, 16);
-            this.lblNumero.TabIndex = 18;
-            this.lblNumero.Text = "Número";
-            // 
-            // lblMayusculas
-            // 
-            this.lblMayusculas.AutoSize = true;
-            this.lblMayusculas.Location = new System.Drawing.Point(6, 24);
-            this.lblMayusculas.MaximumSize = new System.Drawing.Size(490, 0);
-            this.lblMayusculas.Name = "lblMayusculas";
-            this.lblMayusculas.Size = new System.Drawing.Size(80, 16);
-            this.lblMayusculas.TabIndex = 17;
-            this.lblMayusculas.Text = "Mayúsculas";
-            // 
             // txtContenido
             // 
             this.txtContenido.Location = new System.Drawing.Point(12, 69);
@@ -126,9 +90,8 @@ namespace ModelosWord.CapaModelos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(534, 334);
+            this.ClientSize = new System.Drawing.Size(534, 248);
             this.Controls.Add(this.txtContenido);
-            this.Controls.Add(this.gbDetalles);
             this.Controls.Add(this.toolSalir);
             this.Controls.Add(this.lblCampo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -140,8 +103,6 @@ namespace ModelosWord.CapaModelos
             this.Load += new System.EventHandler(this.frmEscritosWP3_Load);
             this.toolSalir.ResumeLayout(false);
             this.toolSalir.PerformLayout();
-            this.gbDetalles.ResumeLayout(false);
-            this.gbDetalles.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -153,9 +114,6 @@ namespace ModelosWord.CapaModelos
         private System.Windows.Forms.ToolStrip toolSalir;
         private System.Windows.Forms.ToolStripButton Guardar;
         private System.Windows.Forms.ToolStripButton Salir;
-        private System.Windows.Forms.GroupBox gbDetalles;
-        private System.Windows.Forms.Label lblNumero;
-        private System.Windows.Forms.Label lblMayusculas;
         public System.Windows.Forms.TextBox txtContenido;
     }
 }

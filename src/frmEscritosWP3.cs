@@ -33,8 +33,7 @@ namespace ModelosWord.CapaModelos
         }
 
         /// <summary>
-        /// Loads the field's text, and shows whether it goes in upper case and its number or date
-        /// format.
+        /// Loads the field's text.
         /// </summary>
         private void frmEscritosWP3_Load(object sender, EventArgs e)
         {
@@ -44,18 +43,6 @@ namespace ModelosWord.CapaModelos
             lblCampo.Font = new System.Drawing.Font(lblCampo.Font.Name, 10, FontStyle.Bold);
             txtContenido.Text = Fila.Cells["Contenido"].Value.ToString();
             txtAux = txtContenido.Text;
-            lblMayusculas.Text = Convert.ToString(Fila.Cells["Mayuscula"].Value) == "True" ? "Se escribe en mayúsculas" : "Se escribe como se ingresa";
-            switch (Convert.ToString(Fila.Cells["NumericoLetra"].Value))
-            {
-                case "NL": lblNumero.Text = "Número en letras"; break;
-                case "NLM": lblNumero.Text = "Importe en letras, con centavos"; break;
-                case "NLP": lblNumero.Text = "Cada dígito en letras"; break;
-                case "NLX": lblNumero.Text = "Superficie en letras (metros, decímetros y centímetros)"; break;
-                case "FL": lblNumero.Text = "Fecha en letras"; break;
-                case "FF": lblNumero.Text = "Fecha dd/mm/aaaa"; break;
-                case "FM": lblNumero.Text = "Fecha con el mes en letras"; break;
-                default: lblNumero.Text = "Texto"; break;
-            }
         }
 
         /// <summary>

@@ -56,7 +56,6 @@ namespace ModelosWord.Tests
             Correr("125 1 1", Preguntas, () => Abrir("Lugar de otorgamiento"), () =>
             {
                 var wp3 = Form<frmEscritosWP3>();
-                Assert.Equal("Texto", Ctl<Label>(wp3, "lblNumero").Text);
                 wp3.txtContenido.Text = "Quilmes";
                 Ctl<ToolStripButton>(wp3, "Guardar").PerformClick();
                 Assert.Equal("Quilmes", Campo("Lugar de otorgamiento").Cells["Contenido"].Value);
