@@ -459,10 +459,8 @@ namespace ModelosWord.CapaModelos
                         da2.SelectCommand.Parameters.AddWithValue("@CCampo", W_CampoP);
                         DataTable dt2 = new DataTable();
                         da2.Fill(dt2);
-                        // Rows[0] is read before the count is checked, so a code missing from
-                        // ESCRITOS_CAMPOS throws here and the guard below never sees an empty
-                        // table.
-                        DataRow dr2 = dt2.Rows[0];
+                        // A code missing from ESCRITOS_CAMPOS adds no row.
+                        DataRow dr2 = dt2.Rows.Count > 0 ? dt2.Rows[0] : null;
                         if (dt2.Rows.Count > 0)
                         {
                             // TIPO selects the handler: "C" is a query-backed field, "P" a
@@ -612,7 +610,7 @@ namespace ModelosWord.CapaModelos
                                             da3.SelectCommand.Parameters.AddWithValue("@CCampo", W_CampoP);
                                             DataTable dt3 = new DataTable();
                                             da3.Fill(dt3);
-                                            DataRow dr3 = dt3.Rows[0];
+                                            DataRow dr3 = dt3.Rows.Count > 0 ? dt3.Rows[0] : null;
                                             if (dt3.Rows.Count > 0)
                                             {
                                                 switch (dr3["TIPO"].ToString())
@@ -846,15 +844,15 @@ namespace ModelosWord.CapaModelos
             while ((Actual != -1) && o != -1)
             {
                 o = DocParcial.IndexOf("[", Actual);
-                y = DocParcial.IndexOf("]", Actual);
 
                 if (o != -1)
                 {
-                    // Assumes every "[" has a later "]". The search starts from the same position,
-                    // so a stray "]" before the "[" gives a negative length and throws.
+                    // Assumes every "[" has a later "]", looked up from the "[" itself, so a stray
+                    // "]" before it stays as text.
+                    y = DocParcial.IndexOf("]", o);
                     Campo = DocParcial.Substring(o + 1, y - o - 1);
                     TextoRet += DocParcial.Substring(RetornoactoDerecha, o - RetornoactoDerecha);
-                    if (Campo.Substring(0, 6) == "CAMPOS")
+                    if (Campo.StartsWith("CAMPOS"))
                     {
                         sigue = false;
                         for (int r = 0; r < dgRTF.RowCount; r++)
@@ -961,7 +959,7 @@ namespace ModelosWord.CapaModelos
                             da2.SelectCommand.Parameters.AddWithValue("@CCampo", W_CampoP);
                             DataTable dt2 = new DataTable();
                             da2.Fill(dt2);
-                            DataRow dr2 = dt2.Rows[0];
+                            DataRow dr2 = dt2.Rows.Count > 0 ? dt2.Rows[0] : null;
                             if (dt2.Rows.Count > 0)
                             {
                                 switch (dr2["TIPO"].ToString())
@@ -974,10 +972,10 @@ namespace ModelosWord.CapaModelos
                                         break;
                                 }
                             }
-                            if (dgRTF.Rows[dgRTF.RowCount - 1].Cells["Contenido"].Value.ToString() != "") TextoRet += dgRTF.Rows[dgRTF.RowCount-1].Cells["Contenido"].Value.ToString();
+                            if (dt2.Rows.Count > 0 && dgRTF.Rows[dgRTF.RowCount - 1].Cells["Contenido"].Value.ToString() != "") TextoRet += dgRTF.Rows[dgRTF.RowCount-1].Cells["Contenido"].Value.ToString();
                         }
                     }
-                    if (Campo.Substring(0, 6) == "PARTES")
+                    if (Campo.StartsWith("PARTES"))
                     {
                         // A PARTES token of the form PARTES<d>T<nnnn> picks an ending by the
                         // gender and number of part d. The codes are 1 = one male (MS), 2 = male
@@ -991,7 +989,7 @@ namespace ModelosWord.CapaModelos
                             da2.SelectCommand.Parameters.AddWithValue("@CT", W_CampoP);
                             DataTable dt2 = new DataTable();
                             da2.Fill(dt2);
-                            DataRow dr2 = dt2.Rows[0];
+                            DataRow dr2 = dt2.Rows.Count > 0 ? dt2.Rows[0] : null;
                             if (dt2.Rows.Count > 0)
                             {
                                 // Only the first 4 of the 5 Partes slots are checked here.
@@ -1530,8 +1528,8 @@ namespace ModelosWord.CapaModelos
 
         private void dgCompIni_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            // RowActual1 comes from the last mouse-enter, not from the validated cell, so a
-            // keyboard edit updates whichever row the pointer last touched.
+            // The validated cell's row, whether it was edited with the mouse or the keyboard.
+            RowActual1 = e.RowIndex;
             if (RowActual1 == -1) return;
 
             if (Convert.ToString(dgCompIni.Rows[RowActual1].Cells["EsCondicion"].Value) != "")
@@ -1726,13 +1724,14 @@ namespace ModelosWord.CapaModelos
                             Casado = Convert.ToString(dr1["c_estado_civil"]);
                             // The client's civil status is used only when the case data gives
                             // none.
-                            if (ECivil == 0 && Casado != Convert.ToString(ECivil)) ECivil = Convert.ToInt32(Casado);
+                            if (ECivil == 0 && Casado != "") ECivil = Convert.ToInt32(Casado);
                             if (Conty == "") Conty = dr1["nombres_conyuge"].ToString().Trim() + " " + dr1["apellido_conyuge"].ToString().Trim();
                             String Retorno = "";
                             SqlConnection cnn2 = new SqlConnection(Program.Variables.WBaseMG);
                             if (TipoNupcias != 0) Retorno = "select descripcion from t_nupcias where c_nupcias = " + TipoNupcias;
-                            else Retorno = "select descripcion from t_nupcias where c_nupcias = " + Convert.ToString(dr1["c_nupcias"]);
+                            else Retorno = "select descripcion from t_nupcias where c_nupcias = @nupcias";
                             SqlCommand cmd2 = new SqlCommand(Retorno, cnn2);
+                            cmd2.Parameters.AddWithValue("@nupcias", dr1["c_nupcias"]);
                             SqlDataReader rdr2 = null;
                             cnn2.Open();
                             rdr2 = cmd2.ExecuteReader();
@@ -1755,7 +1754,7 @@ namespace ModelosWord.CapaModelos
                                     TextoEstadoCivil = "";
                                     break;
                                 case "4":
-                                    TextoEstadoCivil = "divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                    TextoEstadoCivil = ", divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                     break;
                                 case "5":
                                     TextoEstadoCivil = ", casadPARTESX en " + NombreCaso + " nupcias con " + Conty;
@@ -1789,7 +1788,7 @@ namespace ModelosWord.CapaModelos
                                 TextoEstadoCivil = "";
                                 break;
                             case "4":
-                                TextoEstadoCivil = "divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                TextoEstadoCivil = ", divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                 break;
                             case "5":
                                 TextoEstadoCivil = ", casadPARTESX en " + NombreCaso + " nupcias con " + Conty;
@@ -1854,9 +1853,9 @@ namespace ModelosWord.CapaModelos
                     }
                     Nombre = Nombre + W_Comparecencia.Substring(inicio, fin - inicio);
 
-                    // Fin is passed as the target dgCompa row, so each party's text is appended to
-                    // the row for its part.
-                    Interprete_Compa(Nombre, dgCompIni, r, Fin);
+                    // renglon2, the dgCompa row of the party's part, is the target row, so each
+                    // party's text is appended to the row for its part.
+                    Interprete_Compa(Nombre, dgCompIni, r, renglon2);
 
                 }
             }
@@ -1914,8 +1913,7 @@ namespace ModelosWord.CapaModelos
 
         /// <summary>
         /// Collects CAMPOS tokens from a comparecencia text into CamposT starting at slot 1.
-        /// Non-CAMPOS tokens still move the slot and the count forward, which leaves null slots
-        /// that the template scan later reads.
+        /// Other tokens take no slot and are not counted.
         /// </summary>
         private void Tomar_CamposComparecencia(String DocRtf)
         {
@@ -1935,13 +1933,14 @@ namespace ModelosWord.CapaModelos
                 {
                     Campo = DocRtf.Substring(a + 1, o - a - 1);
                     if (Campo.Substring(0, 6) == "CAMPOS")
+                    {
                          CamposT[x] = Campo;
-
-                    CantCampos++;
+                         CantCampos++;
+                         x++;
+                    }
                 }
 
                 y = o + 1;
-                x++;
             }
         }
 
@@ -2213,7 +2212,7 @@ namespace ModelosWord.CapaModelos
                             da2.SelectCommand.Parameters.AddWithValue("@CT", W_CampoP);
                             DataTable dt2 = new DataTable();
                             da2.Fill(dt2);
-                            DataRow dr2 = dt2.Rows[0];
+                            DataRow dr2 = dt2.Rows.Count > 0 ? dt2.Rows[0] : null;
                             if (dt2.Rows.Count > 0)
                             {
                                 if (a[1].Substring(6, a[1].Length - 6) != "999")
@@ -2301,7 +2300,7 @@ namespace ModelosWord.CapaModelos
                                     da2.SelectCommand.Parameters.AddWithValue("@CT", W_CampoP);
                                     DataTable dt2 = new DataTable();
                                     da2.Fill(dt2);
-                                    DataRow dr2 = dt2.Rows[0];
+                                    DataRow dr2 = dt2.Rows.Count > 0 ? dt2.Rows[0] : null;
                                     int Ind = 0;
                                     // Convert.ToInt32 throws if the content is not numeric. 0 adds
                                     // nothing, 1 picks the singular male ending, and any other
@@ -2500,8 +2499,7 @@ namespace ModelosWord.CapaModelos
                 int J = 1;
                 string W_FileEscritoRich = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
 
-                // If files 001 to 099 all exist, W_FileEscrito stays empty and the Copy below
-                // throws.
+                // If files 001 to 099 all exist, W_FileEscrito stays empty and nothing is written.
                 for (J = 1; J < 100; J++)
                 {
                     if (System.IO.File.Exists(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DocAsuntos\A" + NumeroAsunto.ToString("00000") + J.ToString("000") + ".doc"))
@@ -2512,6 +2510,12 @@ namespace ModelosWord.CapaModelos
                         W_FileEscrito = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DocAsuntos\A" + NumeroAsunto.ToString("00000") + J.ToString("000") + ".doc";
                         break;
                     }
+                }
+                if (W_FileEscrito == "")
+                {
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show("Ya existen 99 Escritos del asunto. No se puede generar otro", "Generación no realizada");
+                    return;
                 }
                 nroFile = J;
                 System.IO.File.Copy(DocRtfPath, W_FileEscrito);

@@ -145,7 +145,8 @@ namespace ModelosWord.CapaModelos
         /// result in ResultadoParcial rather than returning it. A nested call overwrites that
         /// field, so each caller has to copy it into Resultado before the next placeholder is
         /// handled. A placeholder whose tag is neither CAMPOS nor PARTES is dropped from the
-        /// output. Text after the last closing bracket is appended once the loop ends.
+        /// output, and the text before it is kept. Text after the last closing bracket is appended
+        /// once the loop ends.
         /// </summary>
         private void Interprete_Parcial(string DocParcial, DataGridView dgRTF, int Tipo)
         {
@@ -164,16 +165,16 @@ namespace ModelosWord.CapaModelos
             while (i != -1 && pini != -1)
             {
                 pini = DocParcial.IndexOf("[", i);
-                PosFinal2 = DocParcial.IndexOf("]", i);
 
                 if (pini != -1)
                 {
+                    PosFinal2 = DocParcial.IndexOf("]", pini);
                     Cadena = DocParcial.Substring(pini + 1, PosFinal2 - pini - 1);
-                    if (Cadena.Substring(0, 6) == "CAMPOS")
+                    // The literal text since the previous placeholder is copied before the
+                    // replacement. pDesde then moves past the closing bracket.
+                    Resultado = Resultado + DocParcial.Substring(pDesde, pini - pDesde);
+                    if (Cadena.StartsWith("CAMPOS"))
                     {
-                        // The literal text since the previous placeholder is copied before the
-                        // replacement. pDesde then moves past the closing bracket.
-                        Resultado = Resultado + DocParcial.Substring(pDesde, pini - pDesde);
                         for (int j = 0; j < dgRTF.RowCount; j++)
                         {
                             if ((!string.IsNullOrEmpty(dgRTF.Rows[j].Cells["Campos"].FormattedValue.ToString())
@@ -287,10 +288,8 @@ namespace ModelosWord.CapaModelos
                     // four-character ending code. For example, in "PARTES1TABCD" the party is "1"
                     // and the code is "ABCD". Any other letter at position 7 writes the fixed
                     // party-data marker in place of the tag.
-                    if (Cadena.Substring(0, 6) == "PARTES")
+                    if (Cadena.StartsWith("PARTES"))
                     {
-                        Resultado = Resultado + DocParcial.Substring(pDesde, pini - pDesde);
-
                         if (Cadena.Substring(7, 1) == "T")
                         {
                             string Recuerden = Cadena.Substring(8, 4);
@@ -338,9 +337,8 @@ namespace ModelosWord.CapaModelos
                             Resultado = Resultado + "**********DATOS DE PARTE*********";
                         }
                     }
-                    // Searching resumes after this closing bracket. The closing bracket is always
-                    // looked up from i, so the brackets are assumed to come in order and never
-                    // nest.
+                    // Searching resumes after this closing bracket. The closing bracket is looked
+                    // up from the opening one, so the brackets are assumed never to nest.
                     i = PosFinal2 + 1;
                     pDesde = PosFinal2 + 1;
                     pini = DocParcial.IndexOf("[", i);

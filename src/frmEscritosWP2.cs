@@ -136,8 +136,8 @@ namespace ModelosWord.CapaModelos {
         /// ResultadoParcial. A placeholder is the text between "[" and the next "]". Its first six
         /// characters choose the kind: "CAMPOS" puts in a field's value or one of its conditional
         /// texts, and "PARTES" puts in a gendered word ending. Example: "Sr. [X] vive" copies "Sr.
-        /// ", appends what [X] expands to, then copies " vive". Every placeholder needs at least
-        /// six characters between the brackets.
+        /// ", appends what [X] expands to, then copies " vive". A placeholder of any other kind
+        /// adds nothing.
         /// </summary>
         private void Interprete_Parcial(string DocParcial, DataGridView dgRTF,int Tipo) {
             // ResultadoParcial is a shared field that recursive calls also write. It is reset here
@@ -153,13 +153,13 @@ namespace ModelosWord.CapaModelos {
             while (j != -1 && i != -1)
             {
                 i = DocParcial.IndexOf("[", j);
-                k = DocParcial.IndexOf("]", j);
                 if (i != -1)
                 {
+                    k = DocParcial.IndexOf("]", i);
                     string algo = DocParcial.Substring(i + 1, k - i - 1);
-                    if (algo.Substring(0, 6) == "CAMPOS")
+                    sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
+                    if (algo.StartsWith("CAMPOS"))
                     {
-                        sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
                         for (int p = 0; p < dgRTF.RowCount; p++)
                         {
                             if ((!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["Campos"].FormattedValue.ToString())
@@ -289,9 +289,8 @@ namespace ModelosWord.CapaModelos {
                             }
                         }
                     }
-                    if (algo.Substring(0, 6) == "PARTES")
+                    if (algo.StartsWith("PARTES"))
                     {
-                        sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
                         // Layout of a PARTES placeholder: the character at index 6 is matched
                         // against Partes, the character at index 7 must be "T", and the four
                         // characters from index 8 are the C_T key of the ending lookup. Any other
@@ -409,11 +408,11 @@ namespace ModelosWord.CapaModelos {
             string sCompleto = "";
             while (j != -1 && i != -1) {
                 i = DocParcial.IndexOf("[", j);
-                k = DocParcial.IndexOf("]", j);
                 if (i != -1) {
+                    k = DocParcial.IndexOf("]", i);
                     sACampo = DocParcial.Substring(i + 1, k - i - 1);
-                    if (sACampo.Substring(0, 6) == "CAMPOS") {
-                        sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
+                    sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
+                    if (sACampo.StartsWith("CAMPOS")) {
                         for (int p = 0; p < frmEscritosGrilla.f3.dgRTFE.RowCount; p++) {
                             if ((!
                                  string.IsNullOrEmpty(
@@ -535,8 +534,7 @@ namespace ModelosWord.CapaModelos {
                             }
                         }
                     }
-                    if (sACampo.Substring(0, 6) == "PARTES") {
-                        sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
+                    if (sACampo.StartsWith("PARTES")) {
                         // Same PARTES layout as in Interprete_Parcial: digit at index 6, "T" at
                         // index 7, four-character C_T key at index 8.
                         if (sACampo.Substring(7, 1) == "T") {

@@ -151,7 +151,7 @@ namespace ModelosWord.CapaModelos
                     // from a later user change.
                     if (Convert.ToString(filas["c_estado_civil"]) == "5" || Convert.ToString(filas["c_estado_civil"]) == "2" || Convert.ToString(filas["c_estado_civil"]) == "4")
                     {
-                        Varias.Cargo_Combo(comboCasadoCon, "select ID_PARTE AS C_ID, LTRIM(RTRIM(partes.apellido)), LTRIM(RTRIM(partes.nombres)) AS DESCRIPCION from PARTES " +
+                        Varias.Cargo_Combo(comboCasadoCon, "select ID_PARTE AS C_ID, LTRIM(RTRIM(partes.apellido))+' '+LTRIM(RTRIM(partes.nombres)) AS DESCRIPCION from PARTES " +
                                                                             "WHERE PARTES.C_ASUNTO= " + NumeroAsunto + " AND PARTES.C_PARTE = " + frmEscritosGrilla.f3.dgPartes.Rows[RowActualParte].Cells["ParteTipoP"].Value.ToString() +
                                                                             " AND PARTES.ID_PARTE <> " + frmEscritosGrilla.f3.dgPartes.Rows[RowActualParte].Cells["id_parte"].Value.ToString() + " ORDER BY DESCRIPCION", "EstadoCivil");
                         comboNupcias.SelectedValue = Convert.ToString(filas["c_nupcias"]);
@@ -162,7 +162,7 @@ namespace ModelosWord.CapaModelos
                     }
                     else
                     {
-                        Varias.Cargo_Combo(comboCasadoCon, "select ID_PARTE AS C_ID, LTRIM(RTRIM(partes.apellido)), LTRIM(RTRIM(partes.nombres)) AS DESCRIPCION from PARTES " +
+                        Varias.Cargo_Combo(comboCasadoCon, "select ID_PARTE AS C_ID, LTRIM(RTRIM(partes.apellido))+' '+LTRIM(RTRIM(partes.nombres)) AS DESCRIPCION from PARTES " +
                                                                             "WHERE PARTES.C_ASUNTO= " + NumeroAsunto + " AND PARTES.C_PARTE = " + frmEscritosGrilla.f3.dgPartes.Rows[RowActualParte].Cells["ParteTipoP"].Value.ToString() +
                                                                             " AND PARTES.ID_PARTE <> " + frmEscritosGrilla.f3.dgPartes.Rows[RowActualParte].Cells["id_parte"].Value.ToString() + " ORDER BY DESCRIPCION", "EstadoCivil");
                         comboNupcias.Visible = false;
@@ -265,7 +265,7 @@ namespace ModelosWord.CapaModelos
                         TargetEstadoCivil = "";
                         break;
                     case "4":
-                        TargetEstadoCivil = "divorciadPARTESX de sus " + comboNupcias.Text.Trim() + " nupcias de [CAMPOS0025] [CAMPOS0024], a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                        TargetEstadoCivil = ", divorciadPARTESX de sus " + comboNupcias.Text.Trim() + " nupcias de [CAMPOS0025] [CAMPOS0024], a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                         break;
                     case "5":
                         TargetEstadoCivil = ", casadPARTESX en " + comboNupcias.Text.Trim() + " nupcias con [CAMPOS0025] [CAMPOS0024]";

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -38,6 +39,52 @@ namespace ModelosWord.Tests
                 var anteriores = Ctl<DataGridView>(G, "dtGAnt").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value);
                 Assert.Contains("Precio=150000,00", anteriores);
             });
+        }
+
+        [Fact]
+        public void UnCampoQueNoEstaEnLaTablaQuedaFuera()
+        {
+            Valor("UPDATE ESCRITOS_CAMPOS SET C_CAMPO = '9050' WHERE C_CAMPO = '0050'");
+            try
+            {
+                Correr("125 1 1", Preguntas, () =>
+                {
+                    Assert.DoesNotContain(G.dgRTFE.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Descripcion"].Value) == "Lugar de otorgamiento");
+                    Assert.Equal("precio de PESOS 150000,00 que el vendedor declara haber recibido en  de la compradora",
+                        Campo("Precio y pago").Cells["Contenido"].Value);
+                });
+            }
+            finally { Valor("UPDATE ESCRITOS_CAMPOS SET C_CAMPO = '0050' WHERE C_CAMPO = '9050'"); }
+        }
+
+        [Fact]
+        public void CadaParteVaAlRenglonDeSuCodigoAunqueFalteUno()
+        {
+            // Without the buyer, the parts of case 125 have codes 1 and 3.
+            Valor("UPDATE PARTES SET C_ASUNTO = 0 WHERE ID_PARTE = 2");
+            try
+            {
+                Correr("125 1 1", Preguntas, () =>
+                {
+                    Assert.Equal("3", G.dgCompa.Rows[1].Cells["CCodigo"].Value);
+                    Assert.StartsWith(" *** María Elena Muñoz, de nacionalidad argentina", Convert.ToString(G.dgCompa.Rows[1].Cells["CComparecencia"].Value));
+                });
+            }
+            finally { Valor("UPDATE PARTES SET C_ASUNTO = 125 WHERE ID_PARTE = 2"); }
+        }
+
+        [Fact]
+        public void UnaTerminacionDeParteEnLaComparecencia()
+        {
+            string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DocMG", "Comparecencia.txt");
+            string texto = File.ReadAllText(archivo);
+            File.WriteAllText(archivo, texto.Replace("con domicilio en", "domiciliad[PARTES999,T0004] en"));
+            try
+            {
+                Correr("125 1 1", Preguntas, () => Assert.EndsWith("soltera, hija de Jorge Gómez y Lucía Sánchez, domiciliada en Avenida 13 número 850, La Plata",
+                    Convert.ToString(G.dgCompa.Rows[1].Cells["CComparecencia"].Value)));
+            }
+            finally { File.WriteAllText(archivo, texto); }
         }
 
         [Fact]
