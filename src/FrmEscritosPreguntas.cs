@@ -153,8 +153,8 @@ namespace ModelosWord.CapaModelos
                 DataTPartes.Columns.Add("PDato", typeof(String));
 
                 Cargo_Partes();
-                Genero_Partes();
                 Cargo_Datos();
+                Genero_Partes();
             }
             else
             {
@@ -301,7 +301,7 @@ namespace ModelosWord.CapaModelos
                             else
                             {
                                 if (dgT.Rows[i].Cells["TipoDato"].Value.ToString() == "C" && dgT.Rows[i].Cells["Dato"].Value != null)
-                                    LCampo = dgT.Rows[i].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".").Replace("'", "''");
+                                    LCampo = (Varias.EsNumero(dgT.Rows[i].Cells["Dato"].Value.ToString()) ? dgT.Rows[i].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".") : dgT.Rows[i].Cells["Dato"].Value.ToString()).Replace("'", "''");
                             }
 
                             try
@@ -317,6 +317,7 @@ namespace ModelosWord.CapaModelos
                             }
                             catch
                             {
+                                conn2.Close();
                                 MessageBox.Show("El dato " + LCampo + " es inválido.");
                                 bError = true;
                             }
@@ -514,7 +515,7 @@ namespace ModelosWord.CapaModelos
                             if (Convert.ToString(LEC) == "3")
                                 LConyuge = "";
                             if (Convert.ToString(LEC) == "4")
-                                LConyuge = "divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                LConyuge = ", divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                             if (Convert.ToString(LEC) == "5")
                                 LConyuge = ", casadPARTESX en " + LNupcias + " nupcias con " + LG;
                         }
@@ -545,7 +546,7 @@ namespace ModelosWord.CapaModelos
                         if (Convert.ToString(LEC) == "3")
                             LConyuge = "";
                         if (Convert.ToString(LEC) == "4")
-                            LConyuge = "divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                            LConyuge = ", divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                         if (Convert.ToString(LEC) == "5")
                             LConyuge = ", casadPARTESX en " + LNupcias + " nupcias con " + LG;
                     }
@@ -724,8 +725,8 @@ namespace ModelosWord.CapaModelos
                 Array.Clear(PartesF, 0, 5);
                 Array.Clear(PartesM, 0, 5);
 
-                Genero_Partes();
                 Cargo_Datos();
+                Genero_Partes();
             }
         }
 
@@ -1001,6 +1002,7 @@ namespace ModelosWord.CapaModelos
                         else
                         {
                             dgT.Rows[DGrow].Cells["indice"].Value = row["VALOR_C_DEFAULT"].ToString().Trim();
+                            conn1.Close();
                         }
                     }
                     // campo de texto con contenido
@@ -1070,6 +1072,7 @@ namespace ModelosWord.CapaModelos
                                 dgT.Rows[DGrow].Cells["Dato"].Value = row["TEXTO_V_FALSE"].ToString();
                                 dgT.Rows[DGrow].Cells["Indice"].Value = "F";
                             }
+                            conn1.Close();
                         }
                     }
                     if (Convert.ToString(row["TipoDato"]) == "Y" && Convert.ToInt32(row["C_DATO"]) == 1)
@@ -1134,6 +1137,7 @@ namespace ModelosWord.CapaModelos
                                     LGE = dr1["NOMBRES_CONYUGE"].ToString().Trim() + " " + dr1["APELLIDO_CONYUGE"].ToString().Trim();
                                     LRM = Convert.ToInt32(dr1["C_MATRIMONIAL"]);
                                 }
+                                conn2.Close();
                                 System.Data.DataRowCollection rows1 = DataTPartes.Rows;
                                 rows1.Add(new Object[] { 1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString() });
                                 rows1 = DataTPartes.Rows;
@@ -1152,6 +1156,7 @@ namespace ModelosWord.CapaModelos
                                 rows1.Add(new Object[] { 8, LParte, LCPARTE, 0 });                                
                             }
                         }
+                        conn1.Close();
                     }
                     if (Convert.ToString(row["TipoDato"]) == "Y" && Convert.ToInt32(row["C_DATO"]) == 20)
                     {
@@ -1215,6 +1220,7 @@ namespace ModelosWord.CapaModelos
                                     LGE = dr1["NOMBRES_CONYUGE"].ToString().Trim() + " " + dr1["APELLIDO_CONYUGE"].ToString().Trim();
                                     LRM = Convert.ToInt32(dr1["C_MATRIMONIAL"]);
                                 }
+                                conn2.Close();
                                 System.Data.DataRowCollection rows1 = DataTPartes.Rows;
                                 rows1.Add(new Object[] { 1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString() });
                                 rows1 = DataTPartes.Rows;
@@ -1233,6 +1239,7 @@ namespace ModelosWord.CapaModelos
                                 rows1.Add(new Object[] { 8, LParte, LCPARTE, 0 });
                             }
                         }
+                        conn1.Close();
                     }
                 }
             }

@@ -26,8 +26,13 @@ namespace ModelosWord.Tests
                 Assert.Equal(new object[] { "0", "2", "2" }, Visibles("PCantidad"));
                 Assert.Equal("150000,00", F.dgT.Rows[Renglon("Precio")].Cells["Dato"].Value);
                 Assert.Equal("VENDEDOR", F.dgT.Rows[0].Cells["Dato"].Value);
+                // The party details come from the data items, read before the parties.
+                Assert.Equal("5", F.dgPartes.Rows[0].Cells["ESTADOCIVIL"].Value);
             });
         }
+
+        [Fact]
+        public void RecargarLosDatosNoDejaConexionesAbiertas() => RecargarNoDejaConexionesAbiertas<frmEscritosPreguntas>("125 1 1");
 
         [Fact]
         public void CincoPartesCadaUnaEnSuRenglon()
@@ -98,9 +103,9 @@ namespace ModelosWord.Tests
                 Ctl<ComboBox>(F, "cboT").SelectedValue = 3;
                 Clic(F.dgT, Renglon("Observaciones"), "Dato");
                 Assert.True(F.dgT.BeginEdit(true));
-                F.dgT.EditingControl.Text = "U$S 100 al 50%";
+                F.dgT.EditingControl.Text = "U$S 100, al 50%.";
                 Assert.True(F.dgT.EndEdit());
-                Assert.Equal("U$S 100 al 50%", F.dgT.Rows[Renglon("Observaciones")].Cells["Dato"].Value);
+                Assert.Equal("U$S 100, al 50%.", F.dgT.Rows[Renglon("Observaciones")].Cells["Dato"].Value);
                 Clic(F.dgT, Renglon("Gravámenes"), "Dato");
                 Assert.False(F.dgT.BeginEdit(true));
                 dgT = F.dgT;
@@ -109,7 +114,7 @@ namespace ModelosWord.Tests
                 Assert.Same(dgT, frmEscritosW.f1.dgT);
             });
             Assert.Equal(3, Valor("SELECT C_FORMA_PAGO FROM ASUNTOS WHERE C_ASUNTO = 126"));
-            Assert.Equal("U$S 100 al 50%", Valor("SELECT OBSERVACIONES FROM ASUNTOS WHERE C_ASUNTO = 126"));
+            Assert.Equal("U$S 100, al 50%.", Valor("SELECT OBSERVACIONES FROM ASUNTOS WHERE C_ASUNTO = 126"));
             }
             finally { Valor("UPDATE ASUNTOS SET C_FORMA_PAGO = 1, OBSERVACIONES = '' WHERE C_ASUNTO = 126"); }
         }

@@ -116,6 +116,51 @@ namespace ModelosWord.Tests
             }
         }
 
+        /// <summary>
+        /// How many connections the database has open: the stand-in's PostgreSQL holds one for
+        /// each SqlClient connection, in use or waiting in its pool.
+        /// </summary>
+        static int Conexiones() => Convert.ToInt32(Valor("SELECT COUNT(*) FROM pg_stat_activity WHERE datname = 'modelosword'"));
+
+        /// <summary>
+        /// Starts the program on a connection pool of its own, so that it reuses no connection
+        /// that earlier tests left waiting (those are closed first), with the Compraventa
+        /// template's data items reaching every branch that opens a connection: the table item
+        /// (Forma de pago) finds no value, the yes/no item (Gravámenes) has a check query, and
+        /// item 20 (the parties of code 1) is asked too. Then the screen T changes its template
+        /// and back, which loads the data again, and no more connections may be open than before.
+        /// </summary>
+        public static void RecargarNoDejaConexionesAbiertas<T>(string argumentos) where T : Form
+        {
+            var cadena = typeof(frmEscritosW).Assembly.GetType("ModelosWord.Program+Variables").GetField("WBaseMG");
+            object conexion = cadena.GetValue(null);
+            cadena.SetValue(null, conexion + ";Application Name=" + Guid.NewGuid());
+            Valor("UPDATE T_SOLICITAR_DATOS SET SELECT_DATO = 'SELECT C_FORMA_PAGO AS CAMPO FROM ASUNTOS WHERE C_ASUNTO = # AND C_FORMA_PAGO = 0' WHERE C_DATO = 3");
+            Valor("UPDATE T_SOLICITAR_DATOS SET SELECT_DATO = 'SELECT C_ASUNTO FROM ASUNTOS WHERE C_ASUNTO = #' WHERE C_DATO = 5");
+            Valor("INSERT INTO T_SOLICITAR_DATOS VALUES (20, 'Partes principales', 'Y', '', '', '', '', '', '', '0', '', '')");
+            Valor("INSERT INTO SOLICITAR_DATOS_ESCRITOS VALUES (1, 20, 6)");
+            SqlConnection.ClearAllPools();
+            try
+            {
+                Correr(argumentos, () =>
+                {
+                    int antes = Conexiones();
+                    var cboEscrito = Ctl<ComboBox>(Form<T>(), "cboEscrito");
+                    cboEscrito.SelectedIndex = 1;
+                    cboEscrito.SelectedIndex = 0;
+                    Assert.Equal(antes, Conexiones());
+                });
+            }
+            finally
+            {
+                cadena.SetValue(null, conexion);
+                Valor("UPDATE T_SOLICITAR_DATOS SET SELECT_DATO = 'SELECT C_FORMA_PAGO AS CAMPO FROM ASUNTOS WHERE C_ASUNTO = #' WHERE C_DATO = 3");
+                Valor("UPDATE T_SOLICITAR_DATOS SET SELECT_DATO = '' WHERE C_DATO = 5");
+                Valor("DELETE FROM SOLICITAR_DATOS_ESCRITOS WHERE C_DATO = 20");
+                Valor("DELETE FROM T_SOLICITAR_DATOS WHERE C_DATO = 20");
+            }
+        }
+
         public static DataGridViewRow Fila(DataGridView grilla, string columna, string valor)
         {
             var fila = grilla.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[columna].Value) == valor);
