@@ -455,6 +455,7 @@ namespace ModelosWord.CapaModelos
                             // When the case has no value yet, the template default key goes into
                             // Indice and the Dato cell is left empty.
                             dgT.Rows[irow].Cells["indice"].Value = row["VALOR_C_DEFAULT"].ToString().Trim();
+                            conn4.Close();
                         }
                     }
                     if (Convert.ToString(row["TipoDato"]) == "C")
@@ -522,6 +523,7 @@ namespace ModelosWord.CapaModelos
                                 dgT.Rows[irow].Cells["Dato"].Value = row["TEXTO_V_FALSE"].ToString();
                                 dgT.Rows[irow].Cells["Indice"].Value = "F";
                             }
+                            conn4.Close();
                         }
 
                     }
@@ -601,6 +603,7 @@ namespace ModelosWord.CapaModelos
                                     NomApel = Regi1["NOMBRES_CONYUGE"].ToString().Trim() + " " + Regi1["APELLIDO_CONYUGE"].ToString().Trim();
                                     Matrimonial = Convert.ToInt32(Regi1["C_MATRIMONIAL"]);
                                 }
+                                conn2.Close();
                                 // Each person stores eight detail rows keyed by (PDetalle, PParte
                                 // = party type, PCod_Parte = person). 1 is "APELLIDO, NOMBRES", 2
                                 // marital status, 3 nupcias, 4 spouse name, 5 spouse's party type,
@@ -615,11 +618,13 @@ namespace ModelosWord.CapaModelos
                                 DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
                                 DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
+                            conn4.Close();
                         }
                         else
                         {
                             // With no parties the loading stops here. Data items ordered after
                             // this one are not added to the grid.
+                            conn4.Close();
                             MessageBox.Show("No existen Partes para el asunto. Ingrese las que corresponda", "Advertencia");
                             return;
                         }
@@ -686,6 +691,7 @@ namespace ModelosWord.CapaModelos
                                     NomApel = Regi1["NOMBRES_CONYUGE"].ToString().Trim() + " " + Regi1["APELLIDO_CONYUGE"].ToString().Trim();
                                     Matrimonial = Convert.ToInt32(Regi1["C_MATRIMONIAL"]);
                                 }
+                                conn2.Close();
                                 DataTPartes.Rows.Add(1, comparo, ParteKey, Registro4["APELLIDO"].ToString() + ", " + Registro4["NOMBRES"].ToString());
                                 DataTPartes.Rows.Add(2, comparo, ParteKey, EstadoCivil);
                                 DataTPartes.Rows.Add(3, comparo, ParteKey, Nupcias);
@@ -695,9 +701,11 @@ namespace ModelosWord.CapaModelos
                                 DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
                                 DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
+                            conn4.Close();
                         }
                         else
                         {
+                            conn4.Close();
                             MessageBox.Show("No existen Partes para el asunto. Ingrese las que corresponda", "Advertencia");
                             return;
                         }
@@ -763,11 +771,10 @@ namespace ModelosWord.CapaModelos
                                 {
                                     // Turns a number typed with dot thousands separators and a
                                     // decimal comma into invariant form before it is bound, for
-                                    // example "1.234,56" becomes "1234.56". Any text in the cell
-                                    // goes through the same rewrite, so a plain word keeps its
-                                    // letters but loses its dots, and every comma in it becomes a
-                                    // dot.
-                                    ValorCampo = dgT.Rows[irow].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".");
+                                    // example "1.234,56" becomes "1234.56". Any other text is
+                                    // bound as typed.
+                                    ValorCampo = dgT.Rows[irow].Cells["Dato"].Value.ToString();
+                                    if (Varias.EsNumero(ValorCampo)) ValorCampo = ValorCampo.Replace(".", "").Replace(",", ".");
                                     Datohallado = ValorCampo;
                                 }
 
@@ -812,6 +819,7 @@ namespace ModelosWord.CapaModelos
                             }
                             catch
                             {
+                                conn4.Close();
                                 System.Windows.Forms.MessageBox.Show("El dato " + Datohallado + " es inválido.");
                                 bError = true;
                             }
@@ -1612,6 +1620,7 @@ namespace ModelosWord.CapaModelos
                                 conn1.Close();
                             }
                         }
+                        conn.Close();
                     }
             }
         }

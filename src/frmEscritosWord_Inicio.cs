@@ -174,9 +174,7 @@ namespace ModelosWord.CapaModelos {
             sqlDataAdapter1.Fill(dataTable1);
             if (dataTable1.Rows.Count > 0) {
                 DataRow dataRow = dataTable1.Rows[0];
-                // This sets the text of whichever form is active when Load runs, not necessarily
-                // this one.
-                Form.ActiveForm.Text = "Escritos Automáticos - Notario Actuante: " + this.LNotario + " ACTO: " + dataRow["DESCRIPCION"].ToString().Trim();
+                this.Text = "Escritos Automáticos - Notario Actuante: " + this.LNotario + " ACTO: " + dataRow["DESCRIPCION"].ToString().Trim();
                 this.WActo = dataRow["C_ID"].ToString().Trim();
                 this.WActoTexto = dataRow["DESCRIPCION"].ToString().Trim();
             }
@@ -410,8 +408,10 @@ namespace ModelosWord.CapaModelos {
                                 this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader2[0].ToString();
                             }
                             selectConnection2.Close();
-                        } else
+                        } else {
                             this.dgT.Rows[index2].Cells["indice"].Value = (object)dataRow1["VALOR_C_DEFAULT"].ToString().Trim();
+                            selectConnection2.Close();
+                        }
                     }
                     if (Convert.ToString(dataRow1["TipoDato"]) == "C") {
                         SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
@@ -458,6 +458,7 @@ namespace ModelosWord.CapaModelos {
                                 this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
                                 this.dgT.Rows[index2].Cells["Indice"].Value = (object)"F";
                             }
+                            selectConnection2.Close();
                         }
                     }
                     // Item 1 lists every party of the case. Rows come ordered by C_PARTE, so a
@@ -515,6 +516,7 @@ namespace ModelosWord.CapaModelos {
                                     str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
                                     num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
                                 }
+                                selectConnection3.Close();
                                 // Each party gets eight detail rows keyed by (PParte, PCod_Parte).
                                 // 1 name, 2 civil status, 3 nupcias, 4 spouse name, 5 and 6 the
                                 // comparecencia selectors, 7 marital regime, 8 always 0.
@@ -528,6 +530,7 @@ namespace ModelosWord.CapaModelos {
                                 this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
                             }
                         }
+                        selectConnection2.Close();
                     }
                     // Item 20 is the same as item 1 but only for parties whose type has CODIGO =
                     // 1.
@@ -573,6 +576,7 @@ namespace ModelosWord.CapaModelos {
                                     str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
                                     num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
                                 }
+                                selectConnection3.Close();
                                 this.DataTPartes.Rows.Add((object)1, (object)num2, (object)num3, (object)(sqlDataReader1["APELLIDO"].ToString() + ", " + sqlDataReader1["NOMBRES"].ToString()));
                                 this.DataTPartes.Rows.Add((object)2, (object)num2, (object)num3, (object)num4);
                                 this.DataTPartes.Rows.Add((object)3, (object)num2, (object)num3, (object)num5);
@@ -583,6 +587,7 @@ namespace ModelosWord.CapaModelos {
                                 this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
                             }
                         }
+                        selectConnection2.Close();
                     }
                 }
             } else
@@ -619,8 +624,11 @@ namespace ModelosWord.CapaModelos {
                             // used just in the error message, because the update takes the
                             // unquoted value as a parameter.
                             expression = dataRow["C_DATO"].ToString() != "4" ? valor : "'" + valor + "'";
-                        } else if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "C" && this.dgT.Rows[rowIndex].Cells["Dato"].Value != null)
-                            expression = valor = this.dgT.Rows[rowIndex].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".");
+                        } else if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "C" && this.dgT.Rows[rowIndex].Cells["Dato"].Value != null) {
+                            // Only a number loses its group dots and takes a decimal point.
+                            expression = valor = this.dgT.Rows[rowIndex].Cells["Dato"].Value.ToString();
+                            if (Clases.Varias.EsNumero(valor)) expression = valor = valor.Replace(".", "").Replace(",", ".");
+                        }
                         try {
                             string cmdText;
                             // Rows with an empty value or no UPDATE_DATO are skipped silently.
@@ -643,6 +651,7 @@ namespace ModelosWord.CapaModelos {
                                 selectConnection2.Close();
                             }
                         } catch {
+                            selectConnection2.Close();
                             MessageBox.Show("El dato " + expression + " es inválido.");
                             this.bError = true;
                         }
@@ -815,7 +824,7 @@ namespace ModelosWord.CapaModelos {
                                 empty1 = "";
                                 break;
                             case "4":
-                                empty1 = "divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                empty1 = ", divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                 break;
                             case "5":
                                 empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;
@@ -844,7 +853,7 @@ namespace ModelosWord.CapaModelos {
                             empty1 = "";
                             break;
                         case "4":
-                            empty1 = "divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                            empty1 = ", divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                             break;
                         case "5":
                             empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;

@@ -43,6 +43,9 @@ namespace ModelosWord.Tests
         }
 
         [Fact]
+        public void RecargarLosDatosNoDejaConexionesAbiertas() => RecargarNoDejaConexionesAbiertas<frmEscritosW_Inicio>("125 1 1 inicio");
+
+        [Fact]
         public void UnDatoDeTablaSeEligeEnLaLista()
         {
             Correr("125 1 1 inicio", () =>
@@ -111,13 +114,16 @@ namespace ModelosWord.Tests
                 Ctl<TextBox>(F, "textCampo").Text = "175.000,50";
                 Clic(DgT, Renglon("Forma de pago"), "Dato");
                 Ctl<ComboBox>(F, "cboT").SelectedValue = 1;
+                Clic(DgT, Renglon("Observaciones"), "Dato");
+                Ctl<TextBox>(F, "textCampo").Text = "Entrega inmediata, sin cargo.";
                 Ctl<Button>(F, "Agregar").PerformClick();
             });
             Assert.Equal(175000.50m, Valor("SELECT PRECIO FROM ASUNTOS WHERE C_ASUNTO = 125"));
+            Assert.Equal("Entrega inmediata, sin cargo.", Valor("SELECT OBSERVACIONES FROM ASUNTOS WHERE C_ASUNTO = 125"));
             Assert.Equal(1, Valor("SELECT C_FORMA_PAGO FROM ASUNTOS WHERE C_ASUNTO = 125"));
             Assert.Equal(antes + 1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM INMPBA_PDF WHERE C_USUARIO = 1 AND PARTIDO = 'La Plata'")));
             }
-            finally { Valor("UPDATE ASUNTOS SET PRECIO = 150000, C_FORMA_PAGO = 2 WHERE C_ASUNTO = 125"); }
+            finally { Valor("UPDATE ASUNTOS SET PRECIO = 150000, C_FORMA_PAGO = 2, OBSERVACIONES = '' WHERE C_ASUNTO = 125"); }
         }
 
         [Fact]

@@ -16,7 +16,8 @@ namespace ModelosWord.Tests
         {
             Correr("125 1 1 word", () =>
             {
-                Assert.Equal("Escritos Automáticos - Notario Actuante: Fernández,Ricardo Martín ACTO: COMPRAVENTA Inmueble", frmEscritosW.f1.Text);
+                Assert.Equal("Escritos Automáticos - Notario Actuante: Fernández,Ricardo Martín ACTO: COMPRAVENTA Inmueble", F.Text);
+                Assert.Equal("Escritos Automáticos", frmEscritosW.f1.Text);
                 var plural = F.dgPartesPlural.Rows.Cast<DataGridViewRow>().Where(r => r.Visible);
                 Assert.Equal(new object[] { "0", "2", "2" }, plural.Select(r => r.Cells["PCantidad"].Value));
                 Assert.Equal("150000,00", Fila(F.dgT, "Concepto", "Precio").Cells["Dato"].Value);
@@ -50,16 +51,25 @@ namespace ModelosWord.Tests
         }
 
         [Fact]
+        public void RecargarLosDatosNoDejaConexionesAbiertas() => RecargarNoDejaConexionesAbiertas<frmEscritosWord_Inicio>("125 1 1 word");
+
+        [Fact]
         public void AgregarEscribeLosValoresYSalirCierra()
         {
+            try
+            {
             Correr("126 2 1 word", () =>
             {
                 Valor("UPDATE ASUNTOS SET PRECIO = 1, C_FORMA_PAGO = 3 WHERE C_ASUNTO = 126");
+                Fila(F.dgT, "Concepto", "Observaciones").Cells["Dato"].Value = "Entrega inmediata, sin cargo.";
                 Ctl<Button>(F, "Agregar").PerformClick();
                 Assert.Equal(98500.50m, Valor("SELECT PRECIO FROM ASUNTOS WHERE C_ASUNTO = 126"));
                 Assert.Equal(1, Valor("SELECT C_FORMA_PAGO FROM ASUNTOS WHERE C_ASUNTO = 126"));
+                Assert.Equal("Entrega inmediata, sin cargo.", Valor("SELECT OBSERVACIONES FROM ASUNTOS WHERE C_ASUNTO = 126"));
                 Ctl<ToolStripButton>(F, "Salir").PerformClick();
             }, () => Assert.Empty(Application.OpenForms.OfType<frmEscritosWord_Inicio>()));
+            }
+            finally { Valor("UPDATE ASUNTOS SET OBSERVACIONES = '' WHERE C_ASUNTO = 126"); }
         }
     }
 }
