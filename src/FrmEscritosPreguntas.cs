@@ -301,7 +301,11 @@ namespace ModelosWord.CapaModelos
                             else
                             {
                                 if (dgT.Rows[i].Cells["TipoDato"].Value.ToString() == "C" && dgT.Rows[i].Cells["Dato"].Value != null)
-                                    LCampo = (Varias.EsNumero(dgT.Rows[i].Cells["Dato"].Value.ToString()) ? dgT.Rows[i].Cells["Dato"].Value.ToString().Replace(".", "").Replace(",", ".") : dgT.Rows[i].Cells["Dato"].Value.ToString()).Replace("'", "''");
+                                {
+                                    LCampo = dgT.Rows[i].Cells["Dato"].Value.ToString();
+                                    if (Varias.EsNumero(LCampo)) LCampo = LCampo.Replace(".", "").Replace(",", ".");
+                                    LCampo = LCampo.Replace("'", "''");
+                                }
                             }
 
                             try
