@@ -117,7 +117,7 @@ namespace ModelosWord.CapaModelos {
             this.NumeroAsunto = WC_Asunto;
             this.W_Jurisdiccion = WC_Jurisdiccion;
             this.W_Registro = WC_Registro;
-            ModelosWord.Clases.Varias.Cargo_Combo(this.cboEscrito, "select T_ESCRITOS.C_ESCRITO AS C_ID, LTRIM(RTRIM(T_ESCRITOS.nombremoa)) AS DESCRIPCION from T_ESCRITOS,T_ESCRITOS_ACTOS,ACTOS,ASUNTOS where ACTOS.C_ACTO= T_ESCRITOS_actos.C_ACTO AND T_ESCRITOS.C_ESCRITO=T_ESCRITOS_ACTOS.C_ESCRITO and ASUNTOS.c_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto, "Escritos");
+            ModelosWord.Clases.Varias.Cargo_Combo(this.cboEscrito, "select T_ESCRITOS.C_ESCRITO AS C_ID, LTRIM(RTRIM(T_ESCRITOS.nombremoa)) AS DESCRIPCION from T_ESCRITOS,T_ESCRITOS_ACTOS,ACTOS,ASUNTOS where ACTOS.C_ACTO= T_ESCRITOS_actos.C_ACTO AND T_ESCRITOS.C_ESCRITO=T_ESCRITOS_ACTOS.C_ESCRITO and ASUNTOS.c_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + this.NumeroAsunto, "Escritos");
             // With no templates for the act, the combo is left with no selection. Load then hides
             // the data grid and the save button.
             if (this.cboEscrito.Items.Count <= 0)
@@ -151,34 +151,34 @@ namespace ModelosWord.CapaModelos {
         /// </summary>
         private void frmEscritosWord_Inicio_Load(object sender, EventArgs e) {
             // The per-type counters must start at zero, because Genero_Partes only adds to them.
-            Array.Clear((Array)this.Partes, 0, 5);
-            Array.Clear((Array)this.PartesF, 0, 5);
-            Array.Clear((Array)this.PartesM, 0, 5);
-            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
-            string selectCommandText1 = "select notarios.c_notario AS C_ID, LTRIM(RTRIM(NOTARIOS.APELLIDO))+','+LTRIM(RTRIM(NOTARIOS.NOMBRES))  AS DESCRIPCION from NOTARIOS,ASUNTOS where  ASUNTOS.C_NOTARIO=NOTARIOS.C_NOTARIO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto;
-            SqlCommand selectCommand1 = new SqlCommand(selectCommandText1, selectConnection1);
-            selectConnection1.Open();
-            SqlDataReader sqlDataReader2 = selectCommand1.ExecuteReader();
+            Array.Clear(this.Partes, 0, 5);
+            Array.Clear(this.PartesF, 0, 5);
+            Array.Clear(this.PartesM, 0, 5);
+            SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+            string SQL = "select notarios.c_notario AS C_ID, LTRIM(RTRIM(NOTARIOS.APELLIDO))+','+LTRIM(RTRIM(NOTARIOS.NOMBRES))  AS DESCRIPCION from NOTARIOS,ASUNTOS where  ASUNTOS.C_NOTARIO=NOTARIOS.C_NOTARIO AND ASUNTOS.C_ASUNTO =" + this.NumeroAsunto;
+            SqlCommand comm = new SqlCommand(SQL, conn);
+            conn.Open();
+            SqlDataReader dr = comm.ExecuteReader();
             // A case with no notary leaves WC_Notario at 0 and LNotario empty, and the window
             // title shows an empty notary name.
-            if (sqlDataReader2.HasRows) {
-                sqlDataReader2.Read();
-                this.WC_Notario = Convert.ToInt32(sqlDataReader2["C_ID"]);
-                this.LNotario = sqlDataReader2["DESCRIPCION"].ToString();
+            if (dr.HasRows) {
+                dr.Read();
+                this.WC_Notario = Convert.ToInt32(dr["C_ID"]);
+                this.LNotario = dr["DESCRIPCION"].ToString();
             }
-            selectConnection1.Close();
-            string selectCommandText2 = "select ACTOS.C_ACTO AS C_ID, LTRIM(RTRIM(ACTOS.ACTO)) + ' ' + LTRIM(RTRIM(ACTOS.RESUMIDO)) AS DESCRIPCION from ACTOS,ASUNTOS where  ASUNTOS.C_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + (object)this.NumeroAsunto;
-            SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-            SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-            DataTable dataTable1 = new DataTable();
-            sqlDataAdapter1.Fill(dataTable1);
-            if (dataTable1.Rows.Count > 0) {
-                DataRow dataRow = dataTable1.Rows[0];
-                this.Text = "Escritos Automáticos - Notario Actuante: " + this.LNotario + " ACTO: " + dataRow["DESCRIPCION"].ToString().Trim();
-                this.WActo = dataRow["C_ID"].ToString().Trim();
-                this.WActoTexto = dataRow["DESCRIPCION"].ToString().Trim();
+            conn.Close();
+            SQL = "select ACTOS.C_ACTO AS C_ID, LTRIM(RTRIM(ACTOS.ACTO)) + ' ' + LTRIM(RTRIM(ACTOS.RESUMIDO)) AS DESCRIPCION from ACTOS,ASUNTOS where  ASUNTOS.C_ACTO=ACTOS.C_ACTO AND ASUNTOS.C_ASUNTO =" + this.NumeroAsunto;
+            SqlConnection myConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter da = new SqlDataAdapter(SQL, myConnection);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            if (dt.Rows.Count > 0) {
+                DataRow dw = dt.Rows[0];
+                this.Text = "Escritos Automáticos - Notario Actuante: " + this.LNotario + " ACTO: " + dw["DESCRIPCION"].ToString().Trim();
+                this.WActo = dw["C_ID"].ToString().Trim();
+                this.WActoTexto = dw["DESCRIPCION"].ToString().Trim();
             }
-            selectConnection2.Close();
+            myConnection.Close();
             // The party table columns are added only when templates exist. Cargo_Datos later
             // detaches the table from DataSetPartes and empties its rows, but the columns stay.
             if (this.cboEscrito.Items.Count > 0) {
@@ -206,27 +206,27 @@ namespace ModelosWord.CapaModelos {
         /// C_ID in WC_Dato and resets the matching WValor, so CantItems equals the row count.
         /// </summary>
         private void Cargo_Lista(ListBox Listbox, string SQL, string DescTabla) {
-            Listbox.DataSource = (object)null;
+            Listbox.DataSource = null;
             Listbox.Items.Clear();
-            AutoCompleteStringCollection completeStringCollection = new AutoCompleteStringCollection();
-            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(SQL, selectConnection);
-            DataTable dataTable = new DataTable();
-            sqlDataAdapter.Fill(dataTable);
+            AutoCompleteStringCollection mystring = new AutoCompleteStringCollection();
+            SqlConnection MyConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter da = new SqlDataAdapter(SQL, MyConnection);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
             this.CantItems = 0;
-            for (int index = 0; index < dataTable.Rows.Count; ++index) {
-                DataRow dataRow = dataTable.Rows[index];
-                completeStringCollection.Add(dataRow["DESCRIPCION"].ToString());
+            for (int i = 0; i < dt.Rows.Count; ++i) {
+                DataRow dw = dt.Rows[i];
+                mystring.Add(dw["DESCRIPCION"].ToString());
                 // The binding is repeated on each pass, so an empty result leaves the list unbound
                 // and CantItems at 0.
-                Listbox.DataSource = (object)dataTable;
+                Listbox.DataSource = dt;
                 Listbox.DisplayMember = "DESCRIPCION";
                 Listbox.ValueMember = "C_ID";
-                this.WC_Dato[index] = Convert.ToInt32(dataRow["C_ID"]);
-                this.WValor[index] = "";
+                this.WC_Dato[i] = Convert.ToInt32(dw["C_ID"]);
+                this.WValor[i] = "";
                 ++this.CantItems;
             }
-            selectConnection.Close();
+            MyConnection.Close();
         }
 
         /// <summary>
@@ -235,51 +235,51 @@ namespace ModelosWord.CapaModelos {
         /// </summary>
         private void Cargo_Partes() {
             this.dgPartesPlural.Rows.Clear();
-            DataGridViewComboBoxColumn column1 = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PParte"];
-            column1.Items.Clear();
-            AutoCompleteStringCollection completeStringCollection1 = new AutoCompleteStringCollection();
-            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select c_parte AS C_ID, LTRIM(RTRIM(DESCRIPCION)) AS DESCRIPCION from T_partes ORDER BY DESCRIPCION", selectConnection);
-            DataTable dataTable1 = new DataTable();
-            sqlDataAdapter.Fill(dataTable1);
+            DataGridViewComboBoxColumn col = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PParte"];
+            col.Items.Clear();
+            AutoCompleteStringCollection mystring = new AutoCompleteStringCollection();
+            SqlConnection MyConnection = new SqlConnection(Program.Variables.WBaseMG);
+            SqlDataAdapter da = new SqlDataAdapter("select c_parte AS C_ID, LTRIM(RTRIM(DESCRIPCION)) AS DESCRIPCION from T_partes ORDER BY DESCRIPCION", MyConnection);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
             // A blank entry with code 0 lets hidden or unused rows hold PParte = 0 without failing
             // combo validation.
-            dataTable1.Rows.Add((object)0, (object)"");
-            for (int index = 0; index < dataTable1.Rows.Count; ++index) {
-                DataRow dataRow = dataTable1.Rows[index];
-                completeStringCollection1.Add(dataRow["DESCRIPCION"].ToString());
-                column1.DataSource = (object)dataTable1;
-                column1.DisplayMember = "DESCRIPCION";
-                column1.ValueMember = "C_ID";
+            dt.Rows.Add(0, "");
+            for (int i = 0; i < dt.Rows.Count; ++i) {
+                DataRow dw = dt.Rows[i];
+                mystring.Add(dw["DESCRIPCION"].ToString());
+                col.DataSource = dt;
+                col.DisplayMember = "DESCRIPCION";
+                col.ValueMember = "C_ID";
             }
-            selectConnection.Close();
-            DataGridViewComboBoxColumn column2 = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PCantidad"];
-            AutoCompleteStringCollection completeStringCollection2 = new AutoCompleteStringCollection();
-            column2.Items.Clear();
-            DataTable dataTable2 = new DataTable();
-            dataTable2.Columns.Add("Item");
+            MyConnection.Close();
+            DataGridViewComboBoxColumn colDes = (DataGridViewComboBoxColumn)this.dgPartesPlural.Columns["PCantidad"];
+            AutoCompleteStringCollection mystringD = new AutoCompleteStringCollection();
+            colDes.Items.Clear();
+            DataTable dt2 = new DataTable();
+            dt2.Columns.Add("Item");
             // Value is the PCantidad code that Genero_Partes writes: 0 one male, 1 several (at
             // least one male), 2 one female, 3 several females.
-            dataTable2.Columns.Add("Value");
-            dataTable2.Rows.Add((object)"Uno", (object)"0");
-            dataTable2.Rows.Add((object)"Varios", (object)"1");
-            dataTable2.Rows.Add((object)"Una", (object)"2");
-            dataTable2.Rows.Add((object)"Varias", (object)"3");
-            for (int index = 0; index < dataTable2.Rows.Count; ++index) {
-                DataRow dataRow = dataTable2.Rows[index];
-                completeStringCollection2.Add(dataRow["Item"].ToString());
-                column2.DataSource = (object)dataTable2;
-                column2.DisplayMember = "Item";
-                column2.ValueMember = "Value";
+            dt2.Columns.Add("Value");
+            dt2.Rows.Add("Uno", "0");
+            dt2.Rows.Add("Varios", "1");
+            dt2.Rows.Add("Una", "2");
+            dt2.Rows.Add("Varias", "3");
+            for (int i = 0; i < dt2.Rows.Count; ++i) {
+                DataRow dw = dt2.Rows[i];
+                mystringD.Add(dw["Item"].ToString());
+                colDes.DataSource = dt2;
+                colDes.DisplayMember = "Item";
+                colDes.ValueMember = "Value";
             }
-            for (int index1 = 0; index1 < 5; ++index1) {
-                int index2 = this.dgPartesPlural.Rows.Add();
-                this.dgPartesPlural.Rows[index2].Cells["PParte"].Value = (object)0;
-                this.dgPartesPlural.Rows[index2].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[index2].Cells["PIndice"].Value = (object)0;
+            for (int i = 0; i < 5; ++i) {
+                int DGRow = this.dgPartesPlural.Rows.Add();
+                this.dgPartesPlural.Rows[DGRow].Cells["PParte"].Value = 0;
+                this.dgPartesPlural.Rows[DGRow].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[DGRow].Cells["PIndice"].Value = 0;
                 // PTipoParte defaults to the row position (1 to 5). FormateoPartes replaces it
                 // with the T_PARTES code for each slot the template uses.
-                this.dgPartesPlural.Rows[index2].Cells["PTipoParte"].Value = (object)(index1 + 1);
+                this.dgPartesPlural.Rows[DGRow].Cells["PTipoParte"].Value = i + 1;
             }
             this.FormateoPartes();
         }
@@ -299,22 +299,19 @@ namespace ModelosWord.CapaModelos {
             // throws.
             if (this.dgT.Rows[this.RowActual].Cells["TipoDato"].Value.ToString() == "T") {
                 this.CargaCombo = true;
-                SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO= @dato";
-                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection);
-                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[this.RowActual].Cells["DatoClave"].Value.ToString());
-                DataTable dataTable = new DataTable();
-                sqlDataAdapter.Fill(dataTable);
-                if (dataTable.Rows.Count > 0) {
-                    DataRow dataRow = dataTable.Rows[0];
+                SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+                string SQL = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO= @dato";
+                SqlDataAdapter myDataAdapter = new SqlDataAdapter(SQL, conn);
+                myDataAdapter.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[this.RowActual].Cells["DatoClave"].Value.ToString());
+                DataTable myDataTable = new DataTable();
+                myDataAdapter.Fill(myDataTable);
+                if (myDataTable.Rows.Count > 0) {
+                    DataRow row = myDataTable.Rows[0];
                     // The query text assembled here is only built. It is never run or bound to a
                     // control in this method.
-                    string str1 = "select " + dataRow["CLAVE_TABLA"].ToString().Trim() + " as C_ID,";
-                    string str2 = str1 + dataRow["CAMPO_TABLA"].ToString().Trim() + " AS DESCRIPCION from ";
-                    string str3 = str2 + dataRow["TABLA"].ToString().Trim() + " GROUP BY ";
-                    string str4 = str3 + dataRow["CLAVE_TABLA"].ToString().Trim() + "," + dataRow["CAMPO_TABLA"].ToString().Trim();
+                    SQL = "select " + row["CLAVE_TABLA"].ToString().Trim() + " as C_ID," + row["CAMPO_TABLA"].ToString().Trim() + " AS DESCRIPCION from " + row["TABLA"].ToString().Trim() + " GROUP BY " + row["CLAVE_TABLA"].ToString().Trim() + "," + row["CAMPO_TABLA"].ToString().Trim();
                 }
-                selectConnection.Close();
+                conn.Close();
                 this.CargaCombo = false;
             }
             // Toggle rule: if Dato shows the true text it switches to the false text with Indice
@@ -322,11 +319,11 @@ namespace ModelosWord.CapaModelos {
             // click lands on "F".
             if (this.dgT.Rows[this.RowActual].Cells["TipoDato"].Value.ToString() == "V") {
                 if (this.dgT.Rows[this.RowActual].Cells["texto_true"].Value.ToString() == this.dgT.Rows[this.RowActual].Cells["dato"].Value.ToString()) {
-                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = (object)this.dgT.Rows[this.RowActual].Cells["texto_false"].Value.ToString();
-                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = (object)"F";
+                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = this.dgT.Rows[this.RowActual].Cells["texto_false"].Value.ToString();
+                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = "F";
                 } else {
-                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = (object)this.dgT.Rows[this.RowActual].Cells["texto_true"].Value.ToString();
-                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = (object)"T";
+                    this.dgT.Rows[this.RowActual].Cells["dato"].Value = this.dgT.Rows[this.RowActual].Cells["texto_true"].Value.ToString();
+                    this.dgT.Rows[this.RowActual].Cells["Indice"].Value = "T";
                 }
             }
         }
@@ -342,252 +339,243 @@ namespace ModelosWord.CapaModelos {
             // template therefore rebuilds the party details from scratch.
             this.DataSetPartes.Tables.Clear();
             this.DataTPartes.Clear();
-            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
-            string selectCommandText1 = "SELECT * FROM T_SOLICITAR_DATOS,SOLICITAR_DATOS_ESCRITOS WHERE   T_SOLICITAR_DATOS.C_DATO=SOLICITAR_DATOS_ESCRITOS.C_DATO  AND SOLICITAR_DATOS_ESCRITOS.C_ESCRITO = " + Convert.ToInt32(this.cboEscrito.SelectedValue) + " ORDER BY ORDEN";
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText1, selectConnection1);
-            DataTable dataTable = new DataTable();
-            sqlDataAdapter.Fill(dataTable);
-            if (dataTable.Rows.Count > 0) {
+            SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+            string Sqry = "SELECT * FROM T_SOLICITAR_DATOS,SOLICITAR_DATOS_ESCRITOS WHERE   T_SOLICITAR_DATOS.C_DATO=SOLICITAR_DATOS_ESCRITOS.C_DATO  AND SOLICITAR_DATOS_ESCRITOS.C_ESCRITO = " + Convert.ToInt32(this.cboEscrito.SelectedValue) + " ORDER BY ORDEN";
+            SqlDataAdapter adaptador = new SqlDataAdapter(Sqry, conn);
+            DataTable dt = new DataTable();
+            adaptador.Fill(dt);
+            if (dt.Rows.Count > 0) {
                 this.dgT.Visible = true;
-                for (int index1 = 0; index1 < dataTable.Rows.Count; ++index1) {
-                    DataRow dataRow1 = dataTable.Rows[index1];
-                    int index2 = this.dgT.Rows.Add();
-                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
-                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
-                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
-                    if (Convert.ToString(dataRow1["TipoDato"]) == "T") {
-                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                        string str1 = string.Empty;
-                        string empty2 = string.Empty;
-                        int num = 0;
-                        string empty3 = string.Empty;
+                for (int i = 0; i < dt.Rows.Count; ++i) {
+                    DataRow row = dt.Rows[i];
+                    int irow = this.dgT.Rows.Add();
+                    this.dgT.Rows[irow].Cells["Concepto"].Value = Convert.ToString(row["Descripcion"]);
+                    this.dgT.Rows[irow].Cells["TipoDato"].Value = Convert.ToString(row["TipoDato"]);
+                    this.dgT.Rows[irow].Cells["DatoClave"].Value = Convert.ToString(row["c_dato"]);
+                    if (Convert.ToString(row["TipoDato"]) == "T") {
+                        SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                        string STipoActo = string.Empty;
+                        string SConservacion = string.Empty;
+                        int WCampo = 0;
+                        string RecursoQ = string.Empty;
                         // SELECT_DATO uses placeholders. "#" becomes the case number, while "$"
                         // and "%" are always replaced with an empty string here. Example: "...
                         // WHERE C_ASUNTO=#" with case 125 becomes "... WHERE C_ASUNTO=125".
-                        string str2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
-                        SqlCommand selectCommand = new SqlCommand(str2, selectConnection2);
-                        selectConnection2.Open();
-                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                        if (sqlDataReader1.HasRows) {
-                            sqlDataReader1.Read();
+                        string sqry4 = row["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", STipoActo).Replace("%", SConservacion);
+                        SqlCommand cmd4 = new SqlCommand(sqry4, conn4);
+                        conn4.Open();
+                        SqlDataReader Registro4 = cmd4.ExecuteReader();
+                        if (Registro4.HasRows) {
+                            Registro4.Read();
                             // Item 4 has a text key. It is kept as a string and later passed as a
                             // parameter. Every other "T" item expects CAMPO to be an integer, or
                             // Convert.ToInt32 throws.
-                            if (dataRow1["C_DATO"].ToString() == "4") {
-                                empty3 = sqlDataReader1["CAMPO"].ToString();
-                                this.dgT.Rows[index2].Cells["indice"].Value = (object)empty3;
+                            if (row["C_DATO"].ToString() == "4") {
+                                RecursoQ = Registro4["CAMPO"].ToString();
+                                this.dgT.Rows[irow].Cells["indice"].Value = RecursoQ;
                             } else {
-                                num = Convert.ToInt32(sqlDataReader1["CAMPO"]);
-                                this.dgT.Rows[index2].Cells["indice"].Value = (object)num;
+                                WCampo = Convert.ToInt32(Registro4["CAMPO"]);
+                                this.dgT.Rows[irow].Cells["indice"].Value = WCampo;
                             }
-                            selectConnection2.Close();
-                            if (dataRow1["C_DATO"].ToString() == "4") {
+                            conn4.Close();
+                            if (row["C_DATO"].ToString() == "4") {
                                 // The second query turns the stored key into its display text from
                                 // TABLA, using CAMPO_TABLA for the text and CLAVE_TABLA for the
                                 // key.
-                                str2 = "select " + dataRow1["CAMPO_TABLA"].ToString().Trim() + " from " + dataRow1["TABLA"].ToString().Trim() + " WHERE " + dataRow1["CLAVE_TABLA"].ToString().Trim() + "=@valor";
+                                sqry4 = "select " + row["CAMPO_TABLA"].ToString().Trim() + " from " + row["TABLA"].ToString().Trim() + " WHERE " + row["CLAVE_TABLA"].ToString().Trim() + "=@valor";
                             } else {
-                                object[] objArray = new object[8];
-                                objArray[0] = (object)"select ";
-                                objArray[1] = (object)dataRow1["CAMPO_TABLA"].ToString().Trim();
-                                objArray[2] = (object)" from ";
-                                objArray[3] = (object)dataRow1["TABLA"].ToString().Trim();
-                                objArray[4] = (object)" WHERE ";
-                                objArray[5] = (object)dataRow1["CLAVE_TABLA"].ToString().Trim();
-                                objArray[6] = (object)"=";
-                                objArray[7] = (object)num;
-                                str2 = string.Concat(objArray);
+                                sqry4 = "select " + row["CAMPO_TABLA"].ToString().Trim() + " from " + row["TABLA"].ToString().Trim() + " WHERE " + row["CLAVE_TABLA"].ToString().Trim() + "=" + WCampo;
                             }
-                            selectCommand = new SqlCommand(str2, selectConnection2);
-                            if (dataRow1["C_DATO"].ToString() == "4")
-                                selectCommand.Parameters.AddWithValue("@valor", empty3);
-                            selectConnection2.Open();
-                            SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
-                            if (sqlDataReader2.HasRows) {
-                                sqlDataReader2.Read();
-                                this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader2[0].ToString();
+                            cmd4 = new SqlCommand(sqry4, conn4);
+                            if (row["C_DATO"].ToString() == "4")
+                                cmd4.Parameters.AddWithValue("@valor", RecursoQ);
+                            conn4.Open();
+                            SqlDataReader Registro3 = cmd4.ExecuteReader();
+                            if (Registro3.HasRows) {
+                                Registro3.Read();
+                                this.dgT.Rows[irow].Cells["Dato"].Value = Registro3[0].ToString();
                             }
-                            selectConnection2.Close();
+                            conn4.Close();
                         } else {
-                            this.dgT.Rows[index2].Cells["indice"].Value = (object)dataRow1["VALOR_C_DEFAULT"].ToString().Trim();
-                            selectConnection2.Close();
+                            this.dgT.Rows[irow].Cells["indice"].Value = row["VALOR_C_DEFAULT"].ToString().Trim();
+                            conn4.Close();
                         }
                     }
-                    if (Convert.ToString(dataRow1["TipoDato"]) == "C") {
-                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                        string str1 = string.Empty;
-                        string empty2 = string.Empty;
-                        string selectCommandText2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
-                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
-                        selectConnection2.Open();
-                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                        if (sqlDataReader1.HasRows) {
-                            sqlDataReader1.Read();
-                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["CAMPO"].ToString();
+                    if (Convert.ToString(row["TipoDato"]) == "C") {
+                        SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                        string STipoActo = string.Empty;
+                        string SConservacion = string.Empty;
+                        string sqry4 = row["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", STipoActo).Replace("%", SConservacion);
+                        SqlCommand cmd4 = new SqlCommand(sqry4, conn4);
+                        conn4.Open();
+                        SqlDataReader Registro4 = cmd4.ExecuteReader();
+                        if (Registro4.HasRows) {
+                            Registro4.Read();
+                            this.dgT.Rows[irow].Cells["Dato"].Value = Registro4["CAMPO"].ToString();
                         } else
-                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["VALOR_C_DEFAULT"].ToString().Trim();
+                            this.dgT.Rows[irow].Cells["Dato"].Value = row["VALOR_C_DEFAULT"].ToString().Trim();
                         // The resolved select and the raw UPDATE_DATO are kept in hidden cells
                         // next to the value.
-                        this.dgT.Rows[index2].Cells["select"].Value = (object)selectCommandText2;
-                        this.dgT.Rows[index2].Cells["update"].Value = (object)dataRow1["UPDATE_DATO"].ToString().Trim();
-                        selectConnection2.Close();
+                        this.dgT.Rows[irow].Cells["select"].Value = sqry4;
+                        this.dgT.Rows[irow].Cells["update"].Value = row["UPDATE_DATO"].ToString().Trim();
+                        conn4.Close();
                     }
-                    if (Convert.ToString(dataRow1["TipoDato"]) == "V") {
+                    if (Convert.ToString(row["TipoDato"]) == "V") {
                         // The default is compared with the text "True", which is how a bit column
                         // converts to string.
-                        if (Convert.ToString(dataRow1["VALOR_V_DEFAULT"]) == "True") {
-                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_TRUE"].ToString();
-                            this.dgT.Rows[index2].Cells["Indice"].Value = (object)"T";
+                        if (Convert.ToString(row["VALOR_V_DEFAULT"]) == "True") {
+                            this.dgT.Rows[irow].Cells["Dato"].Value = row["TEXTO_V_TRUE"].ToString();
+                            this.dgT.Rows[irow].Cells["Indice"].Value = "T";
                         } else {
-                            this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
-                            this.dgT.Rows[index2].Cells["Indice"].Value = (object)"F";
+                            this.dgT.Rows[irow].Cells["Dato"].Value = row["TEXTO_V_FALSE"].ToString();
+                            this.dgT.Rows[irow].Cells["Indice"].Value = "F";
                         }
-                        this.dgT.Rows[index2].Cells["Texto_true"].Value = (object)dataRow1["TEXTO_V_TRUE"].ToString();
-                        this.dgT.Rows[index2].Cells["Texto_false"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
+                        this.dgT.Rows[irow].Cells["Texto_true"].Value = row["TEXTO_V_TRUE"].ToString();
+                        this.dgT.Rows[irow].Cells["Texto_false"].Value = row["TEXTO_V_FALSE"].ToString();
                         // When a check query is set and returns any row, the item is forced to its
                         // false text whatever the default said.
-                        if (dataRow1["SELECT_DATO"] != null && dataRow1["SELECT_DATO"].ToString().Trim() != "") {
-                            SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                            string str1 = string.Empty;
-                            string empty2 = string.Empty;
-                            string selectCommandText2 = dataRow1["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", str1).Replace("%", empty2);
-                            SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
-                            selectConnection2.Open();
-                            SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                            if (sqlDataReader1.HasRows) {
-                                this.dgT.Rows[index2].Cells["Dato"].Value = (object)dataRow1["TEXTO_V_FALSE"].ToString();
-                                this.dgT.Rows[index2].Cells["Indice"].Value = (object)"F";
+                        if (row["SELECT_DATO"] != null && row["SELECT_DATO"].ToString().Trim() != "") {
+                            SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                            string STipoActo = string.Empty;
+                            string SConservacion = string.Empty;
+                            string sqry4 = row["SELECT_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("$", STipoActo).Replace("%", SConservacion);
+                            SqlCommand cmd4 = new SqlCommand(sqry4, conn4);
+                            conn4.Open();
+                            SqlDataReader Registro4 = cmd4.ExecuteReader();
+                            if (Registro4.HasRows) {
+                                this.dgT.Rows[irow].Cells["Dato"].Value = row["TEXTO_V_FALSE"].ToString();
+                                this.dgT.Rows[irow].Cells["Indice"].Value = "F";
                             }
-                            selectConnection2.Close();
+                            conn4.Close();
                         }
                     }
                     // Item 1 lists every party of the case. Rows come ordered by C_PARTE, so a
                     // change in C_PARTE means a new party type and gets its own dgT row.
-                    if (Convert.ToString(dataRow1["TipoDato"]) == "Y" && Convert.ToInt32(dataRow1["C_DATO"]) == 1) {
-                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                        string selectCommandText2 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE AND C_ASUNTO = " + (object)this.NumeroAsunto + "order by c_parte,c_cod_parte";
-                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
-                        selectConnection2.Open();
-                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                        if (sqlDataReader1.HasRows) {
-                            int num2 = 0;
-                            while (sqlDataReader1.Read()) {
-                                // num2 = 0 marks the first party. It fills the row already added
+                    if (Convert.ToString(row["TipoDato"]) == "Y" && Convert.ToInt32(row["C_DATO"]) == 1) {
+                        SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                        string sqry4 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE AND C_ASUNTO = " + this.NumeroAsunto + "order by c_parte,c_cod_parte";
+                        SqlCommand cmd4 = new SqlCommand(sqry4, conn4);
+                        conn4.Open();
+                        SqlDataReader Registro4 = cmd4.ExecuteReader();
+                        if (Registro4.HasRows) {
+                            int comparo = 0;
+                            while (Registro4.Read()) {
+                                // comparo = 0 marks the first party. It fills the row already added
                                 // for this item instead of adding a new one. This relies on no
                                 // party type having code 0.
-                                if (num2 == 0) {
-                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
-                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
-                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                                if (comparo == 0) {
+                                    comparo = Convert.ToInt32(Registro4["C_PARTE"]);
+                                    this.dgT.Rows[irow].Cells["Dato"].Value = Registro4["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[irow].Cells["Indice"].Value = Convert.ToInt32(Registro4["C_PARTE"]);
                                 }
-                                if (num2 != Convert.ToInt32(sqlDataReader1["C_PARTE"])) {
-                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
-                                    index2 = this.dgT.Rows.Add();
-                                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
-                                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
-                                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
-                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
+                                if (comparo != Convert.ToInt32(Registro4["C_PARTE"])) {
+                                    comparo = Convert.ToInt32(Registro4["C_PARTE"]);
+                                    irow = this.dgT.Rows.Add();
+                                    this.dgT.Rows[irow].Cells["Concepto"].Value = Convert.ToString(row["Descripcion"]);
+                                    this.dgT.Rows[irow].Cells["TipoDato"].Value = Convert.ToString(row["TipoDato"]);
+                                    this.dgT.Rows[irow].Cells["DatoClave"].Value = Convert.ToString(row["c_dato"]);
+                                    this.dgT.Rows[irow].Cells["Dato"].Value = Registro4["DESCRIPCION_PARTE"].ToString();
                                     // The first row stores Indice as an int and later rows store
                                     // it as a string. Readers convert with ToString, so both forms
                                     // work.
-                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)sqlDataReader1["C_PARTE"].ToString();
+                                    this.dgT.Rows[irow].Cells["Indice"].Value = Registro4["C_PARTE"].ToString();
                                 }
-                                int num3 = Convert.ToInt32(sqlDataReader1["c_cod_parte"]);
-                                int num4 = 1;
-                                int num5 = 0;
-                                string str1 = "";
+                                int ParteKey = Convert.ToInt32(Registro4["c_cod_parte"]);
+                                int EstadoCivil = 1;
+                                int Nupcias = 0;
+                                string NomApel = "";
                                 // Detail 5 defaults to 14 and detail 6 to 0. Genero_Partes uses
                                 // them to pick the appearance template, which makes party type 14
                                 // the one that gets the C1/C2 variant by default.
-                                int num6 = 14;
-                                int num7 = 0;
-                                int num8 = 0;
-                                SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
-                                string selectCommandText3 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + sqlDataReader1["C_CLIENTE"].ToString();
-                                SqlCommand selectCommand1 = new SqlCommand(selectCommandText3, selectConnection3);
-                                selectConnection3.Open();
-                                SqlDataReader sqlDataReader3 = selectCommand1.ExecuteReader();
+                                int ParteConyuge = 14;
+                                int CodConyuge = 0;
+                                int Matrimonial = 0;
+                                SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
+                                string sqry2 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + Registro4["C_CLIENTE"].ToString();
+                                SqlCommand cmd2 = new SqlCommand(sqry2, conn2);
+                                conn2.Open();
+                                SqlDataReader Regi1 = cmd2.ExecuteReader();
                                 // A party with no client row keeps the defaults: civil status 1,
                                 // nupcias 0, empty spouse name, regime 0.
-                                if (sqlDataReader3.HasRows) {
-                                    sqlDataReader3.Read();
-                                    num4 = Convert.ToInt32(sqlDataReader3["C_ESTADO_CIVIL"]);
-                                    num5 = Convert.ToInt32(sqlDataReader3["C_NUPCIAS"]);
-                                    str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
-                                    num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
+                                if (Regi1.HasRows) {
+                                    Regi1.Read();
+                                    EstadoCivil = Convert.ToInt32(Regi1["C_ESTADO_CIVIL"]);
+                                    Nupcias = Convert.ToInt32(Regi1["C_NUPCIAS"]);
+                                    NomApel = Regi1["NOMBRES_CONYUGE"].ToString().Trim() + " " + Regi1["APELLIDO_CONYUGE"].ToString().Trim();
+                                    Matrimonial = Convert.ToInt32(Regi1["C_MATRIMONIAL"]);
                                 }
-                                selectConnection3.Close();
+                                conn2.Close();
                                 // Each party gets eight detail rows keyed by (PParte, PCod_Parte).
                                 // 1 name, 2 civil status, 3 nupcias, 4 spouse name, 5 and 6 the
                                 // comparecencia selectors, 7 marital regime, 8 always 0.
-                                this.DataTPartes.Rows.Add((object)1, (object)num2, (object)num3, (object)(sqlDataReader1["APELLIDO"].ToString() + ", " + sqlDataReader1["NOMBRES"].ToString()));
-                                this.DataTPartes.Rows.Add((object)2, (object)num2, (object)num3, (object)num4);
-                                this.DataTPartes.Rows.Add((object)3, (object)num2, (object)num3, (object)num5);
-                                this.DataTPartes.Rows.Add((object)4, (object)num2, (object)num3, (object)str1);
-                                this.DataTPartes.Rows.Add((object)5, (object)num2, (object)num3, (object)num6);
-                                this.DataTPartes.Rows.Add((object)6, (object)num2, (object)num3, (object)num7);
-                                this.DataTPartes.Rows.Add((object)7, (object)num2, (object)num3, (object)num8);
-                                this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
+                                this.DataTPartes.Rows.Add(1, comparo, ParteKey, Registro4["APELLIDO"].ToString() + ", " + Registro4["NOMBRES"].ToString());
+                                this.DataTPartes.Rows.Add(2, comparo, ParteKey, EstadoCivil);
+                                this.DataTPartes.Rows.Add(3, comparo, ParteKey, Nupcias);
+                                this.DataTPartes.Rows.Add(4, comparo, ParteKey, NomApel);
+                                this.DataTPartes.Rows.Add(5, comparo, ParteKey, ParteConyuge);
+                                this.DataTPartes.Rows.Add(6, comparo, ParteKey, CodConyuge);
+                                this.DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
+                                this.DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
                         }
-                        selectConnection2.Close();
+                        conn4.Close();
                     }
                     // Item 20 is the same as item 1 but only for parties whose type has CODIGO =
                     // 1.
-                    if (Convert.ToString(dataRow1["TipoDato"]) == "Y" && Convert.ToInt32(dataRow1["C_DATO"]) == 20) {
-                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                        string selectCommandText2 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE  AND C_ASUNTO = " + (object)this.NumeroAsunto + " and codigo=1  order by c_parte,c_cod_parte";
-                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
-                        selectConnection2.Open();
-                        SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                        if (sqlDataReader1.HasRows) {
-                            int num2 = 0;
-                            while (sqlDataReader1.Read()) {
-                                if (num2 == 0) {
-                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
-                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
-                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)Convert.ToInt32(sqlDataReader1["C_PARTE"]);
+                    if (Convert.ToString(row["TipoDato"]) == "Y" && Convert.ToInt32(row["C_DATO"]) == 20) {
+                        SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                        string sqry4 = "SELECT PARTES.*, CODIGO, T_PARTES.DESCRIPCION AS DESCRIPCION_PARTE FROM PARTES, T_PARTES WHERE PARTES.C_PARTE=T_PARTES.C_PARTE  AND C_ASUNTO = " + this.NumeroAsunto + " and codigo=1  order by c_parte,c_cod_parte";
+                        SqlCommand cmd4 = new SqlCommand(sqry4, conn4);
+                        conn4.Open();
+                        SqlDataReader Registro4 = cmd4.ExecuteReader();
+                        if (Registro4.HasRows) {
+                            int comparo = 0;
+                            while (Registro4.Read()) {
+                                if (comparo == 0) {
+                                    comparo = Convert.ToInt32(Registro4["C_PARTE"]);
+                                    this.dgT.Rows[irow].Cells["Dato"].Value = Registro4["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[irow].Cells["Indice"].Value = Convert.ToInt32(Registro4["C_PARTE"]);
                                 }
-                                if (num2 != Convert.ToInt32(sqlDataReader1["C_PARTE"])) {
-                                    num2 = Convert.ToInt32(sqlDataReader1["C_PARTE"]);
-                                    index2 = this.dgT.Rows.Add();
-                                    this.dgT.Rows[index2].Cells["Concepto"].Value = (object)Convert.ToString(dataRow1["Descripcion"]);
-                                    this.dgT.Rows[index2].Cells["TipoDato"].Value = (object)Convert.ToString(dataRow1["TipoDato"]);
-                                    this.dgT.Rows[index2].Cells["DatoClave"].Value = (object)Convert.ToString(dataRow1["c_dato"]);
-                                    this.dgT.Rows[index2].Cells["Dato"].Value = (object)sqlDataReader1["DESCRIPCION_PARTE"].ToString();
-                                    this.dgT.Rows[index2].Cells["Indice"].Value = (object)sqlDataReader1["C_PARTE"].ToString();
+                                if (comparo != Convert.ToInt32(Registro4["C_PARTE"])) {
+                                    comparo = Convert.ToInt32(Registro4["C_PARTE"]);
+                                    irow = this.dgT.Rows.Add();
+                                    this.dgT.Rows[irow].Cells["Concepto"].Value = Convert.ToString(row["Descripcion"]);
+                                    this.dgT.Rows[irow].Cells["TipoDato"].Value = Convert.ToString(row["TipoDato"]);
+                                    this.dgT.Rows[irow].Cells["DatoClave"].Value = Convert.ToString(row["c_dato"]);
+                                    this.dgT.Rows[irow].Cells["Dato"].Value = Registro4["DESCRIPCION_PARTE"].ToString();
+                                    this.dgT.Rows[irow].Cells["Indice"].Value = Registro4["C_PARTE"].ToString();
                                 }
-                                int num3 = Convert.ToInt32(sqlDataReader1["c_cod_parte"]);
-                                int num4 = 1;
-                                int num5 = 0;
-                                string str1 = "";
-                                int num6 = 14;
-                                int num7 = 0;
-                                int num8 = 0;
-                                SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
-                                string selectCommandText3 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + sqlDataReader1["C_CLIENTE"].ToString();
-                                SqlCommand selectCommand1 = new SqlCommand(selectCommandText3, selectConnection3);
-                                selectConnection3.Open();
-                                SqlDataReader sqlDataReader3 = selectCommand1.ExecuteReader();
-                                if (sqlDataReader3.HasRows) {
-                                    sqlDataReader3.Read();
-                                    num4 = Convert.ToInt32(sqlDataReader3["C_ESTADO_CIVIL"]);
-                                    num5 = Convert.ToInt32(sqlDataReader3["C_NUPCIAS"]);
-                                    str1 = sqlDataReader3["NOMBRES_CONYUGE"].ToString().Trim() + " " + sqlDataReader3["APELLIDO_CONYUGE"].ToString().Trim();
-                                    num8 = Convert.ToInt32(sqlDataReader3["C_MATRIMONIAL"]);
+                                int ParteKey = Convert.ToInt32(Registro4["c_cod_parte"]);
+                                int EstadoCivil = 1;
+                                int Nupcias = 0;
+                                string NomApel = "";
+                                int ParteConyuge = 14;
+                                int CodConyuge = 0;
+                                int Matrimonial = 0;
+                                SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
+                                string sqry2 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + Registro4["C_CLIENTE"].ToString();
+                                SqlCommand cmd2 = new SqlCommand(sqry2, conn2);
+                                conn2.Open();
+                                SqlDataReader Regi1 = cmd2.ExecuteReader();
+                                if (Regi1.HasRows) {
+                                    Regi1.Read();
+                                    EstadoCivil = Convert.ToInt32(Regi1["C_ESTADO_CIVIL"]);
+                                    Nupcias = Convert.ToInt32(Regi1["C_NUPCIAS"]);
+                                    NomApel = Regi1["NOMBRES_CONYUGE"].ToString().Trim() + " " + Regi1["APELLIDO_CONYUGE"].ToString().Trim();
+                                    Matrimonial = Convert.ToInt32(Regi1["C_MATRIMONIAL"]);
                                 }
-                                selectConnection3.Close();
-                                this.DataTPartes.Rows.Add((object)1, (object)num2, (object)num3, (object)(sqlDataReader1["APELLIDO"].ToString() + ", " + sqlDataReader1["NOMBRES"].ToString()));
-                                this.DataTPartes.Rows.Add((object)2, (object)num2, (object)num3, (object)num4);
-                                this.DataTPartes.Rows.Add((object)3, (object)num2, (object)num3, (object)num5);
-                                this.DataTPartes.Rows.Add((object)4, (object)num2, (object)num3, (object)str1);
-                                this.DataTPartes.Rows.Add((object)5, (object)num2, (object)num3, (object)num6);
-                                this.DataTPartes.Rows.Add((object)6, (object)num2, (object)num3, (object)num7);
-                                this.DataTPartes.Rows.Add((object)7, (object)num2, (object)num3, (object)num8);
-                                this.DataTPartes.Rows.Add((object)8, (object)num2, (object)num3, (object)0);
+                                conn2.Close();
+                                this.DataTPartes.Rows.Add(1, comparo, ParteKey, Registro4["APELLIDO"].ToString() + ", " + Registro4["NOMBRES"].ToString());
+                                this.DataTPartes.Rows.Add(2, comparo, ParteKey, EstadoCivil);
+                                this.DataTPartes.Rows.Add(3, comparo, ParteKey, Nupcias);
+                                this.DataTPartes.Rows.Add(4, comparo, ParteKey, NomApel);
+                                this.DataTPartes.Rows.Add(5, comparo, ParteKey, ParteConyuge);
+                                this.DataTPartes.Rows.Add(6, comparo, ParteKey, CodConyuge);
+                                this.DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
+                                this.DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
                         }
-                        selectConnection2.Close();
+                        conn4.Close();
                     }
                 }
             } else
@@ -601,58 +589,58 @@ namespace ModelosWord.CapaModelos {
         /// </summary>
         private void Guardo_Datos_Bases() {
             this.bError = false;
-            for (int rowIndex = 0; rowIndex < this.dgT.RowCount; ++rowIndex) {
-                SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO=@dato";
-                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection1);
+            for (int irow = 0; irow < this.dgT.RowCount; ++irow) {
+                SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+                string Sqry = "SELECT * FROM T_SOLICITAR_DATOS WHERE T_SOLICITAR_DATOS.C_DATO=@dato";
+                SqlDataAdapter adaptador = new SqlDataAdapter(Sqry, conn);
                 // Loads the item definition once per grid row, so the update text always comes
                 // from the database and not from the hidden Update cell.
-                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[rowIndex].Cells["DatoClave"].Value.ToString());
-                DataTable dataTable = new DataTable();
-                sqlDataAdapter.Fill(dataTable);
-                if (dataTable.Rows.Count > 0) {
-                    DataRow dataRow = dataTable.Rows[0];
-                    if (dataRow["C_DATO"].ToString() != "11" && (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() != "V" && this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() != "X")) {
-                        string empty2 = string.Empty;
-                        string empty3 = string.Empty;
-                        SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                        string expression = string.Empty;
-                        string valor = string.Empty;
-                        if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "T" && this.dgT.Rows[rowIndex].Cells["Indice"].Value != null) {
-                            valor = this.dgT.Rows[rowIndex].Cells["Indice"].Value.ToString();
+                adaptador.SelectCommand.Parameters.AddWithValue("@dato", this.dgT.Rows[irow].Cells["DatoClave"].Value.ToString());
+                DataTable dt = new DataTable();
+                adaptador.Fill(dt);
+                if (dt.Rows.Count > 0) {
+                    DataRow row = dt.Rows[0];
+                    if (row["C_DATO"].ToString() != "11" && (this.dgT.Rows[irow].Cells["TipoDato"].Value.ToString() != "V" && this.dgT.Rows[irow].Cells["TipoDato"].Value.ToString() != "X")) {
+                        string STipoActo = string.Empty;
+                        string SConservacion = string.Empty;
+                        SqlConnection conn4 = new SqlConnection(Program.Variables.WBaseMG);
+                        string Datohallado = string.Empty;
+                        string ValorCampo = string.Empty;
+                        if (this.dgT.Rows[irow].Cells["TipoDato"].Value.ToString() == "T" && this.dgT.Rows[irow].Cells["Indice"].Value != null) {
+                            ValorCampo = this.dgT.Rows[irow].Cells["Indice"].Value.ToString();
                             // Only item 4 is quoted, since its key is text. This quoted form is
                             // used just in the error message, because the update takes the
                             // unquoted value as a parameter.
-                            expression = dataRow["C_DATO"].ToString() != "4" ? valor : "'" + valor + "'";
-                        } else if (this.dgT.Rows[rowIndex].Cells["TipoDato"].Value.ToString() == "C" && this.dgT.Rows[rowIndex].Cells["Dato"].Value != null) {
+                            Datohallado = row["C_DATO"].ToString() != "4" ? ValorCampo : "'" + ValorCampo + "'";
+                        } else if (this.dgT.Rows[irow].Cells["TipoDato"].Value.ToString() == "C" && this.dgT.Rows[irow].Cells["Dato"].Value != null) {
                             // Only a number loses its group dots and takes a decimal point.
-                            expression = valor = this.dgT.Rows[rowIndex].Cells["Dato"].Value.ToString();
-                            if (Clases.Varias.EsNumero(valor)) expression = valor = valor.Replace(".", "").Replace(",", ".");
+                            Datohallado = ValorCampo = this.dgT.Rows[irow].Cells["Dato"].Value.ToString();
+                            if (Clases.Varias.EsNumero(ValorCampo)) Datohallado = ValorCampo = ValorCampo.Replace(".", "").Replace(",", ".");
                         }
                         try {
-                            string cmdText;
+                            string sqry;
                             // Rows with an empty value or no UPDATE_DATO are skipped silently.
-                            if (expression != "" && dataRow["UPDATE_DATO"] != null && dataRow["UPDATE_DATO"].ToString() != "") {
-                                selectConnection2.Open();
+                            if (Datohallado != "" && row["UPDATE_DATO"] != null && row["UPDATE_DATO"].ToString() != "") {
+                                conn4.Open();
                                 // "'XXXX'" must be replaced before "XXXX". Otherwise the quotes
                                 // would stay around @valor and the parameter would become a
                                 // literal string.
-                                cmdText = dataRow["UPDATE_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("'XXXX'", "@valor").Replace("XXXX", "@valor").Replace("$", empty2).Replace("%", empty3);
-                                SqlCommand updateCommand = new SqlCommand(cmdText, selectConnection2);
+                                sqry = row["UPDATE_DATO"].ToString().Trim().Replace("#", this.NumeroAsunto.ToString()).Replace("'XXXX'", "@valor").Replace("XXXX", "@valor").Replace("$", STipoActo).Replace("%", SConservacion);
+                                SqlCommand cmd4 = new SqlCommand(sqry, conn4);
                                 decimal numero;
                                 // Values that parse as invariant decimals are sent as numbers and
                                 // the rest as text. Item 4 is always text, so keys such as "007"
                                 // keep their leading zeros.
-                                if (dataRow["C_DATO"].ToString() != "4" && decimal.TryParse(valor, NumberStyles.Number, CultureInfo.InvariantCulture, out numero))
-                                    updateCommand.Parameters.AddWithValue("@valor", numero);
+                                if (row["C_DATO"].ToString() != "4" && decimal.TryParse(ValorCampo, NumberStyles.Number, CultureInfo.InvariantCulture, out numero))
+                                    cmd4.Parameters.AddWithValue("@valor", numero);
                                 else
-                                    updateCommand.Parameters.AddWithValue("@valor", valor);
-                                updateCommand.ExecuteNonQuery();
-                                selectConnection2.Close();
+                                    cmd4.Parameters.AddWithValue("@valor", ValorCampo);
+                                cmd4.ExecuteNonQuery();
+                                conn4.Close();
                             }
                         } catch {
-                            selectConnection2.Close();
-                            MessageBox.Show("El dato " + expression + " es inválido.");
+                            conn4.Close();
+                            MessageBox.Show("El dato " + Datohallado + " es inválido.");
                             this.bError = true;
                         }
                     }
@@ -678,23 +666,23 @@ namespace ModelosWord.CapaModelos {
         /// opened and closed around each delete.
         /// </summary>
         private void Borrar_Archivos() {
-            SqlConnection selectConnection = new SqlConnection(Program.Variables.WBaseMG);
-            SqlCommand selectCommand1 = new SqlCommand("DELETE FROM NOTARIOS_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
-            selectConnection.Open();
-            selectCommand1.ExecuteNonQuery();
-            selectConnection.Close();
-            SqlCommand selectCommand2 = new SqlCommand("DELETE FROM PARTES_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
-            selectConnection.Open();
-            selectCommand2.ExecuteNonQuery();
-            selectConnection.Close();
-            SqlCommand selectCommand3 = new SqlCommand("DELETE FROM INMPBA_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
-            selectConnection.Open();
-            selectCommand3.ExecuteNonQuery();
-            selectConnection.Close();
-            SqlCommand selectCommand4 = new SqlCommand("DELETE FROM GESTOR_PDF WHERE C_USUARIO = " + (object)Program.Variables.WC_Usuario, selectConnection);
-            selectConnection.Open();
-            selectCommand4.ExecuteNonQuery();
-            selectConnection.Close();
+            SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+            SqlCommand cmd1 = new SqlCommand("DELETE FROM NOTARIOS_PDF WHERE C_USUARIO = " + Program.Variables.WC_Usuario, conn);
+            conn.Open();
+            cmd1.ExecuteNonQuery();
+            conn.Close();
+            SqlCommand cmd2 = new SqlCommand("DELETE FROM PARTES_PDF WHERE C_USUARIO = " + Program.Variables.WC_Usuario, conn);
+            conn.Open();
+            cmd2.ExecuteNonQuery();
+            conn.Close();
+            SqlCommand cmd3 = new SqlCommand("DELETE FROM INMPBA_PDF WHERE C_USUARIO = " + Program.Variables.WC_Usuario, conn);
+            conn.Open();
+            cmd3.ExecuteNonQuery();
+            conn.Close();
+            SqlCommand cmd4 = new SqlCommand("DELETE FROM GESTOR_PDF WHERE C_USUARIO = " + Program.Variables.WC_Usuario, conn);
+            conn.Open();
+            cmd4.ExecuteNonQuery();
+            conn.Close();
         }
 
         /// <summary>
@@ -704,211 +692,211 @@ namespace ModelosWord.CapaModelos {
         /// </summary>
         private void Genero_Partes() {
             this.CantPartes = 0;
-            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
-            string selectCommandText = "SELECT * FROM PARTES, T_PARTES WHERE PARTES.C_PARTE = T_PARTES.C_PARTE AND C_ASUNTO= " + (object)this.NumeroAsunto + " order by t_partes.codigo,PARTES.C_COD_PARTE";
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectConnection1);
-            DataTable dataTable1 = new DataTable();
-            sqlDataAdapter.Fill(dataTable1);
+            SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+            string SQL = "SELECT * FROM PARTES, T_PARTES WHERE PARTES.C_PARTE = T_PARTES.C_PARTE AND C_ASUNTO= " + this.NumeroAsunto + " order by t_partes.codigo,PARTES.C_COD_PARTE";
+            SqlDataAdapter myDataAdapter = new SqlDataAdapter(SQL, conn);
+            DataTable myDataTable = new DataTable();
+            myDataAdapter.Fill(myDataTable);
             // A case with no parties leaves CantPartes at 0 and the slot codes as FormateoPartes
             // left them.
-            if (dataTable1.Rows.Count <= 0)
+            if (myDataTable.Rows.Count <= 0)
                 return;
-            this.CantPartes = dataTable1.Rows.Count;
-            for (int index1 = 0; index1 < dataTable1.Rows.Count; ++index1) {
-                DataRow dataRow = dataTable1.Rows[index1];
-                int index2 = this.dgPartes.Rows.Add();
-                this.dgPartes.Rows[index2].Cells["Tipo"].Value = (object)Convert.ToString(dataRow["Codigo"]);
-                this.dgPartes.Rows[index2].Cells["TipoParte"].Value = (object)Convert.ToString(dataRow["Descripcion"]);
-                this.dgPartes.Rows[index2].Cells["Apellido"].Value = (object)Convert.ToString(dataRow["Apellido"]);
-                this.dgPartes.Rows[index2].Cells["Nombres"].Value = (object)Convert.ToString(dataRow["Nombres"]);
-                this.dgPartes.Rows[index2].Cells["Cliente"].Value = (object)Convert.ToString(dataRow["C_Cliente"]);
-                this.dgPartes.Rows[index2].Cells["ID_Parte"].Value = (object)Convert.ToString(dataRow["ID_Parte"]);
-                this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value = (object)Convert.ToString(dataRow["C_Parte"]);
-                this.dgPartes.Rows[index2].Cells["Sexo"].Value = (object)Convert.ToString(dataRow["Sexo"]);
-                this.dgPartes.Rows[index2].Cells["c_cod_parte"].Value = (object)Convert.ToString(dataRow["c_cod_parte"]);
-                this.dgPartes.Rows[index2].Cells["c_asintiente"].Value = (object)Convert.ToString(dataRow["c_asintiente"]);
-                if (Convert.ToString(dataRow["persona_fisica"]) == "True")
-                    this.dgPartes.Rows[index2].Cells["PersonaFisica"].Value = (object)"1";
+            this.CantPartes = myDataTable.Rows.Count;
+            for (int i = 0; i < myDataTable.Rows.Count; ++i) {
+                DataRow row = myDataTable.Rows[i];
+                int DGrow = this.dgPartes.Rows.Add();
+                this.dgPartes.Rows[DGrow].Cells["Tipo"].Value = Convert.ToString(row["Codigo"]);
+                this.dgPartes.Rows[DGrow].Cells["TipoParte"].Value = Convert.ToString(row["Descripcion"]);
+                this.dgPartes.Rows[DGrow].Cells["Apellido"].Value = Convert.ToString(row["Apellido"]);
+                this.dgPartes.Rows[DGrow].Cells["Nombres"].Value = Convert.ToString(row["Nombres"]);
+                this.dgPartes.Rows[DGrow].Cells["Cliente"].Value = Convert.ToString(row["C_Cliente"]);
+                this.dgPartes.Rows[DGrow].Cells["ID_Parte"].Value = Convert.ToString(row["ID_Parte"]);
+                this.dgPartes.Rows[DGrow].Cells["ParteTipoP"].Value = Convert.ToString(row["C_Parte"]);
+                this.dgPartes.Rows[DGrow].Cells["Sexo"].Value = Convert.ToString(row["Sexo"]);
+                this.dgPartes.Rows[DGrow].Cells["c_cod_parte"].Value = Convert.ToString(row["c_cod_parte"]);
+                this.dgPartes.Rows[DGrow].Cells["c_asintiente"].Value = Convert.ToString(row["c_asintiente"]);
+                if (Convert.ToString(row["persona_fisica"]) == "True")
+                    this.dgPartes.Rows[DGrow].Cells["PersonaFisica"].Value = "1";
                 else
-                    this.dgPartes.Rows[index2].Cells["PersonaFisica"].Value = (object)"0";
-                this.dgPartes.Rows[index2].Cells["VerComp"].Value = (object)"Ver Comparecencia";
-                this.dgPartes.Rows[index2].Cells["ESTADOCIVIL"].Value = (object)"";
-                this.dgPartes.Rows[index2].Cells["RegimenMatrimonial"].Value = (object)"";
+                    this.dgPartes.Rows[DGrow].Cells["PersonaFisica"].Value = "0";
+                this.dgPartes.Rows[DGrow].Cells["VerComp"].Value = "Ver Comparecencia";
+                this.dgPartes.Rows[DGrow].Cells["ESTADOCIVIL"].Value = "";
+                this.dgPartes.Rows[DGrow].Cells["RegimenMatrimonial"].Value = "";
                 // Records each distinct type code once, in the order first seen. After five
                 // distinct types, further types are not recorded or counted.
-                for (int index3 = 0; index3 < 5; ++index3) {
-                    if (this.Partes[index3] == 0) {
-                        this.Partes[index3] = Convert.ToInt32(dataRow["Codigo"]);
+                for (int k = 0; k < 5; ++k) {
+                    if (this.Partes[k] == 0) {
+                        this.Partes[k] = Convert.ToInt32(row["Codigo"]);
                         break;
                     }
-                    if (this.Partes[index3] == Convert.ToInt32(dataRow["Codigo"]))
+                    if (this.Partes[k] == Convert.ToInt32(row["Codigo"]))
                         break;
                 }
-                int num1 = 0;
-                int num2 = 0;
-                int num3 = 14;
-                int num4 = 0;
-                string str1 = "";
+                int LEC = 0;
+                int LC = 0;
+                int LR = 14;
+                int LN = 0;
+                string LG = "";
                 // Detail values come from DataTPartes when Cargo_Datos has run for a party item.
                 // Otherwise the defaults above stay: civil status 0, nupcias 0, selectors 14 and
                 // 0, empty spouse.
                 if (this.DataTPartes.Rows.Count > 0) {
-                    for (int index3 = 0; index3 < this.DataTPartes.Rows.Count; ++index3) {
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "2" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"])) {
-                            num1 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
-                            this.dgPartes.Rows[index2].Cells["ESTADOCIVIL"].Value = (object)this.DataTPartes.Rows[index3]["PDato"].ToString();
+                    for (int j = 0; j < this.DataTPartes.Rows.Count; ++j) {
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "2" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"])) {
+                            LEC = Convert.ToInt32(this.DataTPartes.Rows[j]["PDato"]);
+                            this.dgPartes.Rows[DGrow].Cells["ESTADOCIVIL"].Value = this.DataTPartes.Rows[j]["PDato"].ToString();
                         }
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "3" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
-                            num2 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "6" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
-                            num4 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "5" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
-                            num3 = Convert.ToInt32(this.DataTPartes.Rows[index3]["PDato"]);
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "4" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
-                            str1 = Convert.ToString(this.DataTPartes.Rows[index3]["PDato"]).Trim();
-                        if (this.DataTPartes.Rows[index3]["PDetalle"].ToString() == "7" && this.DataTPartes.Rows[index3]["PParte"].ToString() == Convert.ToString(dataRow["C_Parte"]) && this.DataTPartes.Rows[index3]["PCod_Parte"].ToString() == Convert.ToString(dataRow["c_cod_parte"]))
-                            this.dgPartes.Rows[index2].Cells["RegimenMatrimonial"].Value = (object)this.DataTPartes.Rows[index3]["PDato"].ToString().Trim();
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "3" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"]))
+                            LC = Convert.ToInt32(this.DataTPartes.Rows[j]["PDato"]);
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "6" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"]))
+                            LN = Convert.ToInt32(this.DataTPartes.Rows[j]["PDato"]);
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "5" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"]))
+                            LR = Convert.ToInt32(this.DataTPartes.Rows[j]["PDato"]);
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "4" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"]))
+                            LG = Convert.ToString(this.DataTPartes.Rows[j]["PDato"]).Trim();
+                        if (this.DataTPartes.Rows[j]["PDetalle"].ToString() == "7" && this.DataTPartes.Rows[j]["PParte"].ToString() == Convert.ToString(row["C_Parte"]) && this.DataTPartes.Rows[j]["PCod_Parte"].ToString() == Convert.ToString(row["c_cod_parte"]))
+                            this.dgPartes.Rows[DGrow].Cells["RegimenMatrimonial"].Value = this.DataTPartes.Rows[j]["PDato"].ToString().Trim();
                     }
                 }
-                string empty1 = string.Empty;
+                string LConyuge = string.Empty;
                 // Chooses the appearance template from files under DocMG next to the executable. A
                 // party whose C_Parte equals detail 5 gets ComparecenciaC1.txt when detail 6 is
                 // greater than its c_cod_parte, else ComparecenciaC2.txt. Any other party gets
                 // Comparecencia.txt. With defaults 14 and 0, a type 14 party with cod 1 gets C2.
-                this.dgPartes.Rows[index2].Cells["CompaPath"].Value = (object)(!(num3.ToString().Trim() == Convert.ToString(dataRow["C_Parte"].ToString()).Trim()) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\Comparecencia.txt") : (num4 > Convert.ToInt32(dataRow["c_cod_parte"]) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC1.txt") : Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC2.txt")));
-                string empty2 = string.Empty;
-                string empty3 = string.Empty;
+                this.dgPartes.Rows[DGrow].Cells["CompaPath"].Value = !(LR.ToString().Trim() == Convert.ToString(row["C_Parte"].ToString()).Trim()) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\Comparecencia.txt") : (LN > Convert.ToInt32(row["c_cod_parte"]) ? Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC1.txt") : Path.GetDirectoryName(Application.ExecutablePath) + Convert.ToString("\\DocMG\\ComparecenciaC2.txt"));
+                string LNupcias = string.Empty;
+                string LEstadoCivil = string.Empty;
                 // Parties linked to a client take any missing civil status, nupcias and spouse
                 // name from the client row. Parties without a client use only the detail values
                 // and get {PADRE}/{MADRE} placeholders instead of client fields.
-                if (this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString() != "" && this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString() != "0") {
-                    SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                    string selectCommandText1 = "SELECT clientes.* FROM CLIENTES WHERE C_CLIENTE= @cliente";
-                    SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText1, selectConnection2);
-                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@cliente", this.dgPartes.Rows[index2].Cells["cliente"].Value.ToString().Trim());
-                    DataTable dataTable2 = new DataTable();
-                    sqlDataAdapter1.Fill(dataTable2);
-                    if (dataTable2.Rows.Count > 0) {
-                        DataRow dataRow1 = dataTable2.Rows[0];
-                        empty3 = Convert.ToString(dataRow1["c_estado_civil"]);
+                if (this.dgPartes.Rows[DGrow].Cells["cliente"].Value.ToString() != "" && this.dgPartes.Rows[DGrow].Cells["cliente"].Value.ToString() != "0") {
+                    SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                    SQL = "SELECT clientes.* FROM CLIENTES WHERE C_CLIENTE= @cliente";
+                    SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                    myDataAdapter1.SelectCommand.Parameters.AddWithValue("@cliente", this.dgPartes.Rows[DGrow].Cells["cliente"].Value.ToString().Trim());
+                    DataTable myDataTable1 = new DataTable();
+                    myDataAdapter1.Fill(myDataTable1);
+                    if (myDataTable1.Rows.Count > 0) {
+                        DataRow row1 = myDataTable1.Rows[0];
+                        LEstadoCivil = Convert.ToString(row1["c_estado_civil"]);
                         // The client's civil status is used only when no detail value was found.
-                        if (num1 == 0 && empty3 != Convert.ToString(num1))
-                            num1 = Convert.ToInt32(empty3);
-                        if (str1 == "")
-                            str1 = dataRow1["nombres_conyuge"].ToString().Trim() + " " + dataRow1["apellido_conyuge"].ToString().Trim();
-                        string selectCommandText2 = "";
-                        SqlConnection selectConnection3 = new SqlConnection(Program.Variables.WBaseMG);
-                        if (num2 != 0)
-                            selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + (object)num2;
+                        if (LEC == 0 && LEstadoCivil != Convert.ToString(LEC))
+                            LEC = Convert.ToInt32(LEstadoCivil);
+                        if (LG == "")
+                            LG = row1["nombres_conyuge"].ToString().Trim() + " " + row1["apellido_conyuge"].ToString().Trim();
+                        string LRNupcias = "";
+                        SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
+                        if (LC != 0)
+                            LRNupcias = "select descripcion from t_nupcias where c_nupcias = " + LC;
                         else
-                            selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + Convert.ToString(dataRow1["c_nupcias"]);
-                        SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection3);
-                        selectConnection3.Open();
-                        SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
-                        if (sqlDataReader2.HasRows) {
-                            sqlDataReader2.Read();
-                            empty2 = sqlDataReader2["descripcion"].ToString().Trim();
+                            LRNupcias = "select descripcion from t_nupcias where c_nupcias = " + Convert.ToString(row1["c_nupcias"]);
+                        SqlCommand comm = new SqlCommand(LRNupcias, conn2);
+                        conn2.Open();
+                        SqlDataReader dr = comm.ExecuteReader();
+                        if (dr.HasRows) {
+                            dr.Read();
+                            LNupcias = dr["descripcion"].ToString().Trim();
                         }
-                        selectConnection3.Close();
+                        conn2.Close();
                         // Civil status codes: 1 single (with parents), 2 widowed, 3 no phrase, 4
                         // divorced, 5 married. Any other code leaves the phrase empty. PARTESX
                         // inside the phrase is later replaced by the gender ending.
-                        switch (Convert.ToString(num1)) {
+                        switch (Convert.ToString(LEC)) {
                             case "1":
-                                empty1 = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de [CAMPOS0163] [CAMPOS0164] y [CAMPOS0161] [CAMPOS0162]";
+                                LConyuge = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de [CAMPOS0163] [CAMPOS0164] y [CAMPOS0161] [CAMPOS0162]";
                                 break;
                             case "2":
-                                empty1 = ", viudPARTESX de sus " + empty2 + " nupcias de " + str1;
+                                LConyuge = ", viudPARTESX de sus " + LNupcias + " nupcias de " + LG;
                                 break;
                             case "3":
-                                empty1 = "";
+                                LConyuge = "";
                                 break;
                             case "4":
-                                empty1 = ", divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                LConyuge = ", divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                 break;
                             case "5":
-                                empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;
+                                LConyuge = ", casadPARTESX en " + LNupcias + " nupcias con " + LG;
                                 break;
                         }
                     }
                 } else {
-                    SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                    string selectCommandText2 = "select descripcion from t_nupcias where c_nupcias = " + (object)num2;
-                    SqlCommand selectCommand = new SqlCommand(selectCommandText2, selectConnection2);
-                    selectConnection2.Open();
-                    SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
-                    if (sqlDataReader2.HasRows) {
-                        sqlDataReader2.Read();
-                        empty2 = sqlDataReader2["descripcion"].ToString().Trim();
+                    SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
+                    string LRNupcias = "select descripcion from t_nupcias where c_nupcias = " + LC;
+                    SqlCommand comm = new SqlCommand(LRNupcias, conn2);
+                    conn2.Open();
+                    SqlDataReader dr = comm.ExecuteReader();
+                    if (dr.HasRows) {
+                        dr.Read();
+                        LNupcias = dr["descripcion"].ToString().Trim();
                     }
-                    selectConnection2.Close();
-                    switch (Convert.ToString(num1)) {
+                    conn2.Close();
+                    switch (Convert.ToString(LEC)) {
                         case "1":
-                            empty1 = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de {PADRE} y {MADRE}";
+                            LConyuge = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de {PADRE} y {MADRE}";
                             break;
                         case "2":
-                            empty1 = ", viudPARTESX de sus " + empty2 + " nupcias de " + str1;
+                            LConyuge = ", viudPARTESX de sus " + LNupcias + " nupcias de " + LG;
                             break;
                         case "3":
-                            empty1 = "";
+                            LConyuge = "";
                             break;
                         case "4":
-                            empty1 = ", divorciadPARTESX de sus " + empty2 + " nupcias de " + str1 + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                            LConyuge = ", divorciadPARTESX de sus " + LNupcias + " nupcias de " + LG + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                             break;
                         case "5":
-                            empty1 = ", casadPARTESX en " + empty2 + " nupcias con " + str1;
+                            LConyuge = ", casadPARTESX en " + LNupcias + " nupcias con " + LG;
                             break;
                     }
                 }
                 // If the template file is missing, the text left in this slot by an earlier case
                 // is reused. If the slot was never filled, the Replace below throws.
-                if (File.Exists(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString()))
-                    this.rtfTextComp[index1] = File.ReadAllText(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString());
-                string str3 = this.rtfTextComp[index1].Replace("TEXTOESTADOCIVIL", empty1);
+                if (File.Exists(this.dgPartes.Rows[DGrow].Cells["CompaPath"].Value.ToString()))
+                    this.rtfTextComp[i] = File.ReadAllText(this.dgPartes.Rows[DGrow].Cells["CompaPath"].Value.ToString());
+                string rt = this.rtfTextComp[i].Replace("TEXTOESTADOCIVIL", LConyuge);
                 // Only the C1 template gets its [CAMPOS0023] marker filled with the nupcias text.
                 // The check uses the last six characters of the path.
-                if (this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString().Substring(this.dgPartes.Rows[index2].Cells["CompaPath"].Value.ToString().Length - 6, 6) == "C1.txt")
-                    str3 = str3.Replace("[CAMPOS0023]", empty2);
-                this.Tomar_CamposComparecencia(str3);
+                if (this.dgPartes.Rows[DGrow].Cells["CompaPath"].Value.ToString().Substring(this.dgPartes.Rows[DGrow].Cells["CompaPath"].Value.ToString().Length - 6, 6) == "C1.txt")
+                    rt = rt.Replace("[CAMPOS0023]", LNupcias);
+                this.Tomar_CamposComparecencia(rt);
                 // Replaces every "PARTESX" (7 characters) with "a" for a party with Sexo "F" and
                 // "o" for anyone else. Example: "solterPARTESX, hijPARTESX" becomes "soltera,
                 // hija" for a woman.
                 int searchIndex = 0;
-                string str6 = "";
-                string str7 = str3;
-                int num7 = str7.IndexOf("PARTESX", 0);
+                string Reemplazo = "";
+                string completo = rt;
+                int foundIndex = completo.IndexOf("PARTESX", 0);
                 int startIndex = 0;
-                int length = str7.Length;
-                while (searchIndex != -1 && num7 != -1) {
-                    num7 = str7.IndexOf("PARTESX", searchIndex);
-                    if (num7 != -1) {
-                        str6 += str7.Substring(startIndex, num7 - startIndex);
+                int length = completo.Length;
+                while (searchIndex != -1 && foundIndex != -1) {
+                    foundIndex = completo.IndexOf("PARTESX", searchIndex);
+                    if (foundIndex != -1) {
+                        Reemplazo += completo.Substring(startIndex, foundIndex - startIndex);
                         // Sexo is read by the party's position in the query, which matches the
                         // grid row only while dgPartes starts empty.
-                        if (Convert.ToString(this.dgPartes.Rows[index1].Cells["Sexo"].Value) == "F")
-                            str6 += "a";
+                        if (Convert.ToString(this.dgPartes.Rows[i].Cells["Sexo"].Value) == "F")
+                            Reemplazo += "a";
                         else
-                            str6 += "o";
-                        startIndex = num7 + 7;
-                        searchIndex = num7 + 1;
+                            Reemplazo += "o";
+                        startIndex = foundIndex + 7;
+                        searchIndex = foundIndex + 1;
                     }
                 }
-                string str8 = str6 + str7.Substring(startIndex, length - startIndex);
+                Reemplazo += completo.Substring(startIndex, length - startIndex);
             }
             // Counts females and males for each recorded type. Any Sexo other than "F", including
             // empty, counts as male. The slot of that type gets the C_Parte of the last matching
             // party as its PParte.
-            for (int index1 = 0; index1 <= 4; ++index1) {
-                if (this.Partes[index1] != 0) {
-                    for (int index2 = 0; index2 < this.dgPartes.RowCount; ++index2) {
-                        if (Convert.ToInt32(this.dgPartes.Rows[index2].Cells["Tipo"].Value) == this.Partes[index1]) {
-                            if (this.dgPartes.Rows[index2].Cells["Sexo"].Value.ToString() == "F")
-                                this.PartesF[index1] += 1;
+            for (int k = 0; k <= 4; ++k) {
+                if (this.Partes[k] != 0) {
+                    for (int i = 0; i < this.dgPartes.RowCount; ++i) {
+                        if (Convert.ToInt32(this.dgPartes.Rows[i].Cells["Tipo"].Value) == this.Partes[k]) {
+                            if (this.dgPartes.Rows[i].Cells["Sexo"].Value.ToString() == "F")
+                                this.PartesF[k] += 1;
                             else
-                                this.PartesM[index1] += 1;
+                                this.PartesM[k] += 1;
                             foreach (DataGridViewRow Slot in this.dgPartesPlural.Rows)
-                                if (Slot.Cells["PTipoParte"].Value.ToString() == this.Partes[index1].ToString())
-                                    Slot.Cells["PParte"].Value = (object)Convert.ToInt32(this.dgPartes.Rows[index2].Cells["ParteTipoP"].Value);
+                                if (Slot.Cells["PTipoParte"].Value.ToString() == this.Partes[k].ToString())
+                                    Slot.Cells["PParte"].Value = Convert.ToInt32(this.dgPartes.Rows[i].Cells["ParteTipoP"].Value);
                         }
                     }
                 }
@@ -916,23 +904,22 @@ namespace ModelosWord.CapaModelos {
             // Maps the counts to the PCantidad codes. Example: 1 male and 2 females gives 2,
             // stored as "1" (Varios). 2 females and no males gives 4, stored as "3" (Varias). With
             // no parties of that type, the default 1 is stored as "0" (Uno).
-            for (int index1 = 0; index1 < 5; ++index1) {
-                if (Convert.ToString(this.Partes[index1]) != "0") {
-                    for (int index2 = 0; index2 < 5; ++index2) {
+            for (int i = 0; i < 5; ++i) {
+                if (Convert.ToString(this.Partes[i]) != "0") {
+                    for (int j = 0; j < 5; ++j) {
                         // A slot matches when its PTipoParte equals the type code, so
                         // FormateoPartes must have set PTipoParte to the T_PARTES code first.
-                        if (Convert.ToString(this.Partes[index1]) == this.dgPartesPlural.Rows[index2].Cells["PTipoParte"].Value.ToString()) {
-                            int num1 = 1;
-                            if (this.PartesM[index1] == 1 && this.PartesF[index1] == 0)
-                                num1 = 1;
-                            if (this.PartesM[index1] == 0 && this.PartesF[index1] == 1)
-                                num1 = 3;
-                            if (this.PartesM[index1] > 1 || this.PartesM[index1] >= 1 && this.PartesF[index1] >= 1)
-                                num1 = 2;
-                            if (this.PartesM[index1] == 0 && this.PartesF[index1] > 1)
-                                num1 = 4;
-                            int num2 = num1 - 1;
-                            this.dgPartesPlural.Rows[index2].Cells["PCantidad"].Value = (object)Convert.ToString(num2);
+                        if (Convert.ToString(this.Partes[i]) == this.dgPartesPlural.Rows[j].Cells["PTipoParte"].Value.ToString()) {
+                            int IndiceIt = 1;
+                            if (this.PartesM[i] == 1 && this.PartesF[i] == 0)
+                                IndiceIt = 1;
+                            if (this.PartesM[i] == 0 && this.PartesF[i] == 1)
+                                IndiceIt = 3;
+                            if (this.PartesM[i] > 1 || this.PartesM[i] >= 1 && this.PartesF[i] >= 1)
+                                IndiceIt = 2;
+                            if (this.PartesM[i] == 0 && this.PartesF[i] > 1)
+                                IndiceIt = 4;
+                            this.dgPartesPlural.Rows[j].Cells["PCantidad"].Value = Convert.ToString(IndiceIt - 1);
                         }
                     }
                 }
@@ -946,27 +933,27 @@ namespace ModelosWord.CapaModelos {
         /// makes the length negative and also throws.
         /// </summary>
         private void Tomar_CamposComparecencia(string DocRtf) {
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = DocRtf.IndexOf("[", 0);
-            int num4 = DocRtf.Length;
-            int num5 = 1;
-            Array.Clear((Array)this.PartesT, 0, 999);
-            Array.Clear((Array)this.CamposT, 0, 999);
-            while (num1 != -1 && num3 != -1) {
-                num3 = DocRtf.IndexOf("[", num1);
-                // num1 starts at 0 and moves past each "]". When no "]" remains, num1 becomes 0
-                // again while num3 stays valid.
-                num2 = DocRtf.IndexOf("]", num1);
-                if (num3 != -1) {
-                    this.Campo = DocRtf.Substring(num3 + 1, num2 - num3 - 1);
+            int LineSt = 0;
+            int LineEn = 0;
+            int i = DocRtf.IndexOf("[", 0);
+            int le = DocRtf.Length;
+            int n = 1;
+            Array.Clear(this.PartesT, 0, 999);
+            Array.Clear(this.CamposT, 0, 999);
+            while (LineSt != -1 && i != -1) {
+                i = DocRtf.IndexOf("[", LineSt);
+                // LineSt starts at 0 and moves past each "]". When no "]" remains, LineSt becomes 0
+                // again while i stays valid.
+                LineEn = DocRtf.IndexOf("]", LineSt);
+                if (i != -1) {
+                    this.Campo = DocRtf.Substring(i + 1, LineEn - i - 1);
                     if (this.Campo.Substring(0, 6) == "CAMPOS")
-                        this.CamposT[num5] = this.Campo;
+                        this.CamposT[n] = this.Campo;
                     // CantCampos is never reset here, so it keeps growing across calls.
                     this.CantCampos++;
                 }
-                num1 = num2 + 1;
-                num5++;
+                LineSt = LineEn + 1;
+                n++;
             }
         }
 
@@ -976,94 +963,94 @@ namespace ModelosWord.CapaModelos {
         /// Must run after the five rows exist.
         /// </summary>
         private void FormateoPartes() {
-            SqlConnection selectConnection1 = new SqlConnection(Program.Variables.WBaseMG);
-            string selectCommandText1 = "SELECT * FROM T_ESCRITOS WHERE C_ESCRITO= " + Convert.ToInt32(this.cboEscrito.SelectedValue);
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText1, selectConnection1);
-            DataTable dataTable = new DataTable();
-            sqlDataAdapter.Fill(dataTable);
-            if (dataTable.Rows.Count <= 0)
+            SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
+            string SQL = "SELECT * FROM T_ESCRITOS WHERE C_ESCRITO= " + Convert.ToInt32(this.cboEscrito.SelectedValue);
+            SqlDataAdapter myDataAdapter = new SqlDataAdapter(SQL, conn);
+            DataTable myDataTable = new DataTable();
+            myDataAdapter.Fill(myDataTable);
+            if (myDataTable.Rows.Count <= 0)
                 return;
-            DataRow dataRow1 = dataTable.Rows[0];
-            if (dataRow1["TParte1"].ToString() != "0") {
+            DataRow row = myDataTable.Rows[0];
+            if (row["TParte1"].ToString() != "0") {
                 // PParte must be one of the codes loaded into the combo in Cargo_Partes, or the
                 // grid raises a data error when the cell is shown.
-                this.dgPartesPlural.Rows[0].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte1"]);
-                this.dgPartesPlural.Rows[0].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[0].Cells["PIndice"].Value = (object)0;
-                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte1"]);
-                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-                DataTable dataTable2 = new DataTable();
-                sqlDataAdapter1.Fill(dataTable2);
-                if (dataTable2.Rows.Count > 0) {
-                    DataRow dataRow2 = dataTable2.Rows[0];
-                    this.dgPartesPlural.Rows[0].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+                this.dgPartesPlural.Rows[0].Cells["PParte"].Value = Convert.ToInt32(row["TParte1"]);
+                this.dgPartesPlural.Rows[0].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[0].Cells["PIndice"].Value = 0;
+                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                SQL = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(row["TParte1"]);
+                SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                DataTable myDataTable1 = new DataTable();
+                myDataAdapter1.Fill(myDataTable1);
+                if (myDataTable1.Rows.Count > 0) {
+                    DataRow row1 = myDataTable1.Rows[0];
+                    this.dgPartesPlural.Rows[0].Cells["PTipoParte"].Value = Convert.ToInt32(row1["Codigo"]);
                 }
-                selectConnection2.Close();
+                conn1.Close();
             } else
                 this.dgPartesPlural.Rows[0].Visible = false;
-            if (dataRow1["TParte2"].ToString() != "0") {
-                this.dgPartesPlural.Rows[1].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte2"]);
-                this.dgPartesPlural.Rows[1].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[1].Cells["PIndice"].Value = (object)0;
-                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte2"]);
-                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-                DataTable dataTable2 = new DataTable();
-                sqlDataAdapter1.Fill(dataTable2);
-                if (dataTable2.Rows.Count > 0) {
-                    DataRow dataRow2 = dataTable2.Rows[0];
-                    this.dgPartesPlural.Rows[1].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+            if (row["TParte2"].ToString() != "0") {
+                this.dgPartesPlural.Rows[1].Cells["PParte"].Value = Convert.ToInt32(row["TParte2"]);
+                this.dgPartesPlural.Rows[1].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[1].Cells["PIndice"].Value = 0;
+                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                SQL = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(row["TParte2"]);
+                SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                DataTable myDataTable1 = new DataTable();
+                myDataAdapter1.Fill(myDataTable1);
+                if (myDataTable1.Rows.Count > 0) {
+                    DataRow row1 = myDataTable1.Rows[0];
+                    this.dgPartesPlural.Rows[1].Cells["PTipoParte"].Value = Convert.ToInt32(row1["Codigo"]);
                 }
-                selectConnection2.Close();
+                conn1.Close();
             } else
                 this.dgPartesPlural.Rows[1].Visible = false;
-            if (dataRow1["TParte3"].ToString() != "0") {
-                this.dgPartesPlural.Rows[2].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte3"]);
-                this.dgPartesPlural.Rows[2].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[2].Cells["PIndice"].Value = (object)0;
-                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte3"]);
-                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-                DataTable dataTable2 = new DataTable();
-                sqlDataAdapter1.Fill(dataTable2);
-                if (dataTable2.Rows.Count > 0) {
-                    DataRow dataRow2 = dataTable2.Rows[0];
-                    this.dgPartesPlural.Rows[2].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+            if (row["TParte3"].ToString() != "0") {
+                this.dgPartesPlural.Rows[2].Cells["PParte"].Value = Convert.ToInt32(row["TParte3"]);
+                this.dgPartesPlural.Rows[2].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[2].Cells["PIndice"].Value = 0;
+                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                SQL = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(row["TParte3"]);
+                SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                DataTable myDataTable1 = new DataTable();
+                myDataAdapter1.Fill(myDataTable1);
+                if (myDataTable1.Rows.Count > 0) {
+                    DataRow row1 = myDataTable1.Rows[0];
+                    this.dgPartesPlural.Rows[2].Cells["PTipoParte"].Value = Convert.ToInt32(row1["Codigo"]);
                 }
-                selectConnection2.Close();
+                conn1.Close();
             } else
                 this.dgPartesPlural.Rows[2].Visible = false;
-            if (dataRow1["TParte4"].ToString() != "0") {
-                this.dgPartesPlural.Rows[3].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte4"]);
-                this.dgPartesPlural.Rows[3].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[3].Cells["PIndice"].Value = (object)0;
-                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte4"]);
-                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-                DataTable dataTable2 = new DataTable();
-                sqlDataAdapter1.Fill(dataTable2);
-                if (dataTable2.Rows.Count > 0) {
-                    DataRow dataRow2 = dataTable2.Rows[0];
-                    this.dgPartesPlural.Rows[3].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+            if (row["TParte4"].ToString() != "0") {
+                this.dgPartesPlural.Rows[3].Cells["PParte"].Value = Convert.ToInt32(row["TParte4"]);
+                this.dgPartesPlural.Rows[3].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[3].Cells["PIndice"].Value = 0;
+                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                SQL = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(row["TParte4"]);
+                SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                DataTable myDataTable1 = new DataTable();
+                myDataAdapter1.Fill(myDataTable1);
+                if (myDataTable1.Rows.Count > 0) {
+                    DataRow row1 = myDataTable1.Rows[0];
+                    this.dgPartesPlural.Rows[3].Cells["PTipoParte"].Value = Convert.ToInt32(row1["Codigo"]);
                 }
-                selectConnection2.Close();
+                conn1.Close();
             } else
                 this.dgPartesPlural.Rows[3].Visible = false;
-            if (dataRow1["TParte5"].ToString() != "0") {
-                this.dgPartesPlural.Rows[4].Cells["PParte"].Value = (object)Convert.ToInt32(dataRow1["TParte5"]);
-                this.dgPartesPlural.Rows[4].Cells["PCantidad"].Value = (object)"0";
-                this.dgPartesPlural.Rows[4].Cells["PIndice"].Value = (object)0;
-                SqlConnection selectConnection2 = new SqlConnection(Program.Variables.WBaseMG);
-                string selectCommandText2 = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(dataRow1["TParte5"]);
-                SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(selectCommandText2, selectConnection2);
-                DataTable dataTable2 = new DataTable();
-                sqlDataAdapter1.Fill(dataTable2);
-                if (dataTable2.Rows.Count > 0) {
-                    DataRow dataRow2 = dataTable2.Rows[0];
-                    this.dgPartesPlural.Rows[4].Cells["PTipoParte"].Value = (object)Convert.ToInt32(dataRow2["Codigo"]);
+            if (row["TParte5"].ToString() != "0") {
+                this.dgPartesPlural.Rows[4].Cells["PParte"].Value = Convert.ToInt32(row["TParte5"]);
+                this.dgPartesPlural.Rows[4].Cells["PCantidad"].Value = "0";
+                this.dgPartesPlural.Rows[4].Cells["PIndice"].Value = 0;
+                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
+                SQL = "SELECT * FROM T_PARTES  WHERE C_PARTE= " + Convert.ToInt32(row["TParte5"]);
+                SqlDataAdapter myDataAdapter1 = new SqlDataAdapter(SQL, conn1);
+                DataTable myDataTable1 = new DataTable();
+                myDataAdapter1.Fill(myDataTable1);
+                if (myDataTable1.Rows.Count > 0) {
+                    DataRow row1 = myDataTable1.Rows[0];
+                    this.dgPartesPlural.Rows[4].Cells["PTipoParte"].Value = Convert.ToInt32(row1["Codigo"]);
                 }
-                selectConnection2.Close();
+                conn1.Close();
             } else
                 this.dgPartesPlural.Rows[4].Visible = false;
         }
@@ -1145,7 +1132,7 @@ namespace ModelosWord.CapaModelos {
             this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new ToolStripItem[1]
             {
-        (ToolStripItem) this.Salir
+        this.Salir
             });
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -1199,25 +1186,25 @@ namespace ModelosWord.CapaModelos {
             this.dgPartes.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgPartes.Columns.AddRange(new DataGridViewColumn[19]
             {
-        (DataGridViewColumn) this.TipoParte,
-        (DataGridViewColumn) this.Apellido,
-        (DataGridViewColumn) this.Nombres,
-        (DataGridViewColumn) this.Cliente,
-        (DataGridViewColumn) this.Sexo,
-        (DataGridViewColumn) this.NroParte,
-        (DataGridViewColumn) this.ParteTipoP,
-        (DataGridViewColumn) this.Agendar,
-        (DataGridViewColumn) this.ESTADOCIVIL,
-        (DataGridViewColumn) this.CasadoCon,
-        (DataGridViewColumn) this.VerComp,
-        (DataGridViewColumn) this.ID_Parte,
-        (DataGridViewColumn) this.Comp,
-        (DataGridViewColumn) this.Tipo,
-        (DataGridViewColumn) this.PersonaFisica,
-        (DataGridViewColumn) this.c_cod_parte,
-        (DataGridViewColumn) this.c_asintiente,
-        (DataGridViewColumn) this.CompaPath,
-        (DataGridViewColumn) this.RegimenMatrimonial
+        this.TipoParte,
+        this.Apellido,
+        this.Nombres,
+        this.Cliente,
+        this.Sexo,
+        this.NroParte,
+        this.ParteTipoP,
+        this.Agendar,
+        this.ESTADOCIVIL,
+        this.CasadoCon,
+        this.VerComp,
+        this.ID_Parte,
+        this.Comp,
+        this.Tipo,
+        this.PersonaFisica,
+        this.c_cod_parte,
+        this.c_asintiente,
+        this.CompaPath,
+        this.RegimenMatrimonial
             });
             this.dgPartes.Location = new System.Drawing.Point(62, 200);
             this.dgPartes.Margin = new Padding(3, 4, 3, 4);
@@ -1308,10 +1295,10 @@ namespace ModelosWord.CapaModelos {
             this.dgPartesPlural.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgPartesPlural.Columns.AddRange(new DataGridViewColumn[4]
             {
-        (DataGridViewColumn) this.PParte,
-        (DataGridViewColumn) this.PCantidad,
-        (DataGridViewColumn) this.PIndice,
-        (DataGridViewColumn) this.PTipoParte
+        this.PParte,
+        this.PCantidad,
+        this.PIndice,
+        this.PTipoParte
             });
             this.dgPartesPlural.GridColor = System.Drawing.SystemColors.Control;
             this.dgPartesPlural.Location = new System.Drawing.Point(3, 4);
@@ -1356,16 +1343,16 @@ namespace ModelosWord.CapaModelos {
             this.dgT.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
             this.dgT.Columns.AddRange(new DataGridViewColumn[10]
             {
-        (DataGridViewColumn) this.TipoDato,
-        (DataGridViewColumn) this.Concepto,
-        (DataGridViewColumn) this.Dato,
-        (DataGridViewColumn) this.DatoClave,
-        (DataGridViewColumn) this.ComboDato,
-        (DataGridViewColumn) this.Indice,
-        (DataGridViewColumn) this.Texto_True,
-        (DataGridViewColumn) this.Texto_False,
-        (DataGridViewColumn) this.Select,
-        (DataGridViewColumn) this.Update
+        this.TipoDato,
+        this.Concepto,
+        this.Dato,
+        this.DatoClave,
+        this.ComboDato,
+        this.Indice,
+        this.Texto_True,
+        this.Texto_False,
+        this.Select,
+        this.Update
             });
             this.dgT.GridColor = System.Drawing.SystemColors.Control;
             this.dgT.Location = new System.Drawing.Point(3, 36);
