@@ -686,8 +686,8 @@ namespace ModelosWord.CapaModelos
                     SQL = "select " + row["CLAVE_TABLA"].ToString().Trim() + " as C_ID," + row["CAMPO_TABLA"].ToString().Trim() + " AS DESCRIPCION from " + row["TABLA"].ToString().Trim() + " GROUP BY " + row["CLAVE_TABLA"].ToString().Trim() + "," + row["CAMPO_TABLA"].ToString().Trim();
                     
                     Varias.Cargo_Combo(cboT, SQL, "Tabla");
-                    int Alto = (int)dgT.Rows[0].Height;
-                    int Ancho = (int)dgT.Columns["Concepto"].Width;
+                    int Alto = dgT.Rows[0].Height;
+                    int Ancho = dgT.Columns["Concepto"].Width;
 
                     cboT.Location = new Point(dgT.Location.X + Ancho, dgT.Location.Y + Alto * (RowActual + 1));
                     cboT.Visible = true;
@@ -747,8 +747,7 @@ namespace ModelosWord.CapaModelos
 
             da.Fill(dt);
             // Ahora adiciono un registro "en BLANCO"
-            DataRowCollection rows = dt.Rows;
-            rows.Add(new object[] { "0", "" });
+            dt.Rows.Add("0", "");
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -767,14 +766,10 @@ namespace ModelosWord.CapaModelos
             dt = new DataTable();
             dt.Columns.Add("Item");
             dt.Columns.Add("Value");
-            rows = dt.Rows;
-            rows.Add(new object[] { "Uno", "0" });
-            rows = dt.Rows;
-            rows.Add(new object[] { "Varios", "1" });
-            rows = dt.Rows;
-            rows.Add(new object[] { "Una", "2" });
-            rows = dt.Rows;
-            rows.Add(new object[] { "Varias", "3" });
+            dt.Rows.Add("Uno", "0");
+            dt.Rows.Add("Varios", "1");
+            dt.Rows.Add("Una", "2");
+            dt.Rows.Add("Varias", "3");
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -1142,22 +1137,14 @@ namespace ModelosWord.CapaModelos
                                     LRM = Convert.ToInt32(dr1["C_MATRIMONIAL"]);
                                 }
                                 conn2.Close();
-                                System.Data.DataRowCollection rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString() });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 2, LParte, LCPARTE, LC });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 3, LParte, LCPARTE, LGN });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 4, LParte, LCPARTE, LGE });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 5, LParte, LCPARTE, LRGP });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 6, LParte, LCPARTE, LGACT });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 7, LParte, LCPARTE, LRM });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 8, LParte, LCPARTE, 0 });                                
+                                DataTPartes.Rows.Add(1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString());
+                                DataTPartes.Rows.Add(2, LParte, LCPARTE, LC);
+                                DataTPartes.Rows.Add(3, LParte, LCPARTE, LGN);
+                                DataTPartes.Rows.Add(4, LParte, LCPARTE, LGE);
+                                DataTPartes.Rows.Add(5, LParte, LCPARTE, LRGP);
+                                DataTPartes.Rows.Add(6, LParte, LCPARTE, LGACT);
+                                DataTPartes.Rows.Add(7, LParte, LCPARTE, LRM);
+                                DataTPartes.Rows.Add(8, LParte, LCPARTE, 0);
                             }
                         }
                         conn1.Close();
@@ -1225,22 +1212,14 @@ namespace ModelosWord.CapaModelos
                                     LRM = Convert.ToInt32(dr1["C_MATRIMONIAL"]);
                                 }
                                 conn2.Close();
-                                System.Data.DataRowCollection rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString() });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 2, LParte, LCPARTE, LC });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 3, LParte, LCPARTE, LGN });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 4, LParte, LCPARTE, LGE });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 5, LParte, LCPARTE, LRGP });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 6, LParte, LCPARTE, LGACT });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 7, LParte, LCPARTE, LRM });
-                                rows1 = DataTPartes.Rows;
-                                rows1.Add(new Object[] { 8, LParte, LCPARTE, 0 });
+                                DataTPartes.Rows.Add(1, LParte, LCPARTE, dr["APELLIDO"].ToString() + ", " + dr["NOMBRES"].ToString());
+                                DataTPartes.Rows.Add(2, LParte, LCPARTE, LC);
+                                DataTPartes.Rows.Add(3, LParte, LCPARTE, LGN);
+                                DataTPartes.Rows.Add(4, LParte, LCPARTE, LGE);
+                                DataTPartes.Rows.Add(5, LParte, LCPARTE, LRGP);
+                                DataTPartes.Rows.Add(6, LParte, LCPARTE, LGACT);
+                                DataTPartes.Rows.Add(7, LParte, LCPARTE, LRM);
+                                DataTPartes.Rows.Add(8, LParte, LCPARTE, 0);
                             }
                         }
                         conn1.Close();

@@ -1645,13 +1645,13 @@ namespace ModelosWord.CapaModelos
                     //Veo si tiene Estado Civil o Casado Con
                     int ECivil = 0;
                     int TipoNupcias = 0;
-                    int Conyuge = 14;
-                    int Notary = 0;
-                    string Conty = "";
+                    int ParteConyuge = 14;
+                    int CodConyuge = 0;
+                    string NombreConyuge = "";
                     int RR = 1;
                     // PDetalle keys in DataTPartes: 2 civil status, 3 nupcias type, 4 spouse name,
                     // 5 spouse part, 6 number compared with c_cod_parte, 7 marriage regime.
-                    // Conyuge starts at 14 so that no match falls to Comparecencia.txt.
+                    // ParteConyuge starts at 14 so that no match falls to Comparecencia.txt.
                     if (DataTPartes.Rows.Count > 0)
                     {
                         for (int r2 = 0; r2 < DataTPartes.Rows.Count; r2++)
@@ -1670,17 +1670,17 @@ namespace ModelosWord.CapaModelos
                             if (DataTPartes.Rows[r2]["PDetalle"].ToString() == "6" && DataTPartes.Rows[r2]["PParte"].ToString() == Convert.ToString(dr2["C_Parte"]) &&
                                 DataTPartes.Rows[r2]["PCod_Parte"].ToString() == Convert.ToString(dr2["c_cod_parte"]))
                             {
-                                Notary = Convert.ToInt32(DataTPartes.Rows[r2]["PDato"]);
+                                CodConyuge = Convert.ToInt32(DataTPartes.Rows[r2]["PDato"]);
                             }
                             if (DataTPartes.Rows[r2]["PDetalle"].ToString() == "5" && DataTPartes.Rows[r2]["PParte"].ToString() == Convert.ToString(dr2["C_Parte"]) &&
                                 DataTPartes.Rows[r2]["PCod_Parte"].ToString() == Convert.ToString(dr2["c_cod_parte"]))
                             {
-                                Conyuge = Convert.ToInt32(DataTPartes.Rows[r2]["PDato"]);
+                                ParteConyuge = Convert.ToInt32(DataTPartes.Rows[r2]["PDato"]);
                             }
                             if (DataTPartes.Rows[r2]["PDetalle"].ToString() == "4" && DataTPartes.Rows[r2]["PParte"].ToString() == Convert.ToString(dr2["C_Parte"]) &&
                                 DataTPartes.Rows[r2]["PCod_Parte"].ToString() == Convert.ToString(dr2["c_cod_parte"]))
                             {
-                                Conty = Convert.ToString(DataTPartes.Rows[r2]["PDato"]).Trim();
+                                NombreConyuge = Convert.ToString(DataTPartes.Rows[r2]["PDato"]).Trim();
                             }
                             if (DataTPartes.Rows[r2]["PDetalle"].ToString() == "7" && DataTPartes.Rows[r2]["PParte"].ToString() == Convert.ToString(dr2["C_Parte"]) &&
                                 DataTPartes.Rows[r2]["PCod_Parte"].ToString() == Convert.ToString(dr2["c_cod_parte"]))
@@ -1691,26 +1691,26 @@ namespace ModelosWord.CapaModelos
                         }
                     }
 
-                    String EstadoCivil = "";
+                    String ArchivoComparecencia = "";
 
                     // When the spouse belongs to the same part, C1 or C2 text is picked by whether
                     // the stored number is greater than this party's c_cod_parte.
-                    if (Conyuge.ToString().Trim() == Convert.ToString(dr2["C_Parte"].ToString()).Trim())
+                    if (ParteConyuge.ToString().Trim() == Convert.ToString(dr2["C_Parte"].ToString()).Trim())
                     {
-                        if (Convert.ToInt32(Notary) > Convert.ToInt32(dr2["c_cod_parte"]))
-                            EstadoCivil = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\ComparecenciaC1.txt");
+                        if (Convert.ToInt32(CodConyuge) > Convert.ToInt32(dr2["c_cod_parte"]))
+                            ArchivoComparecencia = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\ComparecenciaC1.txt");
                         else
-                            EstadoCivil = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\ComparecenciaC2.txt");
+                            ArchivoComparecencia = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\ComparecenciaC2.txt");
                     }
                     else
-                        EstadoCivil = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\Comparecencia.txt");
+                        ArchivoComparecencia = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.Convert.ToString(@"\DocMG\Comparecencia.txt");
 
-                    dgPartes.Rows[renglon1].Cells["CompaPath"].Value = EstadoCivil;
+                    dgPartes.Rows[renglon1].Cells["CompaPath"].Value = ArchivoComparecencia;
 
                     //Resuelvo el tema de los Estados civiles
                     string TextoEstadoCivil = "";
-                    string NombreCaso = "";
-                    string Casado = "";
+                    string TextoNupcias = "";
+                    string EstadoCivil = "";
                     if (dgPartes.Rows[renglon1].Cells["cliente"].Value.ToString() != "" && dgPartes.Rows[renglon1].Cells["cliente"].Value.ToString() != "0")
                     {
                         SqlConnection cnn1 = new SqlConnection(Program.Variables.WBaseMG);
@@ -1721,11 +1721,11 @@ namespace ModelosWord.CapaModelos
                         if (dt1.Rows.Count > 0)
                         {
                             DataRow dr1 = dt1.Rows[0];
-                            Casado = Convert.ToString(dr1["c_estado_civil"]);
+                            EstadoCivil = Convert.ToString(dr1["c_estado_civil"]);
                             // The client's civil status is used only when the case data gives
                             // none.
-                            if (ECivil == 0 && Casado != "") ECivil = Convert.ToInt32(Casado);
-                            if (Conty == "") Conty = dr1["nombres_conyuge"].ToString().Trim() + " " + dr1["apellido_conyuge"].ToString().Trim();
+                            if (ECivil == 0 && EstadoCivil != "") ECivil = Convert.ToInt32(EstadoCivil);
+                            if (NombreConyuge == "") NombreConyuge = dr1["nombres_conyuge"].ToString().Trim() + " " + dr1["apellido_conyuge"].ToString().Trim();
                             String Retorno = "";
                             SqlConnection cnn2 = new SqlConnection(Program.Variables.WBaseMG);
                             if (TipoNupcias != 0) Retorno = "select descripcion from t_nupcias where c_nupcias = " + TipoNupcias;
@@ -1738,7 +1738,7 @@ namespace ModelosWord.CapaModelos
                             if (rdr2.HasRows)
                             {
                                 rdr2.Read();
-                                NombreCaso = rdr2["descripcion"].ToString().Trim();
+                                TextoNupcias = rdr2["descripcion"].ToString().Trim();
                             }
                             cnn2.Close();
 
@@ -1748,16 +1748,16 @@ namespace ModelosWord.CapaModelos
                                     TextoEstadoCivil = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de [CAMPOS0163] [CAMPOS0164] y [CAMPOS0161] [CAMPOS0162]";
                                     break;
                                 case "2":
-                                    TextoEstadoCivil = ", viudPARTESX de sus " + NombreCaso + " nupcias de " + Conty;
+                                    TextoEstadoCivil = ", viudPARTESX de sus " + TextoNupcias + " nupcias de " + NombreConyuge;
                                     break;
                                 case "3":
                                     TextoEstadoCivil = "";
                                     break;
                                 case "4":
-                                    TextoEstadoCivil = ", divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                    TextoEstadoCivil = ", divorciadPARTESX de sus " + TextoNupcias + " nupcias de " + NombreConyuge + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                     break;
                                 case "5":
-                                    TextoEstadoCivil = ", casadPARTESX en " + NombreCaso + " nupcias con " + Conty;
+                                    TextoEstadoCivil = ", casadPARTESX en " + TextoNupcias + " nupcias con " + NombreConyuge;
                                     break;
                             }
                         }
@@ -1773,7 +1773,7 @@ namespace ModelosWord.CapaModelos
                         if (rdr2.HasRows)
                         {
                             rdr2.Read();
-                            NombreCaso = rdr2["descripcion"].ToString().Trim();
+                            TextoNupcias = rdr2["descripcion"].ToString().Trim();
                         }
                         cnn2.Close();
                         switch (Convert.ToString(ECivil))
@@ -1782,16 +1782,16 @@ namespace ModelosWord.CapaModelos
                                 TextoEstadoCivil = ", quién manifiesta ser de estado civil solterPARTESX, hijPARTESX de {PADRE} y {MADRE}";
                                 break;
                             case "2":
-                                TextoEstadoCivil = ", viudPARTESX de sus " + NombreCaso + " nupcias de " + Conty;
+                                TextoEstadoCivil = ", viudPARTESX de sus " + TextoNupcias + " nupcias de " + NombreConyuge;
                                 break;
                             case "3":
                                 TextoEstadoCivil = "";
                                 break;
                             case "4":
-                                TextoEstadoCivil = ", divorciadPARTESX de sus " + NombreCaso + " nupcias de " + Conty + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
+                                TextoEstadoCivil = ", divorciadPARTESX de sus " + TextoNupcias + " nupcias de " + NombreConyuge + ", a mérito de la sentencia de divorcio {SENTENCIA DIVORCIO}";
                                 break;
                             case "5":
-                                TextoEstadoCivil = ", casadPARTESX en " + NombreCaso + " nupcias con " + Conty;
+                                TextoEstadoCivil = ", casadPARTESX en " + TextoNupcias + " nupcias con " + NombreConyuge;
                                 break;
                         }
                     }
@@ -1801,16 +1801,16 @@ namespace ModelosWord.CapaModelos
                     // rtfTextComp holds 20 slots indexed by party row, so more than 20 parties
                     // goes out of range. If the file is missing, the slot keeps null or the text
                     // from an earlier run, and Replace on null throws.
-                    if (File.Exists(EstadoCivil)) rtfTextComp[r] = System.IO.File.ReadAllText(EstadoCivil);
+                    if (File.Exists(ArchivoComparecencia)) rtfTextComp[r] = System.IO.File.ReadAllText(ArchivoComparecencia);
                     dgCompIni.Rows.Clear();
                     String Texto = rtfTextComp[r];
                     Texto = Texto.Replace("TEXTOESTADOCIVIL", TextoEstadoCivil);
-                    if (EstadoCivil.Substring(EstadoCivil.Length - 6, 6) == "C1.txt")
+                    if (ArchivoComparecencia.Substring(ArchivoComparecencia.Length - 6, 6) == "C1.txt")
                     {
-                        Texto = Texto.Replace("[CAMPOS0023]", NombreCaso);
+                        Texto = Texto.Replace("[CAMPOS0023]", TextoNupcias);
                     }
                     else
-                        if (EstadoCivil.Substring(EstadoCivil.Length - 6, 6) == "C2.txt")
+                        if (ArchivoComparecencia.Substring(ArchivoComparecencia.Length - 6, 6) == "C2.txt")
                         {
                         }
                     CantCampos = 0;
@@ -1829,7 +1829,7 @@ namespace ModelosWord.CapaModelos
                     }
 
                     int I = 0;
-                    string Nombre = "";
+                    string Reemplazo = "";
                     string W_Comparecencia = Texto;
 
                     // Each "PARTESX" becomes "a" for a female party and "o" otherwise, using
@@ -1843,19 +1843,19 @@ namespace ModelosWord.CapaModelos
 
                         if (J != -1)
                         {
-                            Nombre = Nombre + W_Comparecencia.Substring(inicio, J - inicio);
-                            if (Convert.ToString(dgPartes.Rows[r].Cells["Sexo"].Value) == "F") Nombre = Nombre + "a";
-                            else Nombre = Nombre + "o";
+                            Reemplazo = Reemplazo + W_Comparecencia.Substring(inicio, J - inicio);
+                            if (Convert.ToString(dgPartes.Rows[r].Cells["Sexo"].Value) == "F") Reemplazo = Reemplazo + "a";
+                            else Reemplazo = Reemplazo + "o";
 
                             inicio = J + 7;
                             I = J + 1;
                         }
                     }
-                    Nombre = Nombre + W_Comparecencia.Substring(inicio, fin - inicio);
+                    Reemplazo = Reemplazo + W_Comparecencia.Substring(inicio, fin - inicio);
 
                     // renglon2, the dgCompa row of the party's part, is the target row, so each
                     // party's text is appended to the row for its part.
-                    Interprete_Compa(Nombre, dgCompIni, r, renglon2);
+                    Interprete_Compa(Reemplazo, dgCompIni, r, renglon2);
 
                 }
             }
@@ -2426,7 +2426,7 @@ namespace ModelosWord.CapaModelos
                 // leaves a file on disk with no record.
                 TextoSQL = "INSERT INTO DOCUMENTOS (DESCRIPCION, C_ASUNTO, NOMBRE) VALUES (@Descripcion, '" + NumeroAsunto + "', 'A" + NumeroAsunto.ToString("00000") + i.ToString("000") + ".doc')";
                 SqlCommand cmd1 = new SqlCommand(TextoSQL, cnn1);
-                cmd1.Parameters.AddWithValue("@Descripcion", (object)Program.Variables.WNombreDoc ?? "");
+                cmd1.Parameters.AddWithValue("@Descripcion", Program.Variables.WNombreDoc ?? "");
                 cnn1.Open();
                 cmd1.ExecuteNonQuery();
                 cnn1.Close();

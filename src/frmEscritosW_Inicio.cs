@@ -583,9 +583,9 @@ namespace ModelosWord.CapaModelos
                                 int EstadoCivil = 1;
                                 int Nupcias = 0;
                                 string NomApel = "";
-                                int CCliente = 14;
+                                int ParteConyuge = 14;
                                 int Matrimonial = 0;
-                                int Asistente = 0;
+                                int CodConyuge = 0;
                                 SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
                                 sqry4 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + Registro4["C_CLIENTE"].ToString();
                                 SqlCommand cmd2 = new SqlCommand(sqry4, conn2);
@@ -613,8 +613,8 @@ namespace ModelosWord.CapaModelos
                                 DataTPartes.Rows.Add(2, comparo, ParteKey, EstadoCivil);
                                 DataTPartes.Rows.Add(3, comparo, ParteKey, Nupcias);
                                 DataTPartes.Rows.Add(4, comparo, ParteKey, NomApel);
-                                DataTPartes.Rows.Add(5, comparo, ParteKey, CCliente);
-                                DataTPartes.Rows.Add(6, comparo, ParteKey, Asistente);
+                                DataTPartes.Rows.Add(5, comparo, ParteKey, ParteConyuge);
+                                DataTPartes.Rows.Add(6, comparo, ParteKey, CodConyuge);
                                 DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
                                 DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
@@ -673,9 +673,9 @@ namespace ModelosWord.CapaModelos
                                 int EstadoCivil = 1;
                                 int Nupcias=0;
                                 string NomApel = "";
-                                int CCliente = 14;
+                                int ParteConyuge = 14;
                                 int Matrimonial = 0;
-                                int Asistente = 0;
+                                int CodConyuge = 0;
                                 SqlConnection conn2 = new SqlConnection(Program.Variables.WBaseMG);
                                 sqry4 = "SELECT * FROM CLIENTES WHERE C_CLIENTE = " + Registro4["C_CLIENTE"].ToString();
                                 SqlCommand cmd2 = new SqlCommand(sqry4, conn2);
@@ -696,8 +696,8 @@ namespace ModelosWord.CapaModelos
                                 DataTPartes.Rows.Add(2, comparo, ParteKey, EstadoCivil);
                                 DataTPartes.Rows.Add(3, comparo, ParteKey, Nupcias);
                                 DataTPartes.Rows.Add(4, comparo, ParteKey, NomApel);
-                                DataTPartes.Rows.Add(5, comparo, ParteKey, CCliente);
-                                DataTPartes.Rows.Add(6, comparo, ParteKey, Asistente);
+                                DataTPartes.Rows.Add(5, comparo, ParteKey, ParteConyuge);
+                                DataTPartes.Rows.Add(6, comparo, ParteKey, CodConyuge);
                                 DataTPartes.Rows.Add(7, comparo, ParteKey, Matrimonial);
                                 DataTPartes.Rows.Add(8, comparo, ParteKey, 0);
                             }
