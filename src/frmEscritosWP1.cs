@@ -55,14 +55,14 @@ namespace ModelosWord.CapaModelos
             this.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Descripcion"].Value.ToString();
             txtContenido.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Contenido"].Value.ToString();
             txtAux = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Contenido"].Value.ToString();
-            string prueba = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalConValorX"].Value.ToString();
+            string conValorX = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalConValorX"].Value.ToString();
             txtOpcion1.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalConValorX"].Value.ToString().Trim();
-            string prueba2 = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalSinValorX"].Value.ToString();
+            string sinValorX = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalSinValorX"].Value.ToString();
             txtOpcion2.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondicionalSinValorX"].Value.ToString().Trim();
-            string prueba1 = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString().Trim();
-            string prueba3 = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString().Trim();
-            string prueba4 = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["ContenidoCampoDepende"].Value.ToString().Trim();
-            string prueba5 = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["DescripcionCampoDepende"].Value.ToString().Trim();
+            string CampoDependencia = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondCampo"].Value.ToString().Trim();
+            string PropioDependencia = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["CondPropio"].Value.ToString().Trim();
+            string ContenidoCampoDepende = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["ContenidoCampoDepende"].Value.ToString().Trim();
+            string DescripCampoDepende = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["DescripcionCampoDepende"].Value.ToString().Trim();
 
             lblCampo.Text = frmEscritosGrilla.f3.dgRTFE.Rows[WR].Cells["Descripcion"].Value.ToString();
             lblCampo.Font = new System.Drawing.Font(lblCampo.Font.Name, 10, FontStyle.Bold);
@@ -292,11 +292,11 @@ namespace ModelosWord.CapaModelos
                     {
                         if (Cadena.Substring(7, 1) == "T")
                         {
-                            string Recuerden = Cadena.Substring(8, 4);
+                            string CodTerminacion = Cadena.Substring(8, 4);
                             q = "SELECT * FROM ESCRITOS_TERMINACIONES WHERE C_T = @CT";
 
                             SqlDataAdapter da = new SqlDataAdapter(q, conn);
-                            da.SelectCommand.Parameters.AddWithValue("@CT", Recuerden);
+                            da.SelectCommand.Parameters.AddWithValue("@CT", CodTerminacion);
                             DataTable table = new DataTable();
                             da.Fill(table);
 

@@ -148,7 +148,7 @@ namespace ModelosWord.CapaModelos {
             int iFinal = 0;
             int j = i;
             int k = -1;
-            string cit = "";
+            string TextoSQL = "";
             SqlConnection Conexion = new SqlConnection(Program.Variables.WBaseMG);
             while (j != -1 && i != -1)
             {
@@ -156,30 +156,30 @@ namespace ModelosWord.CapaModelos {
                 if (i != -1)
                 {
                     k = DocParcial.IndexOf("]", i);
-                    string algo = DocParcial.Substring(i + 1, k - i - 1);
+                    string sACampo = DocParcial.Substring(i + 1, k - i - 1);
                     sCompleto = sCompleto + DocParcial.Substring(iFinal, i - iFinal);
-                    if (algo.StartsWith("CAMPOS"))
+                    if (sACampo.StartsWith("CAMPOS"))
                     {
                         for (int p = 0; p < dgRTF.RowCount; p++)
                         {
                             if ((!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["Campos"].FormattedValue.ToString())
-                                 && dgRTF.Rows[p].Cells["Campos"].Value.ToString().Trim() == algo)
+                                 && dgRTF.Rows[p].Cells["Campos"].Value.ToString().Trim() == sACampo)
                                 ||
                                 (!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["CampoPropio"].FormattedValue.ToString())
-                                 && dgRTF.Rows[p].Cells["CampoPropio"].Value.ToString().Trim() == algo)
+                                 && dgRTF.Rows[p].Cells["CampoPropio"].Value.ToString().Trim() == sACampo)
                                 ||
                                 (!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["CampoCondicional"].FormattedValue.ToString())
-                                 && dgRTF.Rows[p].Cells["CampoCondicional"].Value.ToString().Trim() == algo))
+                                 && dgRTF.Rows[p].Cells["CampoCondicional"].Value.ToString().Trim() == sACampo))
 
                             {
                                 // Plain and own fields get their Contenido pasted in. A row
                                 // matched only through CampoCondicional falls to the else branch
                                 // and expands one of its conditional texts.
                                 if ((!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["Campos"].FormattedValue.ToString())
-                                     && dgRTF.Rows[p].Cells["Campos"].Value.ToString().Trim() == algo)
+                                     && dgRTF.Rows[p].Cells["Campos"].Value.ToString().Trim() == sACampo)
                                     ||
                                     (!string.IsNullOrEmpty(dgRTF.Rows[p].Cells["CampoPropio"].FormattedValue.ToString())
-                                     && dgRTF.Rows[p].Cells["CampoPropio"].Value.ToString().Trim() == algo))
+                                     && dgRTF.Rows[p].Cells["CampoPropio"].Value.ToString().Trim() == sACampo))
                                 {
                                     // A null Contenido adds nothing for this placeholder. The text
                                     // around it is still copied.
@@ -206,17 +206,17 @@ namespace ModelosWord.CapaModelos {
                                 else
                                 {
                                     bool VacioOno = false;
-                                    int SM = 0;
+                                    int renglonCondic = 0;
                                     for (int q = 0; q < dgRTF.RowCount; q++)
                                     {
-                                        // SM follows the scan. After the break it points at the
-                                        // row whose CampoCondicional matches. When no row matches,
-                                        // SM ends on the last row, and that row's conditional text
-                                        // is used.
-                                        SM = q;
+                                        // renglonCondic follows the scan. After the break it points
+                                        // at the row whose CampoCondicional matches. When no row
+                                        // matches, renglonCondic ends on the last row, and that
+                                        // row's conditional text is used.
+                                        renglonCondic = q;
                                         if (!string.IsNullOrEmpty(dgRTF.Rows[q].Cells["CampoCondicional"].FormattedValue.ToString()))
                                         {
-                                            if (dgRTF.Rows[q].Cells["CampoCondicional"].Value.ToString().Trim() == algo)
+                                            if (dgRTF.Rows[q].Cells["CampoCondicional"].Value.ToString().Trim() == sACampo)
                                             {
                                                 if (!string.IsNullOrEmpty(dgRTF.Rows[q].Cells["CondCampo"].FormattedValue.ToString()))
                                                 {
@@ -275,12 +275,12 @@ namespace ModelosWord.CapaModelos {
                                         // so it is expanded by recursion. The recursive call
                                         // overwrites the shared ResultadoParcial, so the result
                                         // has to be read right after the call returns.
-                                        Interprete_Parcial(dgRTF.Rows[SM].Cells["CondicionalConValor"].Value.ToString(), dgRTF,Tipo);
+                                        Interprete_Parcial(dgRTF.Rows[renglonCondic].Cells["CondicionalConValor"].Value.ToString(), dgRTF,Tipo);
                                         sCompleto = sCompleto + ResultadoParcial;
                                     }
                                     else
                                     {
-                                        Interprete_Parcial(dgRTF.Rows[SM].Cells["CondicionalSinValor"].Value.ToString(), dgRTF, Tipo);
+                                        Interprete_Parcial(dgRTF.Rows[renglonCondic].Cells["CondicionalSinValor"].Value.ToString(), dgRTF, Tipo);
                                         sCompleto = sCompleto + ResultadoParcial;
                                     }
                                 }
@@ -289,34 +289,34 @@ namespace ModelosWord.CapaModelos {
                             }
                         }
                     }
-                    if (algo.StartsWith("PARTES"))
+                    if (sACampo.StartsWith("PARTES"))
                     {
                         // Layout of a PARTES placeholder: the character at index 6 is matched
                         // against Partes, the character at index 7 must be "T", and the four
                         // characters from index 8 are the C_T key of the ending lookup. Any other
                         // letter at index 7 puts in the fixed marker text in the else branch.
-                        if (algo.Substring(7, 1) == "T")
+                        if (sACampo.Substring(7, 1) == "T")
                         {
-                            string txtConectorGrupoCompleto = algo.Substring(8, 4);
+                            string CodTerminacion = sACampo.Substring(8, 4);
                             // C_T is sent as a parameter, so placeholder text never becomes part
                             // of the SQL.
-                            cit = "SELECT * FROM ESCRITOS_TERMINACIONES WHERE C_T = @C_T";
-                            SqlDataAdapter DAccc = new SqlDataAdapter(cit, Conexion);
-                            DAccc.SelectCommand.Parameters.AddWithValue("@C_T", txtConectorGrupoCompleto);
-                            DataTable dtcc = new DataTable();
+                            TextoSQL = "SELECT * FROM ESCRITOS_TERMINACIONES WHERE C_T = @C_T";
+                            SqlDataAdapter da = new SqlDataAdapter(TextoSQL, Conexion);
+                            da.SelectCommand.Parameters.AddWithValue("@C_T", CodTerminacion);
+                            DataTable dt = new DataTable();
                             // Fill opens and closes the connection by itself, so the connection
                             // created at the top is never opened explicitly.
-                            DAccc.Fill(dtcc);
+                            da.Fill(dt);
                             // TerminacionesCompletas is null when there is no row. The count check
                             // below keeps it from being read in that case.
-                            DataRow TerminacionesCompletas = dtcc.Rows.Count > 0 ? dtcc.Rows[0] : null;
-                            if (dtcc.Rows.Count > 0)
+                            DataRow TerminacionesCompletas = dt.Rows.Count > 0 ? dt.Rows[0] : null;
+                            if (dt.Rows.Count > 0)
                             {
                                 // Only the first four of the five Partes slots are checked. Every
                                 // slot whose number matches appends an ending.
                                 for (int l = 0; l < 4; l++)
                                 {
-                                    if (Convert.ToString(Partes[l]) == algo.Substring(6, 1))
+                                    if (Convert.ToString(Partes[l]) == sACampo.Substring(6, 1))
                                     {
                                         // The checks run in order, and a later match overrides an
                                         // earlier one. M=1,F=0 gives 1 (MS). M=0,F=1 gives 3 (FS).
@@ -464,11 +464,12 @@ namespace ModelosWord.CapaModelos {
                                     }
                                 } else {
                                     bool VacioOno = false;
-                                    int SM = 0;
+                                    int renglonCondic = 0;
                                     for (int q = 0; q < frmEscritosGrilla.f3.dgRTFE.RowCount; q++) {
-                                        // Same as in Interprete_Parcial: SM ends on the matching
-                                        // conditional row, or on the last row when none matches.
-                                        SM = q;
+                                        // Same as in Interprete_Parcial: renglonCondic ends on the
+                                        // matching conditional row, or on the last row when none
+                                        // matches.
+                                        renglonCondic = q;
                                         if (!
                                             string.IsNullOrEmpty(
                                                 frmEscritosGrilla.f3.dgRTFE.Rows[q].Cells["CampoCondicional"].FormattedValue.
@@ -521,11 +522,11 @@ namespace ModelosWord.CapaModelos {
                                     if (VacioOno) {
                                         // The recursive call overwrites ResultadoParcial, so it is
                                         // appended right away.
-                                        Interprete_Parcial_Campo(frmEscritosGrilla.f3.dgRTFE.Rows[SM].Cells["CondicionalConValor"].
+                                        Interprete_Parcial_Campo(frmEscritosGrilla.f3.dgRTFE.Rows[renglonCondic].Cells["CondicionalConValor"].
                                                                      Value.ToString());
                                         sCompleto = sCompleto + ResultadoParcial;
                                     } else {
-                                        Interprete_Parcial_Campo(frmEscritosGrilla.f3.dgRTFE.Rows[SM].Cells["CondicionalSinValor"].
+                                        Interprete_Parcial_Campo(frmEscritosGrilla.f3.dgRTFE.Rows[renglonCondic].Cells["CondicionalSinValor"].
                                                                      Value.ToString());
                                         sCompleto = sCompleto + ResultadoParcial;
                                     }
@@ -539,16 +540,16 @@ namespace ModelosWord.CapaModelos {
                         // index 7, four-character C_T key at index 8.
                         if (sACampo.Substring(7, 1) == "T") {
                             SqlConnection Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                            string txtConectorGrupoCompleto = sACampo.Substring(8, 4);
-                            string cit = "SELECT * FROM ESCRITOS_TERMINACIONES WHERE C_T = @C_T";
+                            string CodTerminacion = sACampo.Substring(8, 4);
+                            string TextoSQL = "SELECT * FROM ESCRITOS_TERMINACIONES WHERE C_T = @C_T";
 
-                            SqlDataAdapter DAccc = new SqlDataAdapter(cit, Conexion);
-                            DAccc.SelectCommand.Parameters.AddWithValue("@C_T", txtConectorGrupoCompleto);
-                            DataTable dtcc = new DataTable();
-                            DAccc.Fill(dtcc);
+                            SqlDataAdapter da = new SqlDataAdapter(TextoSQL, Conexion);
+                            da.SelectCommand.Parameters.AddWithValue("@C_T", CodTerminacion);
+                            DataTable dt = new DataTable();
+                            da.Fill(dt);
 
-                            DataRow TerminacionesCompletas = dtcc.Rows.Count > 0 ? dtcc.Rows[0] : null;
-                            if (dtcc.Rows.Count > 0) {
+                            DataRow TerminacionesCompletas = dt.Rows.Count > 0 ? dt.Rows[0] : null;
+                            if (dt.Rows.Count > 0) {
                                 for (int l = 0; l < 4; l++) {
                                     if (Convert.ToString(Partes[l]) == sACampo.Substring(6, 1)) {
                                         // Same ordered override as in Interprete_Parcial. With no
